@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using WG3000_COMM.Core;
-using WG3000_COMM.Misc;
 using LorveLio.C.Controller;
 using LorveLio.C.Other;
 using LorveLio.C.Other.Printer;
@@ -2621,7 +2620,7 @@ namespace LorveLio
                 {
                     xeOld2 = xeProcess2.Car;
                     // The car just handled is what the receipt printer prints.
-                    Printer.PrintController.car = xeOld2;
+                    PrintController.car = xeOld2;
                     if (xeProcess2.Car.ticketMonth.isTicketmoth)
                     {
                         // Expired monthly ticket: only warnings here, and the barrier stays shut.
@@ -2877,7 +2876,7 @@ namespace LorveLio
                 {
                     xeOld1 = xeProcess1.Car;
 
-                    Printer.PrintController.car = xeOld1;
+                    PrintController.car = xeOld1;
 
                     if (xeProcess1.Car.ticketMonth.isTicketmoth)
                     {

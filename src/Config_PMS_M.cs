@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using VinaParking;
 
 namespace LorveLio
 {    
@@ -204,6 +203,46 @@ namespace LorveLio
             
         }
 
+    }
+
+    /// <summary>
+    /// Server, folder, port and device settings. Every text starts non-null ("" and TILE "0"),
+    /// so callers can use them even when the file could not be read.
+    /// </summary>
+    public class ServerConfigObj
+    {
+        public string Filename { set { _filename = value; } get { return _filename; } }
+        public XmlDocument xmlDocument { set { _xmlDocument = value; } get { return _xmlDocument; } }
+        public string TicketType { set { sTicketType = value; } get { return sTicketType; } }
+        public string Version { set { sVersion = value; } get { return sVersion; } }
+        public string ServerAdd { set { sServerAdd = value; } get { return sServerAdd; } }
+        public string ServerAdd2 { set { sServerAdd2 = value; } get { return sServerAdd2; } }
+        public string FolderName { set { sFolderName = value; } get { return sFolderName; } }
+        public int RFID1 { set { iRFID1 = value; } get { return iRFID1; } }
+        public int RFID2 { set { iRFID2 = value; } get { return iRFID2; } }
+        public int LED1 { set { iLED1 = value; } get { return iLED1; } }
+        public int LED2 { set { iLED2 = value; } get { return iLED2; } }
+        public int Camera1 { set { iCamera1 = value; } get { return iCamera1; } }
+        public int Camera2 { set { iCamera2 = value; } get { return iCamera2; } }
+        public int PORTPARIE { set { iPORTPARIE = value; } get { return iPORTPARIE; } }
+        public string VALUEPARIE1 { set { sVALUEPARIE1 = value; } get { return sVALUEPARIE1; } }
+        public string VALUEPARIE2 { set { sVALUEPARIE2 = value; } get { return sVALUEPARIE2; } }
+        public string FolderRoot { set { sFolderRoot = value; } get { return sFolderRoot; } }
+        public string FolderUSB { set { sFolderUSB = value; } get { return sFolderUSB; } }
+        public string InOut { set { sInOut = value; } get { return sInOut; } }
+        public int ANPR { set { iANPR = value; } get { return iANPR; } }
+        public int WriteRFID { set { iWriteRFID = value; } get { return iWriteRFID; } }
+        public string TILE { set { sTILE = value; } get { return sTILE; } }
+        public string CameraBrands { set { sCameraBrands = value; } get { return sCameraBrands; } }
+        public string Resolution { set { sResolution = value; } get { return sResolution; } }
+        public string Local { set { sLocal = value; } get { return sLocal; } }
+
+        private string _filename = null;
+        private XmlDocument _xmlDocument = null;
+        private string sTicketType = "", sVersion = "", sServerAdd = "", sServerAdd2 = "", sFolderName = "";
+        private string sVALUEPARIE1 = "", sVALUEPARIE2 = "", sFolderRoot = "", sFolderUSB = "", sInOut = "";
+        private string sTILE = "0", sCameraBrands = "", sResolution = "", sLocal = "";
+        private int iRFID1, iRFID2, iLED1, iLED2, iCamera1, iCamera2, iPORTPARIE, iANPR, iWriteRFID;
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml;
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         /// <summary>
         /// Writes the entry/exit report as a new workbook at the file path in url. table.Tables[1]

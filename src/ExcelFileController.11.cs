@@ -9,7 +9,7 @@ namespace LorveLio
     using System.Diagnostics;
     using System.IO;
 
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         /// <summary>
         /// Writes the report to the file at url. Tables[0] holds the detail rows, which are split

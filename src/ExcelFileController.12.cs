@@ -13,7 +13,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
 		/// <param name="table">Bảng chứa dữ liệu cần xuất excel</param>
 		/// <param name="url">Đường dẫn file</param>
@@ -459,8 +459,8 @@ namespace LorveLio
         /// <summary>
         /// Reads one worksheet into a DataTable. The first row supplies the column names and every
         /// later row becomes a data row. Any failure returns null rather than an empty table, so
-        /// callers must check for null. Failures include a sheet name that is not found, a sheet
-        /// with no rows, or two header cells with the same name.
+        /// callers must check for null. Failures include a sheet with no rows, or two header cells
+        /// with the same name.
         /// </summary>
         public static DataTable ReadExcel(string filePath, string sheetName = "")	
         {
@@ -472,14 +472,14 @@ namespace LorveLio
                 {
                     WorkbookPart workbookPart = spreadSheetDocument.WorkbookPart;
                     IEnumerable<DocumentFormat.OpenXml.Spreadsheet.Sheet> sheets = spreadSheetDocument.WorkbookPart.Workbook.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Sheets>().Elements<DocumentFormat.OpenXml.Spreadsheet.Sheet>();
-                    // An empty sheetName picks the first sheet in workbook order. A name that
-                    // matches no sheet makes First() throw, which ends in the null return.
-                    string relationshipId = (sheetName != "") ? sheets.Where((DocumentFormat.OpenXml.Spreadsheet.Sheet q) => q.Name == sheetName).First().Id.Value : sheets.First().Id.Value;
+                    // A sheetName that matches no sheet (MainForm1 passes the file name) picks the
+                    // first sheet in workbook order.
+                    string relationshipId = (sheets.FirstOrDefault(q => q.Name == sheetName) ?? sheets.First()).Id.Value;
                     WorksheetPart worksheetPart = (WorksheetPart)workbookPart.GetPartById(relationshipId);
                     SheetData sheetData = worksheetPart.Worksheet.Elements<SheetData>().FirstOrDefault();
-                    // The column count is fixed by the cells stored in the first row, so extra
-                    // cells in later rows are ignored.
-                    int num = sheetData.Descendants<DocumentFormat.OpenXml.Spreadsheet.Row>().ElementAt(0).Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().Count();
+                    // The column count is that of the widest row, so a title row above the
+                    // column headers does not cut the table short.
+                    int num = sheetData.Descendants<DocumentFormat.OpenXml.Spreadsheet.Row>().Max(r => r.Elements<DocumentFormat.OpenXml.Spreadsheet.Cell>().Count());
                     int i = 1;
 		            while (i <= num)
 		            {

@@ -2,7 +2,7 @@ using System;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         #region Style Excel
 

@@ -11,7 +11,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         public static void Excel_ThongKeTQ(string title, string date, string url, DataSet table)
         {

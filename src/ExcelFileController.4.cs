@@ -8,7 +8,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
-using Excel = Microsoft.Office.Interop.Excel; 
 using Cell = DocumentFormat.OpenXml.Spreadsheet.Cell;
 using Row = DocumentFormat.OpenXml.Spreadsheet.Row;
 using Color = System.Drawing.Color;
@@ -20,7 +19,7 @@ using Alignment = DocumentFormat.OpenXml.Spreadsheet.Alignment;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
 
         /// <summary>
@@ -32,6 +31,12 @@ namespace LorveLio
         /// </summary>
         public static void Excel_ThongKeCT(string title, string date, string url, DataSet table, int chon)
         {
+            // MainForm1 passes no path ("") and leaves the choice to the user.
+            if (url == "")
+            {
+                SaveAs(title, path => Excel_ThongKeCT(title, date, path, table, chon));
+                return;
+            }
 
             try
             {

@@ -11,7 +11,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         /// <summary>
         /// Writes one worksheet with five blocks: walk-in daily counts from table.Tables[0], a

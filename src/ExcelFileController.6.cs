@@ -7,13 +7,12 @@ using System.Data;
 using System.Diagnostics;
 using System.Text;
 using RBrushc = DocumentFormat.OpenXml.Spreadsheet.BackgroundColor;
-using RBrush = DocumentFormat.OpenXml.Spreadsheet.SolidColor;
 using RFont = DocumentFormat.OpenXml.Spreadsheet.Font;
 using RFonts = DocumentFormat.OpenXml.Spreadsheet.Fonts;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         //Export Ve Thang ra Excel
         public static void Excel_ExportVeThang(string title, DataTable table, string url)

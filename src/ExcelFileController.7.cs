@@ -12,7 +12,7 @@ namespace LorveLio
     /// <summary>
     /// Provides methods for creating and manipulating Excel documents.
     /// </summary>
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         /// <summary>
         /// Creates a spreadsheet with the file name passed in as a paramter.

@@ -11,7 +11,7 @@ using Spreadsheet = DocumentFormat.OpenXml.Spreadsheet;
 namespace LorveLio
 {
     //ExcelFileController apis
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         /// <summary>
         /// Writes the lost-card report to url. Tables[0] holds the detail rows, which are split by

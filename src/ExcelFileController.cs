@@ -7,11 +7,10 @@ using DevComponents.DotNetBar;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace LorveLio
 {
-    public partial class ExcelFileController
+    public partial class ExcelController
     {
         const int DATE_FORMAT_ID = 1;
         public static string worksheetName;
@@ -35,7 +34,7 @@ namespace LorveLio
         }
 
         // column fixed width
-        private static List<OpenXmlAttribute> SetColumnWidth(int firtsCol, int endCol, int width)
+        private static List<OpenXmlAttribute> SetColumnWidth(int firtsCol, int endCol, double width)
         {
             // These are attributes for a col element. Min and max are one-based, inclusive column
             // numbers.

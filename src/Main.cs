@@ -10,9 +10,6 @@ using LorveLio.C.Controller;
 using WG3000_COMM;
 using WG3000_COMM.Core;
 using System.Data.SqlClient;
-using WG3000_COMM.Common;
-using WG3000_COMM.Reader;
-using WG3000_COMM.Basic;
 
 namespace LorveLio
 {

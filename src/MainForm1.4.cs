@@ -8,12 +8,8 @@ using System.Drawing;
 using System.Management;
 using Microsoft.Win32;
 using LorveLio.C.Controller;
-using LorveLio.C.Libraries;
 
 
-using Microsoft.Office.Interop.Excel;
-using LorveLio.C.Properties;
-using LorveLio.D.Models;
 
 namespace LorveLio
 {

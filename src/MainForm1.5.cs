@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using LorveLio.C.Controller;
-using LorveLio.M.Model;
-using LorveLio.T.Token;
 
 namespace LorveLio
 {

@@ -6,11 +6,8 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using LorveLio.C.Controller;
-using LorveLio.C.Modal;
 using LorveLio.C.Other;
 using LorveLio.C.Other.Printer;
-using LorveLio.Controller;
-using LorveLio.Modal;
 
 namespace LorveLio
 {

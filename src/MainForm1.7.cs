@@ -7,14 +7,12 @@ using System.Drawing.Printing;
 using System.Threading;
 using Microsoft.VisualBasic.Devices;
 using LorveLio.C.Controller;
-using LorveLio.C.Model;
 using System.Data.SqlClient;
 using System.Management;
 using System.Xml.Serialization;
 using System.Net.Http;
 using DevComponents.DotNetBar;
 using Newtonsoft.Json;
-using Microsoft.SqlServer.Management.Smo;
 using LorveLio.Properties;
 using System.Drawing.Drawing2D;
 

@@ -207,6 +207,7 @@ namespace LorveLio
                 _readeobj.Barrier1 = Convert.ToInt32(Barrier1.InnerText);
                 _readeobj.Barrier2 = Convert.ToInt32(Barrier2.InnerText);
 
+                _readeobj.xmlDocument.Save(_readeobj.Filename);
                 return true;
             }
             catch (Exception ex) { return false; }

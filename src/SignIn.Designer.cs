@@ -2,16 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VietANPR;
 using WG3000_COMM;
 using WG3000_COMM.Core;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using System.Net.NetworkInformation;
 
 namespace LorveLio

@@ -1,11 +1,6 @@
-using VietANPR;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Rendering;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Metro;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -139,6 +139,12 @@ namespace LorveLio
             }
         }
 
+        // FormImport: true when no card has this code yet.
+        public static Boolean CheckID(string id)
+        {
+            return !new SmartCardProcess(id).CheckSmartCard();
+        }
+
         public SmartCardM getSmartCardbyIdnetify(int identify)
         {
             SmartCardM sc = null;

@@ -278,6 +278,19 @@ namespace LorveLio
             return "1";
         }
 
+        public static string getMaxRowIDTicketMonth()
+        {
+            return getMaxTicketmonth();
+        }
+
+        // FormImport: the same check as a new monthly ticket in MainForm1 (checkMaVeThang).
+        public static bool CheckID(string id)
+        {
+            var proc = new TicketMonthProcess();
+            proc.ticketMonth.Id = id;
+            return proc.checkMaVeThang();
+        }
+
         public DataRow insertVeThang()
         {
             //Khi thêm mới vé tháng lúc nào đầu vào cũng mang trạng thái chưa xe vào

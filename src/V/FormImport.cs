@@ -5,11 +5,8 @@ using LorveLio.C.Controller;
 using LorveLio.M;
 
 using System.IO;
-using Microsoft.Office.Interop.Excel;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Data.OleDb;
-using Application = Microsoft.Office.Interop.Excel.Application;
 using DevComponents.DotNetBar.Controls;
 using DataTable = System.Data.DataTable;
 namespace LorveLio.V
