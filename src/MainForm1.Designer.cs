@@ -59,12 +59,12 @@ namespace LorveLio
             this.components = new System.ComponentModel.Container();
             this.btnChangePassAdmin = new DevComponents.DotNetBar.ButtonX();
             this.ribbonControl1 = new DevComponents.DotNetBar.RibbonControl();
-            this.tabControlPanel1 = new System.Windows.Forms.Panel();
-            this.tabControlPanel2 = new System.Windows.Forms.Panel();
-            this.tabControlPanel3 = new System.Windows.Forms.Panel();
-            this.tabControlPanel4 = new System.Windows.Forms.Panel();
-            this.tabControlPanel5 = new System.Windows.Forms.Panel();
-            this.tabControlPanel6 = new System.Windows.Forms.Panel();
+            this.ribbonPanel1 = new System.Windows.Forms.Panel();
+            this.ribbonPanel2 = new System.Windows.Forms.Panel();
+            this.ribbonPanel3 = new System.Windows.Forms.Panel();
+            this.ribbonPanel4 = new System.Windows.Forms.Panel();
+            this.ribbonPanel5 = new System.Windows.Forms.Panel();
+            this.ribbonPanel6 = new System.Windows.Forms.Panel();
             this.riQuanLiNhanSu = new DevComponents.DotNetBar.RibbonTabItem();
             this.riQuanLyDoanhThu = new DevComponents.DotNetBar.RibbonTabItem();
             this.riQuanLyTheXe = new DevComponents.DotNetBar.RibbonTabItem();
@@ -76,8 +76,8 @@ namespace LorveLio
             this.timerUpdateDoorInfo = new System.Windows.Forms.Timer(this.components);
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.tabControNS = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel7 = new System.Windows.Forms.Panel();
-            this.tabControlPanel8 = new System.Windows.Forms.Panel();
+            this.tabControlPanel1 = new System.Windows.Forms.Panel();
+            this.tabControlPanel2 = new System.Windows.Forms.Panel();
             this.tab_ThongTinNhanSu = new DevComponents.DotNetBar.TabItem();
             this.tab_DoBangChamCong = new DevComponents.DotNetBar.TabItem();
             this.GridViewHuman = new DevComponents.DotNetBar.Controls.DataGridViewX();
@@ -88,8 +88,8 @@ namespace LorveLio
             this.GridViewHuman_pass = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GridViewHuman_sex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabControl1 = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel9 = new System.Windows.Forms.Panel();
-            this.tabControlPanel10 = new System.Windows.Forms.Panel();
+            this.tabControlPanel3 = new System.Windows.Forms.Panel();
+            this.tabControlPanel4 = new System.Windows.Forms.Panel();
             this.tab_taoNhanVien = new DevComponents.DotNetBar.TabItem();
             this.tabItem2 = new DevComponents.DotNetBar.TabItem();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
@@ -145,10 +145,10 @@ namespace LorveLio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox10 = new System.Windows.Forms.PictureBox();
             this.tabControlDT = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel11 = new System.Windows.Forms.Panel();
-            this.tabControlPanel12 = new System.Windows.Forms.Panel();
-            this.tabControlPanel13 = new System.Windows.Forms.Panel();
-            this.tabControlPanel14 = new System.Windows.Forms.Panel();
+            this.tabControlPanel5 = new System.Windows.Forms.Panel();
+            this.tabControlPanel6 = new System.Windows.Forms.Panel();
+            this.tabControlPanel7 = new System.Windows.Forms.Panel();
+            this.tabControlPanel8 = new System.Windows.Forms.Panel();
             this.tab_TKeDoanhThu = new DevComponents.DotNetBar.TabItem();
             this.tab_CongThucTinhTienEvleVan = new DevComponents.DotNetBar.TabItem();
             this.tab_CongThucTinhTienThongThuong = new DevComponents.DotNetBar.TabItem();
@@ -324,9 +324,9 @@ namespace LorveLio
             this.buttonX5 = new DevComponents.DotNetBar.ButtonX();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.tabControlXe = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel15 = new System.Windows.Forms.Panel();
-            this.tabControlPanel16 = new System.Windows.Forms.Panel();
-            this.tabControlPanel17 = new System.Windows.Forms.Panel();
+            this.tabControlPanel9 = new System.Windows.Forms.Panel();
+            this.tabControlPanel10 = new System.Windows.Forms.Panel();
+            this.tabControlPanel11 = new System.Windows.Forms.Panel();
             this.tabQuanLyTheXe = new DevComponents.DotNetBar.TabItem();
             this.tab_QuanLyLoaiXe = new DevComponents.DotNetBar.TabItem();
             this.tab_KichHoatThe = new DevComponents.DotNetBar.TabItem();
@@ -335,8 +335,8 @@ namespace LorveLio
             this.gridViewDSTongThe_isusing = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridViewDSTongThe_total = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabControl2 = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel18 = new System.Windows.Forms.Panel();
-            this.tabControlPanel19 = new System.Windows.Forms.Panel();
+            this.tabControlPanel12 = new System.Windows.Forms.Panel();
+            this.tabControlPanel13 = new System.Windows.Forms.Panel();
             this.tabTaoThe = new DevComponents.DotNetBar.TabItem();
             this.tabTimThe = new DevComponents.DotNetBar.TabItem();
             this.labelX73 = new DevComponents.DotNetBar.LabelX();
@@ -374,8 +374,8 @@ namespace LorveLio
             this.gridLoaiXe_sign = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridLoaiXe_limit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabControl3 = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel20 = new System.Windows.Forms.Panel();
-            this.tabControlPanel21 = new System.Windows.Forms.Panel();
+            this.tabControlPanel14 = new System.Windows.Forms.Panel();
+            this.tabControlPanel15 = new System.Windows.Forms.Panel();
             this.tabItem3 = new DevComponents.DotNetBar.TabItem();
             this.tabItem1 = new DevComponents.DotNetBar.TabItem();
             this.labelX80 = new DevComponents.DotNetBar.LabelX();
@@ -418,11 +418,11 @@ namespace LorveLio
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.pictureBox8 = new System.Windows.Forms.PictureBox();
             this.tabControlVT = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel22 = new System.Windows.Forms.Panel();
-            this.tabControlPanel23 = new System.Windows.Forms.Panel();
-            this.tabControlPanel24 = new System.Windows.Forms.Panel();
-            this.tabControlPanel25 = new System.Windows.Forms.Panel();
-            this.tabControlPanel26 = new System.Windows.Forms.Panel();
+            this.tabControlPanel16 = new System.Windows.Forms.Panel();
+            this.tabControlPanel17 = new System.Windows.Forms.Panel();
+            this.tabControlPanel18 = new System.Windows.Forms.Panel();
+            this.tabControlPanel19 = new System.Windows.Forms.Panel();
+            this.tabControlPanel20 = new System.Windows.Forms.Panel();
             this.tabtaoVT = new DevComponents.DotNetBar.TabItem();
             this.tabTraCuuVeThang = new DevComponents.DotNetBar.TabItem();
             this.tabMatTheThang = new DevComponents.DotNetBar.TabItem();
@@ -449,8 +449,8 @@ namespace LorveLio
             this.gridViewQLTT_chargesamount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridViewQLTT_note = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tabControl4 = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel27 = new System.Windows.Forms.Panel();
-            this.tabControlPanel28 = new System.Windows.Forms.Panel();
+            this.tabControlPanel21 = new System.Windows.Forms.Panel();
+            this.tabControlPanel22 = new System.Windows.Forms.Panel();
             this.tabTaoVeThang = new DevComponents.DotNetBar.TabItem();
             this.tabTimVeThang = new DevComponents.DotNetBar.TabItem();
             this.labelX92 = new DevComponents.DotNetBar.LabelX();
@@ -641,11 +641,11 @@ namespace LorveLio
             this.PicImages = new System.Windows.Forms.PictureBox();
             this.pictureBox6 = new System.Windows.Forms.PictureBox();
             this.tabControlHT = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel29 = new System.Windows.Forms.Panel();
-            this.tabControlPanel30 = new System.Windows.Forms.Panel();
-            this.tabControlPanel31 = new System.Windows.Forms.Panel();
-            this.tabControlPanel32 = new System.Windows.Forms.Panel();
-            this.tabControlPanel33 = new System.Windows.Forms.Panel();
+            this.tabControlPanel23 = new System.Windows.Forms.Panel();
+            this.tabControlPanel24 = new System.Windows.Forms.Panel();
+            this.tabControlPanel25 = new System.Windows.Forms.Panel();
+            this.tabControlPanel26 = new System.Windows.Forms.Panel();
+            this.tabControlPanel27 = new System.Windows.Forms.Panel();
             this.tabCauHinhCoBan = new DevComponents.DotNetBar.TabItem();
             this.tabCauHinhKetNoi = new DevComponents.DotNetBar.TabItem();
             this.tabQuanLyTienThu = new DevComponents.DotNetBar.TabItem();
@@ -782,10 +782,10 @@ namespace LorveLio
             this.riteNKND = new System.Windows.Forms.RichTextBox();
             this.pictureBox7 = new System.Windows.Forms.PictureBox();
             this.tabControlTC = new DevComponents.DotNetBar.TabControl();
-            this.tabControlPanel34 = new System.Windows.Forms.Panel();
-            this.tabControlPanel35 = new System.Windows.Forms.Panel();
-            this.tabControlPanel36 = new System.Windows.Forms.Panel();
-            this.tabControlPanel37 = new System.Windows.Forms.Panel();
+            this.tabControlPanel28 = new System.Windows.Forms.Panel();
+            this.tabControlPanel29 = new System.Windows.Forms.Panel();
+            this.tabControlPanel30 = new System.Windows.Forms.Panel();
+            this.tabControlPanel31 = new System.Windows.Forms.Panel();
             this.tabThietLapRaVao = new DevComponents.DotNetBar.TabItem();
             this.tabTraCuuRaVao = new DevComponents.DotNetBar.TabItem();
             this.TabTraCuuRaVaoVT = new DevComponents.DotNetBar.TabItem();
@@ -879,63 +879,63 @@ namespace LorveLio
             this.huyThanhToanToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.ribbonControl1.SuspendLayout();
+            this.ribbonPanel1.SuspendLayout();
+            this.ribbonPanel2.SuspendLayout();
+            this.ribbonPanel3.SuspendLayout();
+            this.ribbonPanel4.SuspendLayout();
+            this.ribbonPanel5.SuspendLayout();
+            this.ribbonPanel6.SuspendLayout();
+            this.tabControNS.SuspendLayout();
             this.tabControlPanel1.SuspendLayout();
             this.tabControlPanel2.SuspendLayout();
+            this.tabControl1.SuspendLayout();
             this.tabControlPanel3.SuspendLayout();
             this.tabControlPanel4.SuspendLayout();
-            this.tabControlPanel5.SuspendLayout();
-            this.tabControlPanel6.SuspendLayout();
-            this.tabControNS.SuspendLayout();
-            this.tabControlPanel7.SuspendLayout();
-            this.tabControlPanel8.SuspendLayout();
-            this.tabControl1.SuspendLayout();
-            this.tabControlPanel9.SuspendLayout();
-            this.tabControlPanel10.SuspendLayout();
             this.g_ChinhSuaNhanVien.SuspendLayout();
             this.tabControlDT.SuspendLayout();
-            this.tabControlPanel11.SuspendLayout();
-            this.tabControlPanel12.SuspendLayout();
-            this.tabControlPanel13.SuspendLayout();
-            this.tabControlPanel14.SuspendLayout();
+            this.tabControlPanel5.SuspendLayout();
+            this.tabControlPanel6.SuspendLayout();
+            this.tabControlPanel7.SuspendLayout();
+            this.tabControlPanel8.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBoxLoaiXe.SuspendLayout();
             this.groupPanel2.SuspendLayout();
             this.group_2.SuspendLayout();
             this.group_3.SuspendLayout();
             this.tabControlXe.SuspendLayout();
-            this.tabControlPanel15.SuspendLayout();
-            this.tabControlPanel16.SuspendLayout();
-            this.tabControlPanel17.SuspendLayout();
+            this.tabControlPanel9.SuspendLayout();
+            this.tabControlPanel10.SuspendLayout();
+            this.tabControlPanel11.SuspendLayout();
             this.tabControl2.SuspendLayout();
-            this.tabControlPanel18.SuspendLayout();
-            this.tabControlPanel19.SuspendLayout();
+            this.tabControlPanel12.SuspendLayout();
+            this.tabControlPanel13.SuspendLayout();
             this.tabControl3.SuspendLayout();
-            this.tabControlPanel20.SuspendLayout();
-            this.tabControlPanel21.SuspendLayout();
+            this.tabControlPanel14.SuspendLayout();
+            this.tabControlPanel15.SuspendLayout();
             this.g_QLLX_TimKiem.SuspendLayout();
             this.tabControlVT.SuspendLayout();
+            this.tabControlPanel16.SuspendLayout();
+            this.tabControlPanel17.SuspendLayout();
+            this.tabControlPanel18.SuspendLayout();
+            this.tabControlPanel19.SuspendLayout();
+            this.tabControlPanel20.SuspendLayout();
+            this.tabControl4.SuspendLayout();
+            this.tabControlPanel21.SuspendLayout();
             this.tabControlPanel22.SuspendLayout();
+            this.groupPanel3.SuspendLayout();
+            this.tabControlHT.SuspendLayout();
             this.tabControlPanel23.SuspendLayout();
             this.tabControlPanel24.SuspendLayout();
             this.tabControlPanel25.SuspendLayout();
             this.tabControlPanel26.SuspendLayout();
-            this.tabControl4.SuspendLayout();
             this.tabControlPanel27.SuspendLayout();
-            this.tabControlPanel28.SuspendLayout();
-            this.groupPanel3.SuspendLayout();
-            this.tabControlHT.SuspendLayout();
-            this.tabControlPanel29.SuspendLayout();
-            this.tabControlPanel30.SuspendLayout();
-            this.tabControlPanel31.SuspendLayout();
-            this.tabControlPanel32.SuspendLayout();
-            this.tabControlPanel33.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.gbGioiHanBCDthu.SuspendLayout();
             this.tabControlTC.SuspendLayout();
-            this.tabControlPanel34.SuspendLayout();
-            this.tabControlPanel35.SuspendLayout();
-            this.tabControlPanel36.SuspendLayout();
-            this.tabControlPanel37.SuspendLayout();
+            this.tabControlPanel28.SuspendLayout();
+            this.tabControlPanel29.SuspendLayout();
+            this.tabControlPanel30.SuspendLayout();
+            this.tabControlPanel31.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
             this.GridViewNVMenuStrip.SuspendLayout();
             this.GridViewLoaiXeMenuStrip.SuspendLayout();
@@ -1039,131 +1039,131 @@ namespace LorveLio
             // 
             // ribbonControl1
             // 
-            this.ribbonControl1.Controls.Add(this.tabControlPanel1);
-            this.ribbonControl1.Controls.Add(this.tabControlPanel2);
-            this.ribbonControl1.Controls.Add(this.tabControlPanel3);
-            this.ribbonControl1.Controls.Add(this.tabControlPanel4);
-            this.ribbonControl1.Controls.Add(this.tabControlPanel5);
-            this.ribbonControl1.Controls.Add(this.tabControlPanel6);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel1);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel2);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel3);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel4);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel5);
+            this.ribbonControl1.Controls.Add(this.ribbonPanel6);
             this.ribbonControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonControl1.Name = "ribbonControl1";
+            this.ribbonControl1.TabIndex = 1;
             this.ribbonControl1.Tabs.Add(this.riQuanLiNhanSu);
             this.ribbonControl1.Tabs.Add(this.riQuanLyDoanhThu);
             this.ribbonControl1.Tabs.Add(this.riQuanLyTheXe);
             this.ribbonControl1.Tabs.Add(this.riQuanLyVeThang);
             this.ribbonControl1.Tabs.Add(this.riQuanLyHeThong);
             this.ribbonControl1.Tabs.Add(this.riQuanLyXeVaoRa);
-            this.ribbonControl1.Name = "ribbonControl1";
-            this.ribbonControl1.TabIndex = 1;
             // 
-            // tabControlPanel1
+            // ribbonPanel1
             // 
-            this.tabControlPanel1.Controls.Add(this.pictureBox1);
-            this.tabControlPanel1.Controls.Add(this.tabControNS);
-            this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel1.Name = "tabControlPanel1";
+            this.ribbonPanel1.Controls.Add(this.pictureBox1);
+            this.ribbonPanel1.Controls.Add(this.tabControNS);
+            this.ribbonPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel1.Name = "ribbonPanel1";
             // 
-            // tabControlPanel2
+            // ribbonPanel2
             // 
-            this.tabControlPanel2.Controls.Add(this.pictureBox2);
-            this.tabControlPanel2.Controls.Add(this.pictureBox10);
-            this.tabControlPanel2.Controls.Add(this.tabControlDT);
-            this.tabControlPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel2.Name = "tabControlPanel2";
+            this.ribbonPanel2.Controls.Add(this.pictureBox2);
+            this.ribbonPanel2.Controls.Add(this.pictureBox10);
+            this.ribbonPanel2.Controls.Add(this.tabControlDT);
+            this.ribbonPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel2.Name = "ribbonPanel2";
             // 
-            // tabControlPanel3
+            // ribbonPanel3
             // 
-            this.tabControlPanel3.Controls.Add(this.pictureBox4);
-            this.tabControlPanel3.Controls.Add(this.tabControlXe);
-            this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel3.Name = "tabControlPanel3";
+            this.ribbonPanel3.Controls.Add(this.pictureBox4);
+            this.ribbonPanel3.Controls.Add(this.tabControlXe);
+            this.ribbonPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel3.Name = "ribbonPanel3";
             // 
-            // tabControlPanel4
+            // ribbonPanel4
             // 
-            this.tabControlPanel4.Controls.Add(this.pictureBox5);
-            this.tabControlPanel4.Controls.Add(this.pictureBox8);
-            this.tabControlPanel4.Controls.Add(this.tabControlVT);
-            this.tabControlPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel4.Name = "tabControlPanel4";
+            this.ribbonPanel4.Controls.Add(this.pictureBox5);
+            this.ribbonPanel4.Controls.Add(this.pictureBox8);
+            this.ribbonPanel4.Controls.Add(this.tabControlVT);
+            this.ribbonPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel4.Name = "ribbonPanel4";
             // 
-            // tabControlPanel5
+            // ribbonPanel5
             // 
-            this.tabControlPanel5.Controls.Add(this.pictureBox6);
-            this.tabControlPanel5.Controls.Add(this.tabControlHT);
-            this.tabControlPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel5.Name = "tabControlPanel5";
+            this.ribbonPanel5.Controls.Add(this.pictureBox6);
+            this.ribbonPanel5.Controls.Add(this.tabControlHT);
+            this.ribbonPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel5.Name = "ribbonPanel5";
             // 
-            // tabControlPanel6
+            // ribbonPanel6
             // 
-            this.tabControlPanel6.Controls.Add(this.pictureBox7);
-            this.tabControlPanel6.Controls.Add(this.tabControlTC);
-            this.tabControlPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel6.Name = "tabControlPanel6";
+            this.ribbonPanel6.Controls.Add(this.pictureBox7);
+            this.ribbonPanel6.Controls.Add(this.tabControlTC);
+            this.ribbonPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ribbonPanel6.Name = "ribbonPanel6";
             // 
             // riQuanLiNhanSu
             // 
-            this.riQuanLiNhanSu.AttachedControl = this.tabControlPanel1;
-            this.riQuanLiNhanSu.Visible = false;
+            this.riQuanLiNhanSu.AttachedControl = this.ribbonPanel1;
             this.riQuanLiNhanSu.Name = "riQuanLiNhanSu";
             this.riQuanLiNhanSu.Text = "Quản lý nhân sự";
+            this.riQuanLiNhanSu.Visible = false;
             this.riQuanLiNhanSu.Click += new System.EventHandler(this.riQuanLiNhanSu_Click);
             // 
             // riQuanLyDoanhThu
             // 
-            this.riQuanLyDoanhThu.AttachedControl = this.tabControlPanel2;
-            this.riQuanLyDoanhThu.Visible = false;
+            this.riQuanLyDoanhThu.AttachedControl = this.ribbonPanel2;
             this.riQuanLyDoanhThu.Name = "riQuanLyDoanhThu";
             this.riQuanLyDoanhThu.Text = "Quản lý doanh thu";
+            this.riQuanLyDoanhThu.Visible = false;
             this.riQuanLyDoanhThu.Click += new System.EventHandler(this.riQuanLyDoanhThu_Click);
             // 
             // riQuanLyTheXe
             // 
-            this.riQuanLyTheXe.AttachedControl = this.tabControlPanel3;
-            this.riQuanLyTheXe.Visible = false;
+            this.riQuanLyTheXe.AttachedControl = this.ribbonPanel3;
             this.riQuanLyTheXe.Name = "riQuanLyTheXe";
             this.riQuanLyTheXe.Text = "Quản lý thẻ xe";
+            this.riQuanLyTheXe.Visible = false;
             this.riQuanLyTheXe.Click += new System.EventHandler(this.riQuanLyXeLoaiXe_Click);
             // 
             // riQuanLyVeThang
             // 
-            this.riQuanLyVeThang.AttachedControl = this.tabControlPanel4;
-            this.riQuanLyVeThang.Visible = false;
+            this.riQuanLyVeThang.AttachedControl = this.ribbonPanel4;
             this.riQuanLyVeThang.Name = "riQuanLyVeThang";
             this.riQuanLyVeThang.Text = "Quản lý vé tháng";
+            this.riQuanLyVeThang.Visible = false;
             this.riQuanLyVeThang.Click += new System.EventHandler(this.riQuanLyVeThang_Click);
             // 
             // riQuanLyHeThong
             // 
-            this.riQuanLyHeThong.AttachedControl = this.tabControlPanel5;
-            this.riQuanLyHeThong.Visible = false;
+            this.riQuanLyHeThong.AttachedControl = this.ribbonPanel5;
             this.riQuanLyHeThong.Name = "riQuanLyHeThong";
             this.riQuanLyHeThong.Text = "Quản lý hệ thống";
+            this.riQuanLyHeThong.Visible = false;
             this.riQuanLyHeThong.Click += new System.EventHandler(this.riQuanLyHeThong_Click);
             // 
             // riQuanLyXeVaoRa
             // 
-            this.riQuanLyXeVaoRa.AttachedControl = this.tabControlPanel6;
-            this.riQuanLyXeVaoRa.Visible = false;
+            this.riQuanLyXeVaoRa.AttachedControl = this.ribbonPanel6;
             this.riQuanLyXeVaoRa.Name = "riQuanLyXeVaoRa";
             this.riQuanLyXeVaoRa.Text = "Quản lý xe vào ra";
+            this.riQuanLyXeVaoRa.Visible = false;
             this.riQuanLyXeVaoRa.Click += new System.EventHandler(this.riTraCuuRaVao_Click);
             // 
             // lbid
             // 
-            this.lbid.Visible = false;
             this.lbid.Location = new System.Drawing.Point(4, 700);
             this.lbid.Name = "lbid";
             this.lbid.Size = new System.Drawing.Size(60, 20);
             this.lbid.Text = "";
+            this.lbid.Visible = false;
             this.lbid.TextChanged += new System.EventHandler(this.lbid_TextChanged);
             // 
             // dataGridView1
             // 
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Visible = false;
             this.dataGridView1.Location = new System.Drawing.Point(70, 600);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new System.Drawing.Size(240, 100);
             this.dataGridView1.TabIndex = 2;
+            this.dataGridView1.Visible = false;
             // 
             // timerUpdateDoorInfo
             // 
@@ -1172,69 +1172,66 @@ namespace LorveLio
             // pictureBox1
             // 
             this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox1.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox1.Visible = false;
             this.pictureBox1.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox1.Visible = false;
             // 
             // tabControNS
             // 
-            this.tabControNS.Controls.Add(this.tabControlPanel7);
-            this.tabControNS.Controls.Add(this.tabControlPanel8);
+            this.tabControNS.Controls.Add(this.tabControlPanel1);
+            this.tabControNS.Controls.Add(this.tabControlPanel2);
             this.tabControNS.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControNS.Visible = false;
-            this.tabControNS.Tabs.Add(this.tab_ThongTinNhanSu);
-            this.tabControNS.Tabs.Add(this.tab_DoBangChamCong);
             this.tabControNS.Name = "tabControNS";
             this.tabControNS.TabIndex = 0;
+            this.tabControNS.Tabs.Add(this.tab_ThongTinNhanSu);
+            this.tabControNS.Tabs.Add(this.tab_DoBangChamCong);
+            this.tabControNS.Visible = false;
             // 
-            // tabControlPanel7
+            // tabControlPanel1
             // 
-            this.tabControlPanel7.Controls.Add(this.GridViewHuman);
-            this.tabControlPanel7.Controls.Add(this.tabControl1);
-            this.tabControlPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel7.Name = "tabControlPanel7";
+            this.tabControlPanel1.Controls.Add(this.GridViewHuman);
+            this.tabControlPanel1.Controls.Add(this.tabControl1);
+            this.tabControlPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel1.Name = "tabControlPanel1";
             // 
-            // tabControlPanel8
+            // tabControlPanel2
             // 
-            this.tabControlPanel8.Controls.Add(this.raDayOne);
-            this.tabControlPanel8.Controls.Add(this.InputDayOnly);
-            this.tabControlPanel8.Controls.Add(this.radioButton2);
-            this.tabControlPanel8.Controls.Add(this.labelX14);
-            this.tabControlPanel8.Controls.Add(this.InputDayBegin);
-            this.tabControlPanel8.Controls.Add(this.labelX15);
-            this.tabControlPanel8.Controls.Add(this.InputDayEnd);
-            this.tabControlPanel8.Controls.Add(this.btDoChamcong);
-            this.tabControlPanel8.Controls.Add(this.btXuatExcelChamCong);
-            this.tabControlPanel8.Controls.Add(this.GridViewHumanKeeper);
-            this.tabControlPanel8.Controls.Add(this.gvNhanSu_ChamCong);
-            this.tabControlPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel8.Name = "tabControlPanel8";
+            this.tabControlPanel2.Controls.Add(this.raDayOne);
+            this.tabControlPanel2.Controls.Add(this.InputDayOnly);
+            this.tabControlPanel2.Controls.Add(this.radioButton2);
+            this.tabControlPanel2.Controls.Add(this.labelX14);
+            this.tabControlPanel2.Controls.Add(this.InputDayBegin);
+            this.tabControlPanel2.Controls.Add(this.labelX15);
+            this.tabControlPanel2.Controls.Add(this.InputDayEnd);
+            this.tabControlPanel2.Controls.Add(this.btDoChamcong);
+            this.tabControlPanel2.Controls.Add(this.btXuatExcelChamCong);
+            this.tabControlPanel2.Controls.Add(this.GridViewHumanKeeper);
+            this.tabControlPanel2.Controls.Add(this.gvNhanSu_ChamCong);
+            this.tabControlPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel2.Name = "tabControlPanel2";
             // 
             // tab_ThongTinNhanSu
             // 
-            this.tab_ThongTinNhanSu.AttachedControl = this.tabControlPanel7;
-            this.tab_ThongTinNhanSu.Visible = false;
+            this.tab_ThongTinNhanSu.AttachedControl = this.tabControlPanel1;
             this.tab_ThongTinNhanSu.Name = "tab_ThongTinNhanSu";
             this.tab_ThongTinNhanSu.Text = "Thông tin nhân sự";
+            this.tab_ThongTinNhanSu.Visible = false;
             // 
             // tab_DoBangChamCong
             // 
-            this.tab_DoBangChamCong.AttachedControl = this.tabControlPanel8;
-            this.tab_DoBangChamCong.Visible = false;
+            this.tab_DoBangChamCong.AttachedControl = this.tabControlPanel2;
             this.tab_DoBangChamCong.Name = "tab_DoBangChamCong";
             this.tab_DoBangChamCong.Text = "Đo bảng chấm công";
+            this.tab_DoBangChamCong.Visible = false;
             // 
             // GridViewHuman
             // 
             this.GridViewHuman.AllowUserToAddRows = false;
             this.GridViewHuman.AllowUserToDeleteRows = false;
             this.GridViewHuman.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.GridViewHuman.ReadOnly = true;
-            this.GridViewHuman.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.GridViewHuman.Location = new System.Drawing.Point(10, 10);
             this.GridViewHuman.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.GridViewHuman_id,
             this.GridViewHuman_account,
@@ -1242,7 +1239,10 @@ namespace LorveLio
             this.GridViewHuman_nameuser,
             this.GridViewHuman_pass,
             this.GridViewHuman_sex});
+            this.GridViewHuman.Location = new System.Drawing.Point(10, 10);
             this.GridViewHuman.Name = "GridViewHuman";
+            this.GridViewHuman.ReadOnly = true;
+            this.GridViewHuman.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridViewHuman.Size = new System.Drawing.Size(800, 600);
             this.GridViewHuman.TabIndex = 0;
             this.GridViewHuman.SelectionChanged += new System.EventHandler(this.GridViewHuman_SelectionChanged);
@@ -1293,52 +1293,52 @@ namespace LorveLio
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabControlPanel9);
-            this.tabControl1.Controls.Add(this.tabControlPanel10);
+            this.tabControl1.Controls.Add(this.tabControlPanel3);
+            this.tabControl1.Controls.Add(this.tabControlPanel4);
             this.tabControl1.Location = new System.Drawing.Point(820, 10);
-            this.tabControl1.Tabs.Add(this.tab_taoNhanVien);
-            this.tabControl1.Tabs.Add(this.tabItem2);
             this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedTab = this.tab_taoNhanVien;
             this.tabControl1.Size = new System.Drawing.Size(510, 600);
             this.tabControl1.TabIndex = 1;
-            this.tabControl1.SelectedTab = this.tab_taoNhanVien;
+            this.tabControl1.Tabs.Add(this.tab_taoNhanVien);
+            this.tabControl1.Tabs.Add(this.tabItem2);
             // 
-            // tabControlPanel9
+            // tabControlPanel3
             // 
-            this.tabControlPanel9.Controls.Add(this.labelX1);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_MaThe);
-            this.tabControlPanel9.Controls.Add(this.labelX3);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_HoTen);
-            this.tabControlPanel9.Controls.Add(this.labelX4);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_TaiKhoan);
-            this.tabControlPanel9.Controls.Add(this.labelX5);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_MatKhau);
-            this.tabControlPanel9.Controls.Add(this.labelX6);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_ChucVu);
-            this.tabControlPanel9.Controls.Add(this.labelX7);
-            this.tabControlPanel9.Controls.Add(this.i_TNV_GioiTinh);
-            this.tabControlPanel9.Controls.Add(this.btTaoNVThem);
-            this.tabControlPanel9.Controls.Add(this.btTaoNVHuy);
-            this.tabControlPanel9.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel9.Name = "tabControlPanel9";
+            this.tabControlPanel3.Controls.Add(this.labelX1);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_MaThe);
+            this.tabControlPanel3.Controls.Add(this.labelX3);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_HoTen);
+            this.tabControlPanel3.Controls.Add(this.labelX4);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_TaiKhoan);
+            this.tabControlPanel3.Controls.Add(this.labelX5);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_MatKhau);
+            this.tabControlPanel3.Controls.Add(this.labelX6);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_ChucVu);
+            this.tabControlPanel3.Controls.Add(this.labelX7);
+            this.tabControlPanel3.Controls.Add(this.i_TNV_GioiTinh);
+            this.tabControlPanel3.Controls.Add(this.btTaoNVThem);
+            this.tabControlPanel3.Controls.Add(this.btTaoNVHuy);
+            this.tabControlPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel3.Name = "tabControlPanel3";
             // 
-            // tabControlPanel10
+            // tabControlPanel4
             // 
-            this.tabControlPanel10.Controls.Add(this.g_ChinhSuaNhanVien);
-            this.tabControlPanel10.Controls.Add(this.btCSNVCapNhat);
-            this.tabControlPanel10.Controls.Add(this.btCSNVHuy);
-            this.tabControlPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel10.Name = "tabControlPanel10";
+            this.tabControlPanel4.Controls.Add(this.g_ChinhSuaNhanVien);
+            this.tabControlPanel4.Controls.Add(this.btCSNVCapNhat);
+            this.tabControlPanel4.Controls.Add(this.btCSNVHuy);
+            this.tabControlPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel4.Name = "tabControlPanel4";
             // 
             // tab_taoNhanVien
             // 
-            this.tab_taoNhanVien.AttachedControl = this.tabControlPanel9;
+            this.tab_taoNhanVien.AttachedControl = this.tabControlPanel3;
             this.tab_taoNhanVien.Name = "tab_taoNhanVien";
             this.tab_taoNhanVien.Text = "Tạo nhân viên";
             // 
             // tabItem2
             // 
-            this.tabItem2.AttachedControl = this.tabControlPanel10;
+            this.tabItem2.AttachedControl = this.tabControlPanel4;
             this.tabItem2.Name = "tabItem2";
             this.tabItem2.Text = "Chỉnh sửa nhân viên";
             // 
@@ -1421,10 +1421,10 @@ namespace LorveLio
             // 
             // i_TNV_GioiTinh
             // 
-            this.i_TNV_GioiTinh.Location = new System.Drawing.Point(120, 150);
             this.i_TNV_GioiTinh.Items.AddRange(new object[] {
                         "Nam",
                         "Nữ"});
+            this.i_TNV_GioiTinh.Location = new System.Drawing.Point(120, 150);
             this.i_TNV_GioiTinh.Name = "i_TNV_GioiTinh";
             this.i_TNV_GioiTinh.Size = new System.Drawing.Size(170, 22);
             this.i_TNV_GioiTinh.TabIndex = 5;
@@ -1548,10 +1548,10 @@ namespace LorveLio
             // 
             // i_CSNV_GioiTinh
             // 
-            this.i_CSNV_GioiTinh.Location = new System.Drawing.Point(120, 168);
             this.i_CSNV_GioiTinh.Items.AddRange(new object[] {
                         "Nam",
                         "Nữ"});
+            this.i_CSNV_GioiTinh.Location = new System.Drawing.Point(120, 168);
             this.i_CSNV_GioiTinh.Name = "i_CSNV_GioiTinh";
             this.i_CSNV_GioiTinh.Size = new System.Drawing.Size(170, 22);
             this.i_CSNV_GioiTinh.TabIndex = 5;
@@ -1659,14 +1659,14 @@ namespace LorveLio
             this.GridViewHumanKeeper.AllowUserToAddRows = false;
             this.GridViewHumanKeeper.AllowUserToDeleteRows = false;
             this.GridViewHumanKeeper.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.GridViewHumanKeeper.ReadOnly = true;
-            this.GridViewHumanKeeper.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.GridViewHumanKeeper.Location = new System.Drawing.Point(10, 45);
             this.GridViewHumanKeeper.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.GridViewHumanKeeper_id,
             this.GridViewHumanKeeper_account,
             this.GridViewHumanKeeper_nameuser});
+            this.GridViewHumanKeeper.Location = new System.Drawing.Point(10, 45);
             this.GridViewHumanKeeper.Name = "GridViewHumanKeeper";
+            this.GridViewHumanKeeper.ReadOnly = true;
+            this.GridViewHumanKeeper.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridViewHumanKeeper.Size = new System.Drawing.Size(400, 565);
             this.GridViewHumanKeeper.TabIndex = 7;
             // 
@@ -1696,9 +1696,6 @@ namespace LorveLio
             this.gvNhanSu_ChamCong.AllowUserToAddRows = false;
             this.gvNhanSu_ChamCong.AllowUserToDeleteRows = false;
             this.gvNhanSu_ChamCong.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gvNhanSu_ChamCong.ReadOnly = true;
-            this.gvNhanSu_ChamCong.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gvNhanSu_ChamCong.Location = new System.Drawing.Point(420, 45);
             this.gvNhanSu_ChamCong.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gvNhanSu_ChamCong_rownumber,
             this.gvNhanSu_ChamCong_NameUser,
@@ -1707,7 +1704,10 @@ namespace LorveLio
             this.gvNhanSu_ChamCong_computer,
             this.gvNhanSu_ChamCong_totalMinute,
             this.gvNhanSu_ChamCong_totalHour});
+            this.gvNhanSu_ChamCong.Location = new System.Drawing.Point(420, 45);
             this.gvNhanSu_ChamCong.Name = "gvNhanSu_ChamCong";
+            this.gvNhanSu_ChamCong.ReadOnly = true;
+            this.gvNhanSu_ChamCong.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvNhanSu_ChamCong.Size = new System.Drawing.Size(910, 565);
             this.gvNhanSu_ChamCong.TabIndex = 8;
             // 
@@ -1763,122 +1763,122 @@ namespace LorveLio
             // pictureBox2
             // 
             this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox2.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox2.Visible = false;
             this.pictureBox2.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox2.Visible = false;
             // 
             // pictureBox10
             // 
             this.pictureBox10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox10.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox10.Visible = false;
             this.pictureBox10.Location = new System.Drawing.Point(1050, 2);
             this.pictureBox10.Name = "pictureBox10";
             this.pictureBox10.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox10.Visible = false;
             // 
             // tabControlDT
             // 
-            this.tabControlDT.Controls.Add(this.tabControlPanel11);
-            this.tabControlDT.Controls.Add(this.tabControlPanel12);
-            this.tabControlDT.Controls.Add(this.tabControlPanel13);
-            this.tabControlDT.Controls.Add(this.tabControlPanel14);
+            this.tabControlDT.Controls.Add(this.tabControlPanel5);
+            this.tabControlDT.Controls.Add(this.tabControlPanel6);
+            this.tabControlDT.Controls.Add(this.tabControlPanel7);
+            this.tabControlDT.Controls.Add(this.tabControlPanel8);
             this.tabControlDT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlDT.Visible = false;
+            this.tabControlDT.Name = "tabControlDT";
+            this.tabControlDT.TabIndex = 0;
             this.tabControlDT.Tabs.Add(this.tab_TKeDoanhThu);
             this.tabControlDT.Tabs.Add(this.tab_CongThucTinhTienEvleVan);
             this.tabControlDT.Tabs.Add(this.tab_CongThucTinhTienThongThuong);
             this.tabControlDT.Tabs.Add(this.tab_CongThucTinhTienTongHop);
-            this.tabControlDT.Name = "tabControlDT";
-            this.tabControlDT.TabIndex = 0;
+            this.tabControlDT.Visible = false;
             // 
-            // tabControlPanel11
+            // tabControlPanel5
             // 
-            this.tabControlPanel11.Controls.Add(this.ra1NGAY);
-            this.tabControlPanel11.Controls.Add(this.labelX16);
-            this.tabControlPanel11.Controls.Add(this.NGAYDO);
-            this.tabControlPanel11.Controls.Add(this.labelX17);
-            this.tabControlPanel11.Controls.Add(this.GIODO);
-            this.tabControlPanel11.Controls.Add(this.radioButton3);
-            this.tabControlPanel11.Controls.Add(this.labelX18);
-            this.tabControlPanel11.Controls.Add(this.NGAYBD);
-            this.tabControlPanel11.Controls.Add(this.GIOBD);
-            this.tabControlPanel11.Controls.Add(this.labelX19);
-            this.tabControlPanel11.Controls.Add(this.NGAYKT);
-            this.tabControlPanel11.Controls.Add(this.GIOKT);
-            this.tabControlPanel11.Controls.Add(this.labelX20);
-            this.tabControlPanel11.Controls.Add(this.cb_chonca);
-            this.tabControlPanel11.Controls.Add(this.groupBox1);
-            this.tabControlPanel11.Controls.Add(this.btDoDoanhThu);
-            this.tabControlPanel11.Controls.Add(this.ExcelTongQuat);
-            this.tabControlPanel11.Controls.Add(this.btExcelChiTiet);
-            this.tabControlPanel11.Controls.Add(this.btExcelThuTienThang);
-            this.tabControlPanel11.Controls.Add(this.btTinhHinhGiaoCa);
-            this.tabControlPanel11.Controls.Add(this.btXemXeTon);
-            this.tabControlPanel11.Controls.Add(this.btChiTietVaoRa);
-            this.tabControlPanel11.Controls.Add(this.gridViewThongKe);
-            this.tabControlPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel11.Name = "tabControlPanel11";
+            this.tabControlPanel5.Controls.Add(this.ra1NGAY);
+            this.tabControlPanel5.Controls.Add(this.labelX16);
+            this.tabControlPanel5.Controls.Add(this.NGAYDO);
+            this.tabControlPanel5.Controls.Add(this.labelX17);
+            this.tabControlPanel5.Controls.Add(this.GIODO);
+            this.tabControlPanel5.Controls.Add(this.radioButton3);
+            this.tabControlPanel5.Controls.Add(this.labelX18);
+            this.tabControlPanel5.Controls.Add(this.NGAYBD);
+            this.tabControlPanel5.Controls.Add(this.GIOBD);
+            this.tabControlPanel5.Controls.Add(this.labelX19);
+            this.tabControlPanel5.Controls.Add(this.NGAYKT);
+            this.tabControlPanel5.Controls.Add(this.GIOKT);
+            this.tabControlPanel5.Controls.Add(this.labelX20);
+            this.tabControlPanel5.Controls.Add(this.cb_chonca);
+            this.tabControlPanel5.Controls.Add(this.groupBox1);
+            this.tabControlPanel5.Controls.Add(this.btDoDoanhThu);
+            this.tabControlPanel5.Controls.Add(this.ExcelTongQuat);
+            this.tabControlPanel5.Controls.Add(this.btExcelChiTiet);
+            this.tabControlPanel5.Controls.Add(this.btExcelThuTienThang);
+            this.tabControlPanel5.Controls.Add(this.btTinhHinhGiaoCa);
+            this.tabControlPanel5.Controls.Add(this.btXemXeTon);
+            this.tabControlPanel5.Controls.Add(this.btChiTietVaoRa);
+            this.tabControlPanel5.Controls.Add(this.gridViewThongKe);
+            this.tabControlPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel5.Name = "tabControlPanel5";
             // 
-            // tabControlPanel12
+            // tabControlPanel6
             // 
-            this.tabControlPanel12.Controls.Add(this.labelX21);
-            this.tabControlPanel12.Controls.Add(this.cbxLoaiXe);
-            this.tabControlPanel12.Controls.Add(this.bt_ChinhSuaTT1);
-            this.tabControlPanel12.Controls.Add(this.groupBoxLoaiXe);
-            this.tabControlPanel12.Controls.Add(this.groupPanel2);
-            this.tabControlPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel12.Name = "tabControlPanel12";
+            this.tabControlPanel6.Controls.Add(this.labelX21);
+            this.tabControlPanel6.Controls.Add(this.cbxLoaiXe);
+            this.tabControlPanel6.Controls.Add(this.bt_ChinhSuaTT1);
+            this.tabControlPanel6.Controls.Add(this.groupBoxLoaiXe);
+            this.tabControlPanel6.Controls.Add(this.groupPanel2);
+            this.tabControlPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel6.Name = "tabControlPanel6";
             // 
-            // tabControlPanel13
+            // tabControlPanel7
             // 
-            this.tabControlPanel13.Controls.Add(this.labelX50);
-            this.tabControlPanel13.Controls.Add(this.comLoaiXe_CapNhat);
-            this.tabControlPanel13.Controls.Add(this.btChinhSuaTT2);
-            this.tabControlPanel13.Controls.Add(this.group_2);
-            this.tabControlPanel13.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel13.Name = "tabControlPanel13";
+            this.tabControlPanel7.Controls.Add(this.labelX50);
+            this.tabControlPanel7.Controls.Add(this.comLoaiXe_CapNhat);
+            this.tabControlPanel7.Controls.Add(this.btChinhSuaTT2);
+            this.tabControlPanel7.Controls.Add(this.group_2);
+            this.tabControlPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel7.Name = "tabControlPanel7";
             // 
-            // tabControlPanel14
+            // tabControlPanel8
             // 
-            this.tabControlPanel14.Controls.Add(this.labelX60);
-            this.tabControlPanel14.Controls.Add(this.thcomLoaiXe);
-            this.tabControlPanel14.Controls.Add(this.btChinhSuaTT3);
-            this.tabControlPanel14.Controls.Add(this.group_3);
-            this.tabControlPanel14.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel14.Name = "tabControlPanel14";
+            this.tabControlPanel8.Controls.Add(this.labelX60);
+            this.tabControlPanel8.Controls.Add(this.thcomLoaiXe);
+            this.tabControlPanel8.Controls.Add(this.btChinhSuaTT3);
+            this.tabControlPanel8.Controls.Add(this.group_3);
+            this.tabControlPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel8.Name = "tabControlPanel8";
             // 
             // tab_TKeDoanhThu
             // 
-            this.tab_TKeDoanhThu.AttachedControl = this.tabControlPanel11;
-            this.tab_TKeDoanhThu.Visible = false;
+            this.tab_TKeDoanhThu.AttachedControl = this.tabControlPanel5;
             this.tab_TKeDoanhThu.Name = "tab_TKeDoanhThu";
             this.tab_TKeDoanhThu.Text = "Thống kê doanh thu";
+            this.tab_TKeDoanhThu.Visible = false;
             this.tab_TKeDoanhThu.Click += new System.EventHandler(this.tab_TKeDoanhThu_Click);
             // 
             // tab_CongThucTinhTienEvleVan
             // 
-            this.tab_CongThucTinhTienEvleVan.AttachedControl = this.tabControlPanel12;
-            this.tab_CongThucTinhTienEvleVan.Visible = false;
+            this.tab_CongThucTinhTienEvleVan.AttachedControl = this.tabControlPanel6;
             this.tab_CongThucTinhTienEvleVan.Name = "tab_CongThucTinhTienEvleVan";
             this.tab_CongThucTinhTienEvleVan.Text = "Công thức công văn";
+            this.tab_CongThucTinhTienEvleVan.Visible = false;
             // 
             // tab_CongThucTinhTienThongThuong
             // 
-            this.tab_CongThucTinhTienThongThuong.AttachedControl = this.tabControlPanel13;
-            this.tab_CongThucTinhTienThongThuong.Visible = false;
+            this.tab_CongThucTinhTienThongThuong.AttachedControl = this.tabControlPanel7;
             this.tab_CongThucTinhTienThongThuong.Name = "tab_CongThucTinhTienThongThuong";
             this.tab_CongThucTinhTienThongThuong.Text = "Công thức lũy tiến";
+            this.tab_CongThucTinhTienThongThuong.Visible = false;
             // 
             // tab_CongThucTinhTienTongHop
             // 
-            this.tab_CongThucTinhTienTongHop.AttachedControl = this.tabControlPanel14;
-            this.tab_CongThucTinhTienTongHop.Visible = false;
+            this.tab_CongThucTinhTienTongHop.AttachedControl = this.tabControlPanel8;
             this.tab_CongThucTinhTienTongHop.Name = "tab_CongThucTinhTienTongHop";
             this.tab_CongThucTinhTienTongHop.Text = "Công thức tổng hợp";
+            this.tab_CongThucTinhTienTongHop.Visible = false;
             // 
             // ra1NGAY
             // 
@@ -1916,12 +1916,12 @@ namespace LorveLio
             // 
             this.GIODO.CustomFormat = "HH:mm";
             this.GIODO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GIODO.ShowUpDown = true;
-            this.GIODO.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.GIODO.Location = new System.Drawing.Point(360, 12);
             this.GIODO.Name = "GIODO";
+            this.GIODO.ShowUpDown = true;
             this.GIODO.Size = new System.Drawing.Size(74, 22);
             this.GIODO.TabIndex = 2;
+            this.GIODO.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             // 
             // radioButton3
             // 
@@ -1951,12 +1951,12 @@ namespace LorveLio
             // 
             this.GIOBD.CustomFormat = "HH:mm";
             this.GIOBD.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GIOBD.ShowUpDown = true;
-            this.GIOBD.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.GIOBD.Location = new System.Drawing.Point(325, 42);
             this.GIOBD.Name = "GIOBD";
+            this.GIOBD.ShowUpDown = true;
             this.GIOBD.Size = new System.Drawing.Size(74, 22);
             this.GIOBD.TabIndex = 5;
+            this.GIOBD.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             // 
             // labelX19
             // 
@@ -1978,12 +1978,12 @@ namespace LorveLio
             // 
             this.GIOKT.CustomFormat = "HH:mm";
             this.GIOKT.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GIOKT.ShowUpDown = true;
-            this.GIOKT.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             this.GIOKT.Location = new System.Drawing.Point(565, 42);
             this.GIOKT.Name = "GIOKT";
+            this.GIOKT.ShowUpDown = true;
             this.GIOKT.Size = new System.Drawing.Size(74, 22);
             this.GIOKT.TabIndex = 7;
+            this.GIOKT.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             // 
             // labelX20
             // 
@@ -2109,9 +2109,6 @@ namespace LorveLio
             this.gridViewThongKe.AllowUserToAddRows = false;
             this.gridViewThongKe.AllowUserToDeleteRows = false;
             this.gridViewThongKe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridViewThongKe.ReadOnly = true;
-            this.gridViewThongKe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridViewThongKe.Location = new System.Drawing.Point(10, 140);
             this.gridViewThongKe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridViewThongKe_name,
             this.gridViewThongKe_xevao,
@@ -2120,7 +2117,10 @@ namespace LorveLio
             this.gridViewThongKe_xemt,
             this.gridViewThongKe_tien,
             this.gridViewThongKe_tienmt});
+            this.gridViewThongKe.Location = new System.Drawing.Point(10, 140);
             this.gridViewThongKe.Name = "gridViewThongKe";
+            this.gridViewThongKe.ReadOnly = true;
+            this.gridViewThongKe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridViewThongKe.Size = new System.Drawing.Size(1320, 470);
             this.gridViewThongKe.TabIndex = 16;
             // 
@@ -2371,12 +2371,12 @@ namespace LorveLio
             // slLuot
             // 
             this.slLuot.AutoSize = false;
-            this.slLuot.Maximum = 24;
-            this.slLuot.TickStyle = System.Windows.Forms.TickStyle.None;
             this.slLuot.Location = new System.Drawing.Point(160, 277);
+            this.slLuot.Maximum = 24;
             this.slLuot.Name = "slLuot";
             this.slLuot.Size = new System.Drawing.Size(174, 25);
             this.slLuot.TabIndex = 9;
+            this.slLuot.TickStyle = System.Windows.Forms.TickStyle.None;
             this.slLuot.ValueChanged += new System.EventHandler(this.slLuot_ValueChanged_1);
             // 
             // labelX2
@@ -2396,12 +2396,12 @@ namespace LorveLio
             // sChukyCV
             // 
             this.sChukyCV.AutoSize = false;
-            this.sChukyCV.Maximum = 1440;
-            this.sChukyCV.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sChukyCV.Location = new System.Drawing.Point(160, 309);
+            this.sChukyCV.Maximum = 1440;
             this.sChukyCV.Name = "sChukyCV";
             this.sChukyCV.Size = new System.Drawing.Size(174, 25);
             this.sChukyCV.TabIndex = 10;
+            this.sChukyCV.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sChukyCV.ValueChanged += new System.EventHandler(this.sChukyCV_ValueChanged);
             // 
             // lbChuKyCV
@@ -2785,12 +2785,12 @@ namespace LorveLio
             // sLuotVT
             // 
             this.sLuotVT.AutoSize = false;
-            this.sLuotVT.Maximum = 24;
-            this.sLuotVT.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sLuotVT.Location = new System.Drawing.Point(120, 264);
+            this.sLuotVT.Maximum = 24;
             this.sLuotVT.Name = "sLuotVT";
             this.sLuotVT.Size = new System.Drawing.Size(174, 25);
             this.sLuotVT.TabIndex = 24;
+            this.sLuotVT.TickStyle = System.Windows.Forms.TickStyle.None;
             // 
             // ckb24hTicket
             // 
@@ -2975,12 +2975,12 @@ namespace LorveLio
             // sluotlt
             // 
             this.sluotlt.AutoSize = false;
-            this.sluotlt.Maximum = 24;
-            this.sluotlt.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sluotlt.Location = new System.Drawing.Point(160, 224);
+            this.sluotlt.Maximum = 24;
             this.sluotlt.Name = "sluotlt";
             this.sluotlt.Size = new System.Drawing.Size(174, 25);
             this.sluotlt.TabIndex = 7;
+            this.sluotlt.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sluotlt.ValueChanged += new System.EventHandler(this.sluotlt_ValueChanged);
             // 
             // chukyl
@@ -3243,12 +3243,12 @@ namespace LorveLio
             // stlluot
             // 
             this.stlluot.AutoSize = false;
-            this.stlluot.Maximum = 24;
-            this.stlluot.TickStyle = System.Windows.Forms.TickStyle.None;
             this.stlluot.Location = new System.Drawing.Point(160, 280);
+            this.stlluot.Maximum = 24;
             this.stlluot.Name = "stlluot";
             this.stlluot.Size = new System.Drawing.Size(174, 25);
             this.stlluot.TabIndex = 9;
+            this.stlluot.TickStyle = System.Windows.Forms.TickStyle.None;
             this.stlluot.ValueChanged += new System.EventHandler(this.stlluot_ValueChanged);
             // 
             // thluot
@@ -3268,12 +3268,12 @@ namespace LorveLio
             // sLuotTH
             // 
             this.sLuotTH.AutoSize = false;
-            this.sLuotTH.Maximum = 24;
-            this.sLuotTH.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sLuotTH.Location = new System.Drawing.Point(160, 312);
+            this.sLuotTH.Maximum = 24;
             this.sLuotTH.Name = "sLuotTH";
             this.sLuotTH.Size = new System.Drawing.Size(174, 25);
             this.sLuotTH.TabIndex = 10;
+            this.sLuotTH.TickStyle = System.Windows.Forms.TickStyle.None;
             this.sLuotTH.ValueChanged += new System.EventHandler(this.sLuotTH_ValueChanged);
             // 
             // labelX72
@@ -3333,88 +3333,88 @@ namespace LorveLio
             // pictureBox4
             // 
             this.pictureBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox4.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox4.Visible = false;
             this.pictureBox4.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox4.Visible = false;
             // 
             // tabControlXe
             // 
-            this.tabControlXe.Controls.Add(this.tabControlPanel15);
-            this.tabControlXe.Controls.Add(this.tabControlPanel16);
-            this.tabControlXe.Controls.Add(this.tabControlPanel17);
+            this.tabControlXe.Controls.Add(this.tabControlPanel9);
+            this.tabControlXe.Controls.Add(this.tabControlPanel10);
+            this.tabControlXe.Controls.Add(this.tabControlPanel11);
             this.tabControlXe.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlXe.Visible = false;
+            this.tabControlXe.Name = "tabControlXe";
+            this.tabControlXe.TabIndex = 0;
             this.tabControlXe.Tabs.Add(this.tabQuanLyTheXe);
             this.tabControlXe.Tabs.Add(this.tab_QuanLyLoaiXe);
             this.tabControlXe.Tabs.Add(this.tab_KichHoatThe);
-            this.tabControlXe.Name = "tabControlXe";
-            this.tabControlXe.TabIndex = 0;
+            this.tabControlXe.Visible = false;
             // 
-            // tabControlPanel15
+            // tabControlPanel9
             // 
-            this.tabControlPanel15.Controls.Add(this.gridViewDSTongThe);
-            this.tabControlPanel15.Controls.Add(this.tabControl2);
-            this.tabControlPanel15.Controls.Add(this.btDanhSachExcelThe);
-            this.tabControlPanel15.Controls.Add(this.btExportDSThe);
-            this.tabControlPanel15.Controls.Add(this.ImportDSThe);
-            this.tabControlPanel15.Controls.Add(this.btImportDSXe);
-            this.tabControlPanel15.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel15.Name = "tabControlPanel15";
+            this.tabControlPanel9.Controls.Add(this.gridViewDSTongThe);
+            this.tabControlPanel9.Controls.Add(this.tabControl2);
+            this.tabControlPanel9.Controls.Add(this.btDanhSachExcelThe);
+            this.tabControlPanel9.Controls.Add(this.btExportDSThe);
+            this.tabControlPanel9.Controls.Add(this.ImportDSThe);
+            this.tabControlPanel9.Controls.Add(this.btImportDSXe);
+            this.tabControlPanel9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel9.Name = "tabControlPanel9";
             // 
-            // tabControlPanel16
+            // tabControlPanel10
             // 
-            this.tabControlPanel16.Controls.Add(this.gridLoaiXe);
-            this.tabControlPanel16.Controls.Add(this.tabControl3);
-            this.tabControlPanel16.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel16.Name = "tabControlPanel16";
+            this.tabControlPanel10.Controls.Add(this.gridLoaiXe);
+            this.tabControlPanel10.Controls.Add(this.tabControl3);
+            this.tabControlPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel10.Name = "tabControlPanel10";
             // 
-            // tabControlPanel17
+            // tabControlPanel11
             // 
-            this.tabControlPanel17.Controls.Add(this.labelX90);
-            this.tabControlPanel17.Controls.Add(this.tbtimTheKH);
-            this.tabControlPanel17.Controls.Add(this.btTimTheKH);
-            this.tabControlPanel17.Controls.Add(this.btKH);
-            this.tabControlPanel17.Controls.Add(this.gridKHT);
-            this.tabControlPanel17.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel17.Name = "tabControlPanel17";
+            this.tabControlPanel11.Controls.Add(this.labelX90);
+            this.tabControlPanel11.Controls.Add(this.tbtimTheKH);
+            this.tabControlPanel11.Controls.Add(this.btTimTheKH);
+            this.tabControlPanel11.Controls.Add(this.btKH);
+            this.tabControlPanel11.Controls.Add(this.gridKHT);
+            this.tabControlPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel11.Name = "tabControlPanel11";
             // 
             // tabQuanLyTheXe
             // 
-            this.tabQuanLyTheXe.AttachedControl = this.tabControlPanel15;
-            this.tabQuanLyTheXe.Visible = false;
+            this.tabQuanLyTheXe.AttachedControl = this.tabControlPanel9;
             this.tabQuanLyTheXe.Name = "tabQuanLyTheXe";
             this.tabQuanLyTheXe.Text = "Quản lý thẻ xe";
+            this.tabQuanLyTheXe.Visible = false;
             // 
             // tab_QuanLyLoaiXe
             // 
-            this.tab_QuanLyLoaiXe.AttachedControl = this.tabControlPanel16;
-            this.tab_QuanLyLoaiXe.Visible = false;
+            this.tab_QuanLyLoaiXe.AttachedControl = this.tabControlPanel10;
             this.tab_QuanLyLoaiXe.Name = "tab_QuanLyLoaiXe";
             this.tab_QuanLyLoaiXe.Text = "Quản lý loại xe";
+            this.tab_QuanLyLoaiXe.Visible = false;
             // 
             // tab_KichHoatThe
             // 
-            this.tab_KichHoatThe.AttachedControl = this.tabControlPanel17;
-            this.tab_KichHoatThe.Visible = false;
+            this.tab_KichHoatThe.AttachedControl = this.tabControlPanel11;
             this.tab_KichHoatThe.Name = "tab_KichHoatThe";
             this.tab_KichHoatThe.Text = "Kích hoạt kho thẻ";
+            this.tab_KichHoatThe.Visible = false;
             // 
             // gridViewDSTongThe
             // 
             this.gridViewDSTongThe.AllowUserToAddRows = false;
             this.gridViewDSTongThe.AllowUserToDeleteRows = false;
             this.gridViewDSTongThe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridViewDSTongThe.ReadOnly = true;
-            this.gridViewDSTongThe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridViewDSTongThe.Location = new System.Drawing.Point(10, 10);
             this.gridViewDSTongThe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridViewDSTongThe_typename,
             this.gridViewDSTongThe_isusing,
             this.gridViewDSTongThe_total});
+            this.gridViewDSTongThe.Location = new System.Drawing.Point(10, 10);
             this.gridViewDSTongThe.Name = "gridViewDSTongThe";
+            this.gridViewDSTongThe.ReadOnly = true;
+            this.gridViewDSTongThe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridViewDSTongThe.Size = new System.Drawing.Size(420, 250);
             this.gridViewDSTongThe.TabIndex = 0;
             this.gridViewDSTongThe.SelectionChanged += new System.EventHandler(this.gridViewDSTongThe_SelectionChanged);
@@ -3442,56 +3442,56 @@ namespace LorveLio
             // 
             // tabControl2
             // 
-            this.tabControl2.Controls.Add(this.tabControlPanel18);
-            this.tabControl2.Controls.Add(this.tabControlPanel19);
+            this.tabControl2.Controls.Add(this.tabControlPanel12);
+            this.tabControl2.Controls.Add(this.tabControlPanel13);
             this.tabControl2.Location = new System.Drawing.Point(10, 270);
-            this.tabControl2.Tabs.Add(this.tabTaoThe);
-            this.tabControl2.Tabs.Add(this.tabTimThe);
             this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedTab = this.tabTaoThe;
             this.tabControl2.Size = new System.Drawing.Size(420, 340);
             this.tabControl2.TabIndex = 1;
-            this.tabControl2.SelectedTab = this.tabTaoThe;
+            this.tabControl2.Tabs.Add(this.tabTaoThe);
+            this.tabControl2.Tabs.Add(this.tabTimThe);
             // 
-            // tabControlPanel18
+            // tabControlPanel12
             // 
-            this.tabControlPanel18.Controls.Add(this.labelX73);
-            this.tabControlPanel18.Controls.Add(this.tbTaoTheChip_STT);
-            this.tabControlPanel18.Controls.Add(this.labelX74);
-            this.tabControlPanel18.Controls.Add(this.txtTheChip_MaThe);
-            this.tabControlPanel18.Controls.Add(this.labelX75);
-            this.tabControlPanel18.Controls.Add(this.cbLoaiXeThem);
-            this.tabControlPanel18.Controls.Add(this.cbTaoTheChipUsing);
-            this.tabControlPanel18.Controls.Add(this.lbdatontaithe);
-            this.tabControlPanel18.Controls.Add(this.buttonX1);
-            this.tabControlPanel18.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel18.Name = "tabControlPanel18";
+            this.tabControlPanel12.Controls.Add(this.labelX73);
+            this.tabControlPanel12.Controls.Add(this.tbTaoTheChip_STT);
+            this.tabControlPanel12.Controls.Add(this.labelX74);
+            this.tabControlPanel12.Controls.Add(this.txtTheChip_MaThe);
+            this.tabControlPanel12.Controls.Add(this.labelX75);
+            this.tabControlPanel12.Controls.Add(this.cbLoaiXeThem);
+            this.tabControlPanel12.Controls.Add(this.cbTaoTheChipUsing);
+            this.tabControlPanel12.Controls.Add(this.lbdatontaithe);
+            this.tabControlPanel12.Controls.Add(this.buttonX1);
+            this.tabControlPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel12.Name = "tabControlPanel12";
             // 
-            // tabControlPanel19
+            // tabControlPanel13
             // 
-            this.tabControlPanel19.Controls.Add(this.labelX76);
-            this.tabControlPanel19.Controls.Add(this.tb_timKiemTheChip);
-            this.tabControlPanel19.Controls.Add(this.labelX77);
-            this.tabControlPanel19.Controls.Add(this.tbTimTheChipSTT);
-            this.tabControlPanel19.Controls.Add(this.labelX78);
-            this.tabControlPanel19.Controls.Add(this.tb_timKiemTheChipMa);
-            this.tabControlPanel19.Controls.Add(this.labelX79);
-            this.tabControlPanel19.Controls.Add(this.cbLoaiXeTim);
-            this.tabControlPanel19.Controls.Add(this.cbTimTheChipUsing);
-            this.tabControlPanel19.Controls.Add(this.lbltrungmathetim);
-            this.tabControlPanel19.Controls.Add(this.btTimTheChipLuu);
-            this.tabControlPanel19.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel19.Name = "tabControlPanel19";
+            this.tabControlPanel13.Controls.Add(this.labelX76);
+            this.tabControlPanel13.Controls.Add(this.tb_timKiemTheChip);
+            this.tabControlPanel13.Controls.Add(this.labelX77);
+            this.tabControlPanel13.Controls.Add(this.tbTimTheChipSTT);
+            this.tabControlPanel13.Controls.Add(this.labelX78);
+            this.tabControlPanel13.Controls.Add(this.tb_timKiemTheChipMa);
+            this.tabControlPanel13.Controls.Add(this.labelX79);
+            this.tabControlPanel13.Controls.Add(this.cbLoaiXeTim);
+            this.tabControlPanel13.Controls.Add(this.cbTimTheChipUsing);
+            this.tabControlPanel13.Controls.Add(this.lbltrungmathetim);
+            this.tabControlPanel13.Controls.Add(this.btTimTheChipLuu);
+            this.tabControlPanel13.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel13.Name = "tabControlPanel13";
             // 
             // tabTaoThe
             // 
-            this.tabTaoThe.AttachedControl = this.tabControlPanel18;
+            this.tabTaoThe.AttachedControl = this.tabControlPanel12;
             this.tabTaoThe.Name = "tabTaoThe";
             this.tabTaoThe.Text = "Tạo thẻ";
             this.tabTaoThe.Click += new System.EventHandler(this.tabTaoThe_Click_1);
             // 
             // tabTimThe
             // 
-            this.tabTimThe.AttachedControl = this.tabControlPanel19;
+            this.tabTimThe.AttachedControl = this.tabControlPanel13;
             this.tabTimThe.Name = "tabTimThe";
             this.tabTimThe.Text = "Tìm thẻ";
             // 
@@ -3543,11 +3543,11 @@ namespace LorveLio
             // 
             this.cbTaoTheChipUsing.Checked = true;
             this.cbTaoTheChipUsing.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbTaoTheChipUsing.Text = "Sử dụng";
             this.cbTaoTheChipUsing.Location = new System.Drawing.Point(120, 94);
             this.cbTaoTheChipUsing.Name = "cbTaoTheChipUsing";
             this.cbTaoTheChipUsing.Size = new System.Drawing.Size(170, 22);
             this.cbTaoTheChipUsing.TabIndex = 3;
+            this.cbTaoTheChipUsing.Text = "Sử dụng";
             // 
             // lbdatontaithe
             // 
@@ -3627,11 +3627,11 @@ namespace LorveLio
             // 
             // cbTimTheChipUsing
             // 
-            this.cbTimTheChipUsing.Text = "Sử dụng";
             this.cbTimTheChipUsing.Location = new System.Drawing.Point(120, 122);
             this.cbTimTheChipUsing.Name = "cbTimTheChipUsing";
             this.cbTimTheChipUsing.Size = new System.Drawing.Size(170, 22);
             this.cbTimTheChipUsing.TabIndex = 4;
+            this.cbTimTheChipUsing.Text = "Sử dụng";
             // 
             // lbltrungmathetim
             // 
@@ -3686,15 +3686,15 @@ namespace LorveLio
             this.btImportDSXe.AllowUserToAddRows = false;
             this.btImportDSXe.AllowUserToDeleteRows = false;
             this.btImportDSXe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.btImportDSXe.ReadOnly = true;
-            this.btImportDSXe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.btImportDSXe.Location = new System.Drawing.Point(440, 45);
             this.btImportDSXe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.btImportDSXe_identify,
             this.btImportDSXe_id,
             this.btImportDSXe_typename,
             this.btImportDSXe_isUsing});
+            this.btImportDSXe.Location = new System.Drawing.Point(440, 45);
             this.btImportDSXe.Name = "btImportDSXe";
+            this.btImportDSXe.ReadOnly = true;
+            this.btImportDSXe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.btImportDSXe.Size = new System.Drawing.Size(890, 565);
             this.btImportDSXe.TabIndex = 5;
             this.btImportDSXe.SelectionChanged += new System.EventHandler(this.gridViewTheChipTim_SelectionChanged);
@@ -3733,16 +3733,16 @@ namespace LorveLio
             this.gridLoaiXe.AllowUserToAddRows = false;
             this.gridLoaiXe.AllowUserToDeleteRows = false;
             this.gridLoaiXe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridLoaiXe.ReadOnly = true;
-            this.gridLoaiXe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridLoaiXe.Location = new System.Drawing.Point(10, 10);
             this.gridLoaiXe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridLoaiXe_id,
             this.gridLoaiXe_name,
             this.gridLoaiXe_amount,
             this.gridLoaiXe_sign,
             this.gridLoaiXe_limit});
+            this.gridLoaiXe.Location = new System.Drawing.Point(10, 10);
             this.gridLoaiXe.Name = "gridLoaiXe";
+            this.gridLoaiXe.ReadOnly = true;
+            this.gridLoaiXe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridLoaiXe.Size = new System.Drawing.Size(700, 600);
             this.gridLoaiXe.TabIndex = 0;
             this.gridLoaiXe.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridLoaiXe_KeyDown);
@@ -3786,50 +3786,50 @@ namespace LorveLio
             // 
             // tabControl3
             // 
-            this.tabControl3.Controls.Add(this.tabControlPanel20);
-            this.tabControl3.Controls.Add(this.tabControlPanel21);
+            this.tabControl3.Controls.Add(this.tabControlPanel14);
+            this.tabControl3.Controls.Add(this.tabControlPanel15);
             this.tabControl3.Location = new System.Drawing.Point(720, 10);
-            this.tabControl3.Tabs.Add(this.tabItem3);
-            this.tabControl3.Tabs.Add(this.tabItem1);
             this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedTab = this.tabItem3;
             this.tabControl3.Size = new System.Drawing.Size(610, 600);
             this.tabControl3.TabIndex = 1;
-            this.tabControl3.SelectedTab = this.tabItem3;
+            this.tabControl3.Tabs.Add(this.tabItem3);
+            this.tabControl3.Tabs.Add(this.tabItem1);
             // 
-            // tabControlPanel20
+            // tabControlPanel14
             // 
-            this.tabControlPanel20.Controls.Add(this.labelX80);
-            this.tabControlPanel20.Controls.Add(this.i_TaoLoaiXe_Ma);
-            this.tabControlPanel20.Controls.Add(this.labelX81);
-            this.tabControlPanel20.Controls.Add(this.i_TaoLoaiXe_Ten);
-            this.tabControlPanel20.Controls.Add(this.labelX82);
-            this.tabControlPanel20.Controls.Add(this.i_TaoLoaiXe_Kyhieu);
-            this.tabControlPanel20.Controls.Add(this.labelX83);
-            this.tabControlPanel20.Controls.Add(this.i_TaoLoaiXe_tien);
-            this.tabControlPanel20.Controls.Add(this.labelX84);
-            this.tabControlPanel20.Controls.Add(this.i_TaoLoaiXe_Limit);
-            this.tabControlPanel20.Controls.Add(this.btThemLoaiXe);
-            this.tabControlPanel20.Controls.Add(this.buttonX27);
-            this.tabControlPanel20.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel20.Name = "tabControlPanel20";
+            this.tabControlPanel14.Controls.Add(this.labelX80);
+            this.tabControlPanel14.Controls.Add(this.i_TaoLoaiXe_Ma);
+            this.tabControlPanel14.Controls.Add(this.labelX81);
+            this.tabControlPanel14.Controls.Add(this.i_TaoLoaiXe_Ten);
+            this.tabControlPanel14.Controls.Add(this.labelX82);
+            this.tabControlPanel14.Controls.Add(this.i_TaoLoaiXe_Kyhieu);
+            this.tabControlPanel14.Controls.Add(this.labelX83);
+            this.tabControlPanel14.Controls.Add(this.i_TaoLoaiXe_tien);
+            this.tabControlPanel14.Controls.Add(this.labelX84);
+            this.tabControlPanel14.Controls.Add(this.i_TaoLoaiXe_Limit);
+            this.tabControlPanel14.Controls.Add(this.btThemLoaiXe);
+            this.tabControlPanel14.Controls.Add(this.buttonX27);
+            this.tabControlPanel14.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel14.Name = "tabControlPanel14";
             // 
-            // tabControlPanel21
+            // tabControlPanel15
             // 
-            this.tabControlPanel21.Controls.Add(this.g_QLLX_TimKiem);
-            this.tabControlPanel21.Controls.Add(this.bChinhLoaiXe_Them);
-            this.tabControlPanel21.Controls.Add(this.bChinhLoaiXe_Huy);
-            this.tabControlPanel21.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel21.Name = "tabControlPanel21";
+            this.tabControlPanel15.Controls.Add(this.g_QLLX_TimKiem);
+            this.tabControlPanel15.Controls.Add(this.bChinhLoaiXe_Them);
+            this.tabControlPanel15.Controls.Add(this.bChinhLoaiXe_Huy);
+            this.tabControlPanel15.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel15.Name = "tabControlPanel15";
             // 
             // tabItem3
             // 
-            this.tabItem3.AttachedControl = this.tabControlPanel20;
+            this.tabItem3.AttachedControl = this.tabControlPanel14;
             this.tabItem3.Name = "tabItem3";
             this.tabItem3.Text = "Thêm loại xe";
             // 
             // tabItem1
             // 
-            this.tabItem1.AttachedControl = this.tabControlPanel21;
+            this.tabItem1.AttachedControl = this.tabControlPanel15;
             this.tabItem1.Name = "tabItem1";
             this.tabItem1.Text = "Chỉnh sửa loại xe";
             this.tabItem1.Click += new System.EventHandler(this.tabItem1_Click);
@@ -3951,9 +3951,9 @@ namespace LorveLio
             // 
             // i_ChinhSuaLoaiXe_Ma
             // 
-            this.i_ChinhSuaLoaiXe_Ma.ReadOnly = true;
             this.i_ChinhSuaLoaiXe_Ma.Location = new System.Drawing.Point(120, 28);
             this.i_ChinhSuaLoaiXe_Ma.Name = "i_ChinhSuaLoaiXe_Ma";
+            this.i_ChinhSuaLoaiXe_Ma.ReadOnly = true;
             this.i_ChinhSuaLoaiXe_Ma.Size = new System.Drawing.Size(170, 22);
             this.i_ChinhSuaLoaiXe_Ma.TabIndex = 0;
             // 
@@ -4072,9 +4072,6 @@ namespace LorveLio
             this.gridKHT.AllowUserToAddRows = false;
             this.gridKHT.AllowUserToDeleteRows = false;
             this.gridKHT.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridKHT.ReadOnly = false;
-            this.gridKHT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridKHT.Location = new System.Drawing.Point(10, 45);
             this.gridKHT.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridKHT_Chon,
             this.gridKHT_id,
@@ -4083,7 +4080,9 @@ namespace LorveLio
             this.gridTT,
             this.gridKHT_songay,
             this.gridNTC});
+            this.gridKHT.Location = new System.Drawing.Point(10, 45);
             this.gridKHT.Name = "gridKHT";
+            this.gridKHT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridKHT.Size = new System.Drawing.Size(1000, 565);
             this.gridKHT.TabIndex = 3;
             this.gridKHT.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gridKHT_CellFormatting);
@@ -4146,180 +4145,180 @@ namespace LorveLio
             // pictureBox5
             // 
             this.pictureBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox5.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox5.Visible = false;
             this.pictureBox5.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox5.Visible = false;
             // 
             // pictureBox8
             // 
             this.pictureBox8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox8.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox8.Visible = false;
             this.pictureBox8.Location = new System.Drawing.Point(1050, 2);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox8.Visible = false;
             // 
             // tabControlVT
             // 
-            this.tabControlVT.Controls.Add(this.tabControlPanel22);
-            this.tabControlVT.Controls.Add(this.tabControlPanel23);
-            this.tabControlVT.Controls.Add(this.tabControlPanel24);
-            this.tabControlVT.Controls.Add(this.tabControlPanel25);
-            this.tabControlVT.Controls.Add(this.tabControlPanel26);
+            this.tabControlVT.Controls.Add(this.tabControlPanel16);
+            this.tabControlVT.Controls.Add(this.tabControlPanel17);
+            this.tabControlVT.Controls.Add(this.tabControlPanel18);
+            this.tabControlVT.Controls.Add(this.tabControlPanel19);
+            this.tabControlVT.Controls.Add(this.tabControlPanel20);
             this.tabControlVT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlVT.Visible = false;
+            this.tabControlVT.Name = "tabControlVT";
+            this.tabControlVT.TabIndex = 0;
             this.tabControlVT.Tabs.Add(this.tabtaoVT);
             this.tabControlVT.Tabs.Add(this.tabTraCuuVeThang);
             this.tabControlVT.Tabs.Add(this.tabMatTheThang);
             this.tabControlVT.Tabs.Add(this.tabKichHoatTheThang);
             this.tabControlVT.Tabs.Add(this.tabNhatKyVeThang);
-            this.tabControlVT.Name = "tabControlVT";
-            this.tabControlVT.TabIndex = 0;
+            this.tabControlVT.Visible = false;
             // 
-            // tabControlPanel22
+            // tabControlPanel16
             // 
-            this.tabControlPanel22.Controls.Add(this.labelX91);
-            this.tabControlPanel22.Controls.Add(this.tbCSVT_TIM);
-            this.tabControlPanel22.Controls.Add(this.ntImportVt);
-            this.tabControlPanel22.Controls.Add(this.btExportVt);
-            this.tabControlPanel22.Controls.Add(this.gridViewQLTT);
-            this.tabControlPanel22.Controls.Add(this.tabControl4);
-            this.tabControlPanel22.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel22.Name = "tabControlPanel22";
+            this.tabControlPanel16.Controls.Add(this.labelX91);
+            this.tabControlPanel16.Controls.Add(this.tbCSVT_TIM);
+            this.tabControlPanel16.Controls.Add(this.ntImportVt);
+            this.tabControlPanel16.Controls.Add(this.btExportVt);
+            this.tabControlPanel16.Controls.Add(this.gridViewQLTT);
+            this.tabControlPanel16.Controls.Add(this.tabControl4);
+            this.tabControlPanel16.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel16.Name = "tabControlPanel16";
             // 
-            // tabControlPanel23
+            // tabControlPanel17
             // 
-            this.tabControlPanel23.Controls.Add(this.labelX121);
-            this.tabControlPanel23.Controls.Add(this.txtMaTheDT);
-            this.tabControlPanel23.Controls.Add(this.labelX122);
-            this.tabControlPanel23.Controls.Add(this.textBoxHH);
-            this.tabControlPanel23.Controls.Add(this.btTimHH);
-            this.tabControlPanel23.Controls.Add(this.btExcelTTGH);
-            this.tabControlPanel23.Controls.Add(this.labelX123);
-            this.tabControlPanel23.Controls.Add(this.comNgayBDDT);
-            this.tabControlPanel23.Controls.Add(this.labelX124);
-            this.tabControlPanel23.Controls.Add(this.comNgayHetHanDT);
-            this.tabControlPanel23.Controls.Add(this.btGiaHanNgay);
-            this.tabControlPanel23.Controls.Add(this.labelX125);
-            this.tabControlPanel23.Controls.Add(this.tbAddMonth);
-            this.tabControlPanel23.Controls.Add(this.btGiaHanDonThang);
-            this.tabControlPanel23.Controls.Add(this.gridViewDT);
-            this.tabControlPanel23.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel23.Name = "tabControlPanel23";
+            this.tabControlPanel17.Controls.Add(this.labelX121);
+            this.tabControlPanel17.Controls.Add(this.txtMaTheDT);
+            this.tabControlPanel17.Controls.Add(this.labelX122);
+            this.tabControlPanel17.Controls.Add(this.textBoxHH);
+            this.tabControlPanel17.Controls.Add(this.btTimHH);
+            this.tabControlPanel17.Controls.Add(this.btExcelTTGH);
+            this.tabControlPanel17.Controls.Add(this.labelX123);
+            this.tabControlPanel17.Controls.Add(this.comNgayBDDT);
+            this.tabControlPanel17.Controls.Add(this.labelX124);
+            this.tabControlPanel17.Controls.Add(this.comNgayHetHanDT);
+            this.tabControlPanel17.Controls.Add(this.btGiaHanNgay);
+            this.tabControlPanel17.Controls.Add(this.labelX125);
+            this.tabControlPanel17.Controls.Add(this.tbAddMonth);
+            this.tabControlPanel17.Controls.Add(this.btGiaHanDonThang);
+            this.tabControlPanel17.Controls.Add(this.gridViewDT);
+            this.tabControlPanel17.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel17.Name = "tabControlPanel17";
             // 
-            // tabControlPanel24
+            // tabControlPanel18
             // 
-            this.tabControlPanel24.Controls.Add(this.labelX126);
-            this.tabControlPanel24.Controls.Add(this.textBoxTimVT);
-            this.tabControlPanel24.Controls.Add(this.buttonTimVT);
-            this.tabControlPanel24.Controls.Add(this.labelX127);
-            this.tabControlPanel24.Controls.Add(this.tbSTTVT);
-            this.tabControlPanel24.Controls.Add(this.labelX128);
-            this.tabControlPanel24.Controls.Add(this.tbMTVT);
-            this.tabControlPanel24.Controls.Add(this.btCapNhatVT);
-            this.tabControlPanel24.Controls.Add(this.gridViewMatThe);
-            this.tabControlPanel24.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel24.Name = "tabControlPanel24";
+            this.tabControlPanel18.Controls.Add(this.labelX126);
+            this.tabControlPanel18.Controls.Add(this.textBoxTimVT);
+            this.tabControlPanel18.Controls.Add(this.buttonTimVT);
+            this.tabControlPanel18.Controls.Add(this.labelX127);
+            this.tabControlPanel18.Controls.Add(this.tbSTTVT);
+            this.tabControlPanel18.Controls.Add(this.labelX128);
+            this.tabControlPanel18.Controls.Add(this.tbMTVT);
+            this.tabControlPanel18.Controls.Add(this.btCapNhatVT);
+            this.tabControlPanel18.Controls.Add(this.gridViewMatThe);
+            this.tabControlPanel18.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel18.Name = "tabControlPanel18";
             // 
-            // tabControlPanel25
+            // tabControlPanel19
             // 
-            this.tabControlPanel25.Controls.Add(this.labelX129);
-            this.tabControlPanel25.Controls.Add(this.tbTimKH);
-            this.tabControlPanel25.Controls.Add(this.btTimKH);
-            this.tabControlPanel25.Controls.Add(this.btKichHoat);
-            this.tabControlPanel25.Controls.Add(this.tbXuatExcelKH);
-            this.tabControlPanel25.Controls.Add(this.gridKH);
-            this.tabControlPanel25.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel25.Name = "tabControlPanel25";
+            this.tabControlPanel19.Controls.Add(this.labelX129);
+            this.tabControlPanel19.Controls.Add(this.tbTimKH);
+            this.tabControlPanel19.Controls.Add(this.btTimKH);
+            this.tabControlPanel19.Controls.Add(this.btKichHoat);
+            this.tabControlPanel19.Controls.Add(this.tbXuatExcelKH);
+            this.tabControlPanel19.Controls.Add(this.gridKH);
+            this.tabControlPanel19.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel19.Name = "tabControlPanel19";
             // 
-            // tabControlPanel26
+            // tabControlPanel20
             // 
-            this.tabControlPanel26.Controls.Add(this.labelX130);
-            this.tabControlPanel26.Controls.Add(this.NK_NgayBD);
-            this.tabControlPanel26.Controls.Add(this.labelX131);
-            this.tabControlPanel26.Controls.Add(this.NK_NgayKT);
-            this.tabControlPanel26.Controls.Add(this.labelX132);
-            this.tabControlPanel26.Controls.Add(this.cb_LoaiThaoTac);
-            this.tabControlPanel26.Controls.Add(this.labelX133);
-            this.tabControlPanel26.Controls.Add(this.cb_loaiXe);
-            this.tabControlPanel26.Controls.Add(this.labelX134);
-            this.tabControlPanel26.Controls.Add(this.txtTimKiemNK);
-            this.tabControlPanel26.Controls.Add(this.btXemNhatKy);
-            this.tabControlPanel26.Controls.Add(this.btXemNhatKyAll);
-            this.tabControlPanel26.Controls.Add(this.btXualExcelNhatKy);
-            this.tabControlPanel26.Controls.Add(this.gvHeThong_XemThongTin);
-            this.tabControlPanel26.Controls.Add(this.labelX135);
-            this.tabControlPanel26.Controls.Add(this.txtLoaiXL);
-            this.tabControlPanel26.Controls.Add(this.labelX136);
-            this.tabControlPanel26.Controls.Add(this.txtNgayXL);
-            this.tabControlPanel26.Controls.Add(this.labelX137);
-            this.tabControlPanel26.Controls.Add(this.txtNguoiXuLy);
-            this.tabControlPanel26.Controls.Add(this.labelX138);
-            this.tabControlPanel26.Controls.Add(this.txtMTNK);
-            this.tabControlPanel26.Controls.Add(this.labelX139);
-            this.tabControlPanel26.Controls.Add(this.txtBSNK);
-            this.tabControlPanel26.Controls.Add(this.labelX140);
-            this.tabControlPanel26.Controls.Add(this.txtTenNK);
-            this.tabControlPanel26.Controls.Add(this.labelX141);
-            this.tabControlPanel26.Controls.Add(this.txtCmndNK);
-            this.tabControlPanel26.Controls.Add(this.labelX142);
-            this.tabControlPanel26.Controls.Add(this.txtEmailNK);
-            this.tabControlPanel26.Controls.Add(this.labelX143);
-            this.tabControlPanel26.Controls.Add(this.txtCanHoNK);
-            this.tabControlPanel26.Controls.Add(this.labelX144);
-            this.tabControlPanel26.Controls.Add(this.txtLoaiXeNK);
-            this.tabControlPanel26.Controls.Add(this.labelX145);
-            this.tabControlPanel26.Controls.Add(this.txtHXNK);
-            this.tabControlPanel26.Controls.Add(this.labelX146);
-            this.tabControlPanel26.Controls.Add(this.txtNgayBDNK);
-            this.tabControlPanel26.Controls.Add(this.labelX147);
-            this.tabControlPanel26.Controls.Add(this.txtNgayKTNK);
-            this.tabControlPanel26.Controls.Add(this.labelX148);
-            this.tabControlPanel26.Controls.Add(this.txtGhiChuNK);
-            this.tabControlPanel26.Controls.Add(this.PicImages);
-            this.tabControlPanel26.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel26.Name = "tabControlPanel26";
+            this.tabControlPanel20.Controls.Add(this.labelX130);
+            this.tabControlPanel20.Controls.Add(this.NK_NgayBD);
+            this.tabControlPanel20.Controls.Add(this.labelX131);
+            this.tabControlPanel20.Controls.Add(this.NK_NgayKT);
+            this.tabControlPanel20.Controls.Add(this.labelX132);
+            this.tabControlPanel20.Controls.Add(this.cb_LoaiThaoTac);
+            this.tabControlPanel20.Controls.Add(this.labelX133);
+            this.tabControlPanel20.Controls.Add(this.cb_loaiXe);
+            this.tabControlPanel20.Controls.Add(this.labelX134);
+            this.tabControlPanel20.Controls.Add(this.txtTimKiemNK);
+            this.tabControlPanel20.Controls.Add(this.btXemNhatKy);
+            this.tabControlPanel20.Controls.Add(this.btXemNhatKyAll);
+            this.tabControlPanel20.Controls.Add(this.btXualExcelNhatKy);
+            this.tabControlPanel20.Controls.Add(this.gvHeThong_XemThongTin);
+            this.tabControlPanel20.Controls.Add(this.labelX135);
+            this.tabControlPanel20.Controls.Add(this.txtLoaiXL);
+            this.tabControlPanel20.Controls.Add(this.labelX136);
+            this.tabControlPanel20.Controls.Add(this.txtNgayXL);
+            this.tabControlPanel20.Controls.Add(this.labelX137);
+            this.tabControlPanel20.Controls.Add(this.txtNguoiXuLy);
+            this.tabControlPanel20.Controls.Add(this.labelX138);
+            this.tabControlPanel20.Controls.Add(this.txtMTNK);
+            this.tabControlPanel20.Controls.Add(this.labelX139);
+            this.tabControlPanel20.Controls.Add(this.txtBSNK);
+            this.tabControlPanel20.Controls.Add(this.labelX140);
+            this.tabControlPanel20.Controls.Add(this.txtTenNK);
+            this.tabControlPanel20.Controls.Add(this.labelX141);
+            this.tabControlPanel20.Controls.Add(this.txtCmndNK);
+            this.tabControlPanel20.Controls.Add(this.labelX142);
+            this.tabControlPanel20.Controls.Add(this.txtEmailNK);
+            this.tabControlPanel20.Controls.Add(this.labelX143);
+            this.tabControlPanel20.Controls.Add(this.txtCanHoNK);
+            this.tabControlPanel20.Controls.Add(this.labelX144);
+            this.tabControlPanel20.Controls.Add(this.txtLoaiXeNK);
+            this.tabControlPanel20.Controls.Add(this.labelX145);
+            this.tabControlPanel20.Controls.Add(this.txtHXNK);
+            this.tabControlPanel20.Controls.Add(this.labelX146);
+            this.tabControlPanel20.Controls.Add(this.txtNgayBDNK);
+            this.tabControlPanel20.Controls.Add(this.labelX147);
+            this.tabControlPanel20.Controls.Add(this.txtNgayKTNK);
+            this.tabControlPanel20.Controls.Add(this.labelX148);
+            this.tabControlPanel20.Controls.Add(this.txtGhiChuNK);
+            this.tabControlPanel20.Controls.Add(this.PicImages);
+            this.tabControlPanel20.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel20.Name = "tabControlPanel20";
             // 
             // tabtaoVT
             // 
-            this.tabtaoVT.AttachedControl = this.tabControlPanel22;
-            this.tabtaoVT.Visible = false;
+            this.tabtaoVT.AttachedControl = this.tabControlPanel16;
             this.tabtaoVT.Name = "tabtaoVT";
             this.tabtaoVT.Text = "Quản lý vé tháng";
+            this.tabtaoVT.Visible = false;
             this.tabtaoVT.Click += new System.EventHandler(this.tabtaoVT_Click);
             // 
             // tabTraCuuVeThang
             // 
-            this.tabTraCuuVeThang.AttachedControl = this.tabControlPanel23;
-            this.tabTraCuuVeThang.Visible = false;
+            this.tabTraCuuVeThang.AttachedControl = this.tabControlPanel17;
             this.tabTraCuuVeThang.Name = "tabTraCuuVeThang";
             this.tabTraCuuVeThang.Text = "Gia hạn vé tháng";
+            this.tabTraCuuVeThang.Visible = false;
             this.tabTraCuuVeThang.Click += new System.EventHandler(this.tabTraCuuVeThang_Click);
             // 
             // tabMatTheThang
             // 
-            this.tabMatTheThang.AttachedControl = this.tabControlPanel24;
-            this.tabMatTheThang.Visible = false;
+            this.tabMatTheThang.AttachedControl = this.tabControlPanel18;
             this.tabMatTheThang.Name = "tabMatTheThang";
             this.tabMatTheThang.Text = "Mất thẻ tháng";
+            this.tabMatTheThang.Visible = false;
             // 
             // tabKichHoatTheThang
             // 
-            this.tabKichHoatTheThang.AttachedControl = this.tabControlPanel25;
-            this.tabKichHoatTheThang.Visible = false;
+            this.tabKichHoatTheThang.AttachedControl = this.tabControlPanel19;
             this.tabKichHoatTheThang.Name = "tabKichHoatTheThang";
             this.tabKichHoatTheThang.Text = "Khóa thẻ tháng";
+            this.tabKichHoatTheThang.Visible = false;
             // 
             // tabNhatKyVeThang
             // 
-            this.tabNhatKyVeThang.AttachedControl = this.tabControlPanel26;
-            this.tabNhatKyVeThang.Visible = false;
+            this.tabNhatKyVeThang.AttachedControl = this.tabControlPanel20;
             this.tabNhatKyVeThang.Name = "tabNhatKyVeThang";
             this.tabNhatKyVeThang.Text = "Nhật ký vé tháng";
+            this.tabNhatKyVeThang.Visible = false;
             this.tabNhatKyVeThang.Click += new System.EventHandler(this.tabNhatKyVeThang_Click);
             // 
             // labelX91
@@ -4362,9 +4361,6 @@ namespace LorveLio
             this.gridViewQLTT.AllowUserToAddRows = false;
             this.gridViewQLTT.AllowUserToDeleteRows = false;
             this.gridViewQLTT.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridViewQLTT.ReadOnly = true;
-            this.gridViewQLTT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridViewQLTT.Location = new System.Drawing.Point(10, 45);
             this.gridViewQLTT.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridViewQLTT_stt,
             this.gridViewQLTT_id,
@@ -4381,7 +4377,10 @@ namespace LorveLio
             this.gridViewQLTT_amount,
             this.gridViewQLTT_chargesamount,
             this.gridViewQLTT_note});
+            this.gridViewQLTT.Location = new System.Drawing.Point(10, 45);
             this.gridViewQLTT.Name = "gridViewQLTT";
+            this.gridViewQLTT.ReadOnly = true;
+            this.gridViewQLTT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridViewQLTT.Size = new System.Drawing.Size(860, 565);
             this.gridViewQLTT.TabIndex = 3;
             this.gridViewQLTT.SelectionChanged += new System.EventHandler(this.gridViewQLTT_SelectionChanged);
@@ -4496,71 +4495,71 @@ namespace LorveLio
             // 
             // tabControl4
             // 
-            this.tabControl4.Controls.Add(this.tabControlPanel27);
-            this.tabControl4.Controls.Add(this.tabControlPanel28);
+            this.tabControl4.Controls.Add(this.tabControlPanel21);
+            this.tabControl4.Controls.Add(this.tabControlPanel22);
             this.tabControl4.Location = new System.Drawing.Point(880, 10);
-            this.tabControl4.Tabs.Add(this.tabTaoVeThang);
-            this.tabControl4.Tabs.Add(this.tabTimVeThang);
             this.tabControl4.Name = "tabControl4";
+            this.tabControl4.SelectedTab = this.tabTaoVeThang;
             this.tabControl4.Size = new System.Drawing.Size(460, 600);
             this.tabControl4.TabIndex = 4;
-            this.tabControl4.SelectedTab = this.tabTaoVeThang;
+            this.tabControl4.Tabs.Add(this.tabTaoVeThang);
+            this.tabControl4.Tabs.Add(this.tabTimVeThang);
             // 
-            // tabControlPanel27
+            // tabControlPanel21
             // 
-            this.tabControlPanel27.Controls.Add(this.labelX92);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_STT);
-            this.tabControlPanel27.Controls.Add(this.labelX93);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_MT);
-            this.tabControlPanel27.Controls.Add(this.labelX94);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_BS);
-            this.tabControlPanel27.Controls.Add(this.labelX95);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_TKH);
-            this.tabControlPanel27.Controls.Add(this.labelX96);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_CMND);
-            this.tabControlPanel27.Controls.Add(this.labelX97);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_Congty);
-            this.tabControlPanel27.Controls.Add(this.labelX98);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_Email);
-            this.tabControlPanel27.Controls.Add(this.labelX99);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_DC);
-            this.tabControlPanel27.Controls.Add(this.labelX100);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_NH);
-            this.tabControlPanel27.Controls.Add(this.labelX101);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_LX);
-            this.tabControlPanel27.Controls.Add(this.labelX102);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_PDX);
-            this.tabControlPanel27.Controls.Add(this.labelX103);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_NDK);
-            this.tabControlPanel27.Controls.Add(this.labelX104);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_NHH);
-            this.tabControlPanel27.Controls.Add(this.labelX105);
-            this.tabControlPanel27.Controls.Add(this.tbTVT_GC);
-            this.tabControlPanel27.Controls.Add(this.ptTVT_HinhAnh);
-            this.tabControlPanel27.Controls.Add(this.labelX106);
-            this.tabControlPanel27.Controls.Add(this.btnVeThangThem);
-            this.tabControlPanel27.Controls.Add(this.btnVeThangHuy);
-            this.tabControlPanel27.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel27.Name = "tabControlPanel27";
+            this.tabControlPanel21.Controls.Add(this.labelX92);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_STT);
+            this.tabControlPanel21.Controls.Add(this.labelX93);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_MT);
+            this.tabControlPanel21.Controls.Add(this.labelX94);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_BS);
+            this.tabControlPanel21.Controls.Add(this.labelX95);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_TKH);
+            this.tabControlPanel21.Controls.Add(this.labelX96);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_CMND);
+            this.tabControlPanel21.Controls.Add(this.labelX97);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_Congty);
+            this.tabControlPanel21.Controls.Add(this.labelX98);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_Email);
+            this.tabControlPanel21.Controls.Add(this.labelX99);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_DC);
+            this.tabControlPanel21.Controls.Add(this.labelX100);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_NH);
+            this.tabControlPanel21.Controls.Add(this.labelX101);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_LX);
+            this.tabControlPanel21.Controls.Add(this.labelX102);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_PDX);
+            this.tabControlPanel21.Controls.Add(this.labelX103);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_NDK);
+            this.tabControlPanel21.Controls.Add(this.labelX104);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_NHH);
+            this.tabControlPanel21.Controls.Add(this.labelX105);
+            this.tabControlPanel21.Controls.Add(this.tbTVT_GC);
+            this.tabControlPanel21.Controls.Add(this.ptTVT_HinhAnh);
+            this.tabControlPanel21.Controls.Add(this.labelX106);
+            this.tabControlPanel21.Controls.Add(this.btnVeThangThem);
+            this.tabControlPanel21.Controls.Add(this.btnVeThangHuy);
+            this.tabControlPanel21.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel21.Name = "tabControlPanel21";
             // 
-            // tabControlPanel28
+            // tabControlPanel22
             // 
-            this.tabControlPanel28.Controls.Add(this.groupPanel3);
-            this.tabControlPanel28.Controls.Add(this.btCSVT_GN);
-            this.tabControlPanel28.Controls.Add(this.btCSVT_HUY);
-            this.tabControlPanel28.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel28.Name = "tabControlPanel28";
+            this.tabControlPanel22.Controls.Add(this.groupPanel3);
+            this.tabControlPanel22.Controls.Add(this.btCSVT_GN);
+            this.tabControlPanel22.Controls.Add(this.btCSVT_HUY);
+            this.tabControlPanel22.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel22.Name = "tabControlPanel22";
             // 
             // tabTaoVeThang
             // 
-            this.tabTaoVeThang.AttachedControl = this.tabControlPanel27;
+            this.tabTaoVeThang.AttachedControl = this.tabControlPanel21;
             this.tabTaoVeThang.Name = "tabTaoVeThang";
             this.tabTaoVeThang.Text = "Tạo vé tháng";
             this.tabTaoVeThang.Click += new System.EventHandler(this.tabTaoVeThang_Click);
             // 
             // tabTimVeThang
             // 
-            this.tabTimVeThang.AttachedControl = this.tabControlPanel28;
+            this.tabTimVeThang.AttachedControl = this.tabControlPanel22;
             this.tabTimVeThang.Name = "tabTimVeThang";
             this.tabTimVeThang.Text = "Chỉnh sửa vé tháng";
             // 
@@ -4768,10 +4767,10 @@ namespace LorveLio
             // ptTVT_HinhAnh
             // 
             this.ptTVT_HinhAnh.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.ptTVT_HinhAnh.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.ptTVT_HinhAnh.Location = new System.Drawing.Point(290, 10);
             this.ptTVT_HinhAnh.Name = "ptTVT_HinhAnh";
             this.ptTVT_HinhAnh.Size = new System.Drawing.Size(150, 150);
+            this.ptTVT_HinhAnh.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.ptTVT_HinhAnh.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ptTVT_HinhAnh_MouseClick);
             // 
             // labelX106
@@ -5041,10 +5040,10 @@ namespace LorveLio
             // tbCSVT_Images
             // 
             this.tbCSVT_Images.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbCSVT_Images.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.tbCSVT_Images.Location = new System.Drawing.Point(285, 28);
             this.tbCSVT_Images.Name = "tbCSVT_Images";
             this.tbCSVT_Images.Size = new System.Drawing.Size(135, 135);
+            this.tbCSVT_Images.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.tbCSVT_Images.MouseClick += new System.Windows.Forms.MouseEventHandler(this.tbCSVT_Images_MouseClick);
             // 
             // btCSVT_GN
@@ -5186,9 +5185,6 @@ namespace LorveLio
             this.gridViewDT.AllowUserToAddRows = false;
             this.gridViewDT.AllowUserToDeleteRows = false;
             this.gridViewDT.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridViewDT.ReadOnly = false;
-            this.gridViewDT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridViewDT.Location = new System.Drawing.Point(10, 78);
             this.gridViewDT.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridViewDT_Chon,
             this.gridViewDT_stt,
@@ -5203,7 +5199,9 @@ namespace LorveLio
             this.gridDTDateEnd,
             this.gridViewDT_amount,
             this.gridViewDT_note});
+            this.gridViewDT.Location = new System.Drawing.Point(10, 78);
             this.gridViewDT.Name = "gridViewDT";
+            this.gridViewDT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridViewDT.Size = new System.Drawing.Size(1320, 532);
             this.gridViewDT.TabIndex = 9;
             this.gridViewDT.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gridViewDT_CellFormatting);
@@ -5379,9 +5377,6 @@ namespace LorveLio
             this.gridViewMatThe.AllowUserToAddRows = false;
             this.gridViewMatThe.AllowUserToDeleteRows = false;
             this.gridViewMatThe.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridViewMatThe.ReadOnly = true;
-            this.gridViewMatThe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridViewMatThe.Location = new System.Drawing.Point(10, 78);
             this.gridViewMatThe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.STTMT,
             this.IDMT,
@@ -5395,7 +5390,10 @@ namespace LorveLio
             this.gridViewMatThe_note,
             this.gridViewMatThe_account,
             this.status});
+            this.gridViewMatThe.Location = new System.Drawing.Point(10, 78);
             this.gridViewMatThe.Name = "gridViewMatThe";
+            this.gridViewMatThe.ReadOnly = true;
+            this.gridViewMatThe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridViewMatThe.Size = new System.Drawing.Size(1320, 532);
             this.gridViewMatThe.TabIndex = 5;
             this.gridViewMatThe.SelectionChanged += new System.EventHandler(this.gridViewMatThe_SelectionChanged);
@@ -5534,9 +5532,6 @@ namespace LorveLio
             this.gridKH.AllowUserToAddRows = false;
             this.gridKH.AllowUserToDeleteRows = false;
             this.gridKH.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridKH.ReadOnly = false;
-            this.gridKH.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridKH.Location = new System.Drawing.Point(10, 45);
             this.gridKH.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridKH_Chon,
             this.gridKH_stt,
@@ -5549,7 +5544,9 @@ namespace LorveLio
             this.gridKHDateStart,
             this.gridKHDateTC,
             this.gridKHDateEnd});
+            this.gridKH.Location = new System.Drawing.Point(10, 45);
             this.gridKH.Name = "gridKH";
+            this.gridKH.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridKH.Size = new System.Drawing.Size(1320, 565);
             this.gridKH.TabIndex = 4;
             this.gridKH.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.gridKH_CellFormatting);
@@ -5750,9 +5747,6 @@ namespace LorveLio
             this.gvHeThong_XemThongTin.AllowUserToAddRows = false;
             this.gvHeThong_XemThongTin.AllowUserToDeleteRows = false;
             this.gvHeThong_XemThongTin.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gvHeThong_XemThongTin.ReadOnly = true;
-            this.gvHeThong_XemThongTin.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gvHeThong_XemThongTin.Location = new System.Drawing.Point(10, 45);
             this.gvHeThong_XemThongTin.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gvHeThong_XemThongTin_identify,
             this.gvHeThong_XemThongTin_processtype,
@@ -5767,7 +5761,10 @@ namespace LorveLio
             this.gvHeThong_XemThongTin_dateend,
             this.gvHeThong_XemThongTin_amount,
             this.gvHeThong_XemThongTin_note});
+            this.gvHeThong_XemThongTin.Location = new System.Drawing.Point(10, 45);
             this.gvHeThong_XemThongTin.Name = "gvHeThong_XemThongTin";
+            this.gvHeThong_XemThongTin.ReadOnly = true;
+            this.gvHeThong_XemThongTin.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gvHeThong_XemThongTin.Size = new System.Drawing.Size(860, 565);
             this.gvHeThong_XemThongTin.TabIndex = 8;
             this.gvHeThong_XemThongTin.SelectionChanged += new System.EventHandler(this.gvHeThong_XemThongTin_SelectionChanged);
@@ -6062,204 +6059,204 @@ namespace LorveLio
             // PicImages
             // 
             this.PicImages.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.PicImages.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.PicImages.Location = new System.Drawing.Point(990, 442);
             this.PicImages.Name = "PicImages";
             this.PicImages.Size = new System.Drawing.Size(200, 150);
+            this.PicImages.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // pictureBox6
             // 
             this.pictureBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox6.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox6.Visible = false;
             this.pictureBox6.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox6.Visible = false;
             // 
             // tabControlHT
             // 
-            this.tabControlHT.Controls.Add(this.tabControlPanel29);
-            this.tabControlHT.Controls.Add(this.tabControlPanel30);
-            this.tabControlHT.Controls.Add(this.tabControlPanel31);
-            this.tabControlHT.Controls.Add(this.tabControlPanel32);
-            this.tabControlHT.Controls.Add(this.tabControlPanel33);
+            this.tabControlHT.Controls.Add(this.tabControlPanel23);
+            this.tabControlHT.Controls.Add(this.tabControlPanel24);
+            this.tabControlHT.Controls.Add(this.tabControlPanel25);
+            this.tabControlHT.Controls.Add(this.tabControlPanel26);
+            this.tabControlHT.Controls.Add(this.tabControlPanel27);
             this.tabControlHT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlHT.Visible = false;
+            this.tabControlHT.Name = "tabControlHT";
+            this.tabControlHT.TabIndex = 0;
             this.tabControlHT.Tabs.Add(this.tabCauHinhCoBan);
             this.tabControlHT.Tabs.Add(this.tabCauHinhKetNoi);
             this.tabControlHT.Tabs.Add(this.tabQuanLyTienThu);
             this.tabControlHT.Tabs.Add(this.tabPhanQuyenTruyCap);
             this.tabControlHT.Tabs.Add(this.tabNhatKyHeThong);
-            this.tabControlHT.Name = "tabControlHT";
-            this.tabControlHT.TabIndex = 0;
+            this.tabControlHT.Visible = false;
             // 
-            // tabControlPanel29
+            // tabControlPanel23
             // 
-            this.tabControlPanel29.Controls.Add(this.labelX149);
-            this.tabControlPanel29.Controls.Add(this.lblTitle);
-            this.tabControlPanel29.Controls.Add(this.groupBox2);
-            this.tabControlPanel29.Controls.Add(this.cbCanhBaoHH);
-            this.tabControlPanel29.Controls.Add(this.cbNVLuuMatThe);
-            this.tabControlPanel29.Controls.Add(this.cbNVTKDoanhThu);
-            this.tabControlPanel29.Controls.Add(this.gbGioiHanBCDthu);
-            this.tabControlPanel29.Controls.Add(this.labelX151);
-            this.tabControlPanel29.Controls.Add(this.tbTienMatThe);
-            this.tabControlPanel29.Controls.Add(this.labelX152);
-            this.tabControlPanel29.Controls.Add(this.tbTotalSpace);
-            this.tabControlPanel29.Controls.Add(this.labelX153);
-            this.tabControlPanel29.Controls.Add(this.tbTicketSpace);
-            this.tabControlPanel29.Controls.Add(this.labelX154);
-            this.tabControlPanel29.Controls.Add(this.tbLimit);
-            this.tabControlPanel29.Controls.Add(this.labelX155);
-            this.tabControlPanel29.Controls.Add(this.tbNightLimit);
-            this.tabControlPanel29.Controls.Add(this.labelX156);
-            this.tabControlPanel29.Controls.Add(this.tbTitleReport);
-            this.tabControlPanel29.Controls.Add(this.labelX157);
-            this.tabControlPanel29.Controls.Add(this.qlLogo);
-            this.tabControlPanel29.Controls.Add(this.btLuu);
-            this.tabControlPanel29.Controls.Add(this.labelX158);
-            this.tabControlPanel29.Controls.Add(this.labelX159);
-            this.tabControlPanel29.Controls.Add(this.tbTen);
-            this.tabControlPanel29.Controls.Add(this.labelX160);
-            this.tabControlPanel29.Controls.Add(this.tbDuongDan);
-            this.tabControlPanel29.Controls.Add(this.btThem);
-            this.tabControlPanel29.Controls.Add(this.gridHopDen);
-            this.tabControlPanel29.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel29.Name = "tabControlPanel29";
+            this.tabControlPanel23.Controls.Add(this.labelX149);
+            this.tabControlPanel23.Controls.Add(this.lblTitle);
+            this.tabControlPanel23.Controls.Add(this.groupBox2);
+            this.tabControlPanel23.Controls.Add(this.cbCanhBaoHH);
+            this.tabControlPanel23.Controls.Add(this.cbNVLuuMatThe);
+            this.tabControlPanel23.Controls.Add(this.cbNVTKDoanhThu);
+            this.tabControlPanel23.Controls.Add(this.gbGioiHanBCDthu);
+            this.tabControlPanel23.Controls.Add(this.labelX151);
+            this.tabControlPanel23.Controls.Add(this.tbTienMatThe);
+            this.tabControlPanel23.Controls.Add(this.labelX152);
+            this.tabControlPanel23.Controls.Add(this.tbTotalSpace);
+            this.tabControlPanel23.Controls.Add(this.labelX153);
+            this.tabControlPanel23.Controls.Add(this.tbTicketSpace);
+            this.tabControlPanel23.Controls.Add(this.labelX154);
+            this.tabControlPanel23.Controls.Add(this.tbLimit);
+            this.tabControlPanel23.Controls.Add(this.labelX155);
+            this.tabControlPanel23.Controls.Add(this.tbNightLimit);
+            this.tabControlPanel23.Controls.Add(this.labelX156);
+            this.tabControlPanel23.Controls.Add(this.tbTitleReport);
+            this.tabControlPanel23.Controls.Add(this.labelX157);
+            this.tabControlPanel23.Controls.Add(this.qlLogo);
+            this.tabControlPanel23.Controls.Add(this.btLuu);
+            this.tabControlPanel23.Controls.Add(this.labelX158);
+            this.tabControlPanel23.Controls.Add(this.labelX159);
+            this.tabControlPanel23.Controls.Add(this.tbTen);
+            this.tabControlPanel23.Controls.Add(this.labelX160);
+            this.tabControlPanel23.Controls.Add(this.tbDuongDan);
+            this.tabControlPanel23.Controls.Add(this.btThem);
+            this.tabControlPanel23.Controls.Add(this.gridHopDen);
+            this.tabControlPanel23.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel23.Name = "tabControlPanel23";
             // 
-            // tabControlPanel30
+            // tabControlPanel24
             // 
-            this.tabControlPanel30.Controls.Add(this.labelX161);
-            this.tabControlPanel30.Controls.Add(this.tbKNIP1);
-            this.tabControlPanel30.Controls.Add(this.labelX162);
-            this.tabControlPanel30.Controls.Add(this.tbKNIP2);
-            this.tabControlPanel30.Controls.Add(this.labelX163);
-            this.tabControlPanel30.Controls.Add(this.tbKNImg);
-            this.tabControlPanel30.Controls.Add(this.labelX164);
-            this.tabControlPanel30.Controls.Add(this.tbKNRFID1);
-            this.tabControlPanel30.Controls.Add(this.labelX165);
-            this.tabControlPanel30.Controls.Add(this.tbKNRFID2);
-            this.tabControlPanel30.Controls.Add(this.labelX166);
-            this.tabControlPanel30.Controls.Add(this.tbKNLED1);
-            this.tabControlPanel30.Controls.Add(this.labelX167);
-            this.tabControlPanel30.Controls.Add(this.tbKNLED2);
-            this.tabControlPanel30.Controls.Add(this.labelX168);
-            this.tabControlPanel30.Controls.Add(this.tbKNCam1);
-            this.tabControlPanel30.Controls.Add(this.labelX169);
-            this.tabControlPanel30.Controls.Add(this.tbKNCam2);
-            this.tabControlPanel30.Controls.Add(this.labelX170);
-            this.tabControlPanel30.Controls.Add(this.tbKNPortParie);
-            this.tabControlPanel30.Controls.Add(this.labelX171);
-            this.tabControlPanel30.Controls.Add(this.tbKNParie1);
-            this.tabControlPanel30.Controls.Add(this.labelX172);
-            this.tabControlPanel30.Controls.Add(this.tbKNParie2);
-            this.tabControlPanel30.Controls.Add(this.labelX173);
-            this.tabControlPanel30.Controls.Add(this.tbKNFolderRoot);
-            this.tabControlPanel30.Controls.Add(this.labelX174);
-            this.tabControlPanel30.Controls.Add(this.tbKNFolderUSB);
-            this.tabControlPanel30.Controls.Add(this.labelX175);
-            this.tabControlPanel30.Controls.Add(this.tbKNIO);
-            this.tabControlPanel30.Controls.Add(this.labelX176);
-            this.tabControlPanel30.Controls.Add(this.tbKNANPR);
-            this.tabControlPanel30.Controls.Add(this.btLuuKN);
-            this.tabControlPanel30.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel30.Name = "tabControlPanel30";
+            this.tabControlPanel24.Controls.Add(this.labelX161);
+            this.tabControlPanel24.Controls.Add(this.tbKNIP1);
+            this.tabControlPanel24.Controls.Add(this.labelX162);
+            this.tabControlPanel24.Controls.Add(this.tbKNIP2);
+            this.tabControlPanel24.Controls.Add(this.labelX163);
+            this.tabControlPanel24.Controls.Add(this.tbKNImg);
+            this.tabControlPanel24.Controls.Add(this.labelX164);
+            this.tabControlPanel24.Controls.Add(this.tbKNRFID1);
+            this.tabControlPanel24.Controls.Add(this.labelX165);
+            this.tabControlPanel24.Controls.Add(this.tbKNRFID2);
+            this.tabControlPanel24.Controls.Add(this.labelX166);
+            this.tabControlPanel24.Controls.Add(this.tbKNLED1);
+            this.tabControlPanel24.Controls.Add(this.labelX167);
+            this.tabControlPanel24.Controls.Add(this.tbKNLED2);
+            this.tabControlPanel24.Controls.Add(this.labelX168);
+            this.tabControlPanel24.Controls.Add(this.tbKNCam1);
+            this.tabControlPanel24.Controls.Add(this.labelX169);
+            this.tabControlPanel24.Controls.Add(this.tbKNCam2);
+            this.tabControlPanel24.Controls.Add(this.labelX170);
+            this.tabControlPanel24.Controls.Add(this.tbKNPortParie);
+            this.tabControlPanel24.Controls.Add(this.labelX171);
+            this.tabControlPanel24.Controls.Add(this.tbKNParie1);
+            this.tabControlPanel24.Controls.Add(this.labelX172);
+            this.tabControlPanel24.Controls.Add(this.tbKNParie2);
+            this.tabControlPanel24.Controls.Add(this.labelX173);
+            this.tabControlPanel24.Controls.Add(this.tbKNFolderRoot);
+            this.tabControlPanel24.Controls.Add(this.labelX174);
+            this.tabControlPanel24.Controls.Add(this.tbKNFolderUSB);
+            this.tabControlPanel24.Controls.Add(this.labelX175);
+            this.tabControlPanel24.Controls.Add(this.tbKNIO);
+            this.tabControlPanel24.Controls.Add(this.labelX176);
+            this.tabControlPanel24.Controls.Add(this.tbKNANPR);
+            this.tabControlPanel24.Controls.Add(this.btLuuKN);
+            this.tabControlPanel24.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel24.Name = "tabControlPanel24";
             // 
-            // tabControlPanel31
+            // tabControlPanel25
             // 
-            this.tabControlPanel31.Controls.Add(this.labelX177);
-            this.tabControlPanel31.Controls.Add(this.XRTim);
-            this.tabControlPanel31.Controls.Add(this.labelX178);
-            this.tabControlPanel31.Controls.Add(this.XRTuNgay);
-            this.tabControlPanel31.Controls.Add(this.labelX179);
-            this.tabControlPanel31.Controls.Add(this.XRDenNgay);
-            this.tabControlPanel31.Controls.Add(this.btQLTienThu);
-            this.tabControlPanel31.Controls.Add(this.btDSCapNhat);
-            this.tabControlPanel31.Controls.Add(this.labelX180);
-            this.tabControlPanel31.Controls.Add(this.XRGia);
-            this.tabControlPanel31.Controls.Add(this.labelX181);
-            this.tabControlPanel31.Controls.Add(this.XRNote);
-            this.tabControlPanel31.Controls.Add(this.btCapNhat);
-            this.tabControlPanel31.Controls.Add(this.buttonX2);
-            this.tabControlPanel31.Controls.Add(this.GridViewR);
-            this.tabControlPanel31.Controls.Add(this.pic01);
-            this.tabControlPanel31.Controls.Add(this.pic02);
-            this.tabControlPanel31.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel31.Name = "tabControlPanel31";
+            this.tabControlPanel25.Controls.Add(this.labelX177);
+            this.tabControlPanel25.Controls.Add(this.XRTim);
+            this.tabControlPanel25.Controls.Add(this.labelX178);
+            this.tabControlPanel25.Controls.Add(this.XRTuNgay);
+            this.tabControlPanel25.Controls.Add(this.labelX179);
+            this.tabControlPanel25.Controls.Add(this.XRDenNgay);
+            this.tabControlPanel25.Controls.Add(this.btQLTienThu);
+            this.tabControlPanel25.Controls.Add(this.btDSCapNhat);
+            this.tabControlPanel25.Controls.Add(this.labelX180);
+            this.tabControlPanel25.Controls.Add(this.XRGia);
+            this.tabControlPanel25.Controls.Add(this.labelX181);
+            this.tabControlPanel25.Controls.Add(this.XRNote);
+            this.tabControlPanel25.Controls.Add(this.btCapNhat);
+            this.tabControlPanel25.Controls.Add(this.buttonX2);
+            this.tabControlPanel25.Controls.Add(this.GridViewR);
+            this.tabControlPanel25.Controls.Add(this.pic01);
+            this.tabControlPanel25.Controls.Add(this.pic02);
+            this.tabControlPanel25.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel25.Name = "tabControlPanel25";
             // 
-            // tabControlPanel32
+            // tabControlPanel26
             // 
-            this.tabControlPanel32.Controls.Add(this.labelX182);
-            this.tabControlPanel32.Controls.Add(this.cbTaiKhoan);
-            this.tabControlPanel32.Controls.Add(this.btLuuSec);
-            this.tabControlPanel32.Controls.Add(this.treeViewSec);
-            this.tabControlPanel32.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel32.Name = "tabControlPanel32";
+            this.tabControlPanel26.Controls.Add(this.labelX182);
+            this.tabControlPanel26.Controls.Add(this.cbTaiKhoan);
+            this.tabControlPanel26.Controls.Add(this.btLuuSec);
+            this.tabControlPanel26.Controls.Add(this.treeViewSec);
+            this.tabControlPanel26.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel26.Name = "tabControlPanel26";
             // 
-            // tabControlPanel33
+            // tabControlPanel27
             // 
-            this.tabControlPanel33.Controls.Add(this.labelX183);
-            this.tabControlPanel33.Controls.Add(this.datiNKbd);
-            this.tabControlPanel33.Controls.Add(this.labelX184);
-            this.tabControlPanel33.Controls.Add(this.datiNKkt);
-            this.tabControlPanel33.Controls.Add(this.labelX185);
-            this.tabControlPanel33.Controls.Add(this.cbNKThaoTac);
-            this.tabControlPanel33.Controls.Add(this.labelX186);
-            this.tabControlPanel33.Controls.Add(this.tbNKTim);
-            this.tabControlPanel33.Controls.Add(this.butoNKXem);
-            this.tabControlPanel33.Controls.Add(this.butoNKXemTc);
-            this.tabControlPanel33.Controls.Add(this.butoNKExcel);
-            this.tabControlPanel33.Controls.Add(this.dagrNK);
-            this.tabControlPanel33.Controls.Add(this.labelX187);
-            this.tabControlPanel33.Controls.Add(this.labeNKLoaiXL);
-            this.tabControlPanel33.Controls.Add(this.labelX188);
-            this.tabControlPanel33.Controls.Add(this.labeNKNXl);
-            this.tabControlPanel33.Controls.Add(this.labelX189);
-            this.tabControlPanel33.Controls.Add(this.labeNKNgay);
-            this.tabControlPanel33.Controls.Add(this.labelX190);
-            this.tabControlPanel33.Controls.Add(this.labeNKMay);
-            this.tabControlPanel33.Controls.Add(this.labelX191);
-            this.tabControlPanel33.Controls.Add(this.riteNKND);
-            this.tabControlPanel33.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel33.Name = "tabControlPanel33";
+            this.tabControlPanel27.Controls.Add(this.labelX183);
+            this.tabControlPanel27.Controls.Add(this.datiNKbd);
+            this.tabControlPanel27.Controls.Add(this.labelX184);
+            this.tabControlPanel27.Controls.Add(this.datiNKkt);
+            this.tabControlPanel27.Controls.Add(this.labelX185);
+            this.tabControlPanel27.Controls.Add(this.cbNKThaoTac);
+            this.tabControlPanel27.Controls.Add(this.labelX186);
+            this.tabControlPanel27.Controls.Add(this.tbNKTim);
+            this.tabControlPanel27.Controls.Add(this.butoNKXem);
+            this.tabControlPanel27.Controls.Add(this.butoNKXemTc);
+            this.tabControlPanel27.Controls.Add(this.butoNKExcel);
+            this.tabControlPanel27.Controls.Add(this.dagrNK);
+            this.tabControlPanel27.Controls.Add(this.labelX187);
+            this.tabControlPanel27.Controls.Add(this.labeNKLoaiXL);
+            this.tabControlPanel27.Controls.Add(this.labelX188);
+            this.tabControlPanel27.Controls.Add(this.labeNKNXl);
+            this.tabControlPanel27.Controls.Add(this.labelX189);
+            this.tabControlPanel27.Controls.Add(this.labeNKNgay);
+            this.tabControlPanel27.Controls.Add(this.labelX190);
+            this.tabControlPanel27.Controls.Add(this.labeNKMay);
+            this.tabControlPanel27.Controls.Add(this.labelX191);
+            this.tabControlPanel27.Controls.Add(this.riteNKND);
+            this.tabControlPanel27.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel27.Name = "tabControlPanel27";
             // 
             // tabCauHinhCoBan
             // 
-            this.tabCauHinhCoBan.AttachedControl = this.tabControlPanel29;
-            this.tabCauHinhCoBan.Visible = false;
+            this.tabCauHinhCoBan.AttachedControl = this.tabControlPanel23;
             this.tabCauHinhCoBan.Name = "tabCauHinhCoBan";
             this.tabCauHinhCoBan.Text = "Cấu hình cơ bản";
+            this.tabCauHinhCoBan.Visible = false;
             this.tabCauHinhCoBan.Click += new System.EventHandler(this.tabCauHinhCoBan_Click);
             // 
             // tabCauHinhKetNoi
             // 
-            this.tabCauHinhKetNoi.AttachedControl = this.tabControlPanel30;
+            this.tabCauHinhKetNoi.AttachedControl = this.tabControlPanel24;
             this.tabCauHinhKetNoi.Name = "tabCauHinhKetNoi";
             this.tabCauHinhKetNoi.Text = "Cấu hình kết nối";
             this.tabCauHinhKetNoi.Click += new System.EventHandler(this.tabCauHinhKetNoi_Click);
             // 
             // tabQuanLyTienThu
             // 
-            this.tabQuanLyTienThu.AttachedControl = this.tabControlPanel31;
-            this.tabQuanLyTienThu.Visible = false;
+            this.tabQuanLyTienThu.AttachedControl = this.tabControlPanel25;
             this.tabQuanLyTienThu.Name = "tabQuanLyTienThu";
             this.tabQuanLyTienThu.Text = "Quản lý tiền thu";
+            this.tabQuanLyTienThu.Visible = false;
             // 
             // tabPhanQuyenTruyCap
             // 
-            this.tabPhanQuyenTruyCap.AttachedControl = this.tabControlPanel32;
-            this.tabPhanQuyenTruyCap.Visible = false;
+            this.tabPhanQuyenTruyCap.AttachedControl = this.tabControlPanel26;
             this.tabPhanQuyenTruyCap.Name = "tabPhanQuyenTruyCap";
             this.tabPhanQuyenTruyCap.Text = "Phân quyền truy cập";
+            this.tabPhanQuyenTruyCap.Visible = false;
             this.tabPhanQuyenTruyCap.Click += new System.EventHandler(this.tabPhanQuyenTruyCap_Click);
             // 
             // tabNhatKyHeThong
             // 
-            this.tabNhatKyHeThong.AttachedControl = this.tabControlPanel33;
-            this.tabNhatKyHeThong.Visible = false;
+            this.tabNhatKyHeThong.AttachedControl = this.tabControlPanel27;
             this.tabNhatKyHeThong.Name = "tabNhatKyHeThong";
             this.tabNhatKyHeThong.Text = "Nhật ký hệ thống";
+            this.tabNhatKyHeThong.Visible = false;
             this.tabNhatKyHeThong.Click += new System.EventHandler(this.tabNhatKyHeThong_Click);
             // 
             // labelX149
@@ -6481,10 +6478,10 @@ namespace LorveLio
             // qlLogo
             // 
             this.qlLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.qlLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.qlLogo.Location = new System.Drawing.Point(560, 180);
             this.qlLogo.Name = "qlLogo";
             this.qlLogo.Size = new System.Drawing.Size(200, 120);
+            this.qlLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.qlLogo.MouseClick += new System.Windows.Forms.MouseEventHandler(this.qlLogo_MouseClick);
             // 
             // btLuu
@@ -6547,10 +6544,10 @@ namespace LorveLio
             this.gridHopDen.AllowUserToAddRows = false;
             this.gridHopDen.AllowUserToDeleteRows = false;
             this.gridHopDen.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridHopDen.ReadOnly = true;
-            this.gridHopDen.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridHopDen.Location = new System.Drawing.Point(870, 131);
             this.gridHopDen.Name = "gridHopDen";
+            this.gridHopDen.ReadOnly = true;
+            this.gridHopDen.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridHopDen.Size = new System.Drawing.Size(460, 300);
             this.gridHopDen.TabIndex = 14;
             this.gridHopDen.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridHopDen_KeyDown);
@@ -6908,9 +6905,6 @@ namespace LorveLio
             this.GridViewR.AllowUserToAddRows = false;
             this.GridViewR.AllowUserToDeleteRows = false;
             this.GridViewR.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.GridViewR.ReadOnly = true;
-            this.GridViewR.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.GridViewR.Location = new System.Drawing.Point(10, 78);
             this.GridViewR.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.GridViewR_id,
             this.GridViewR_digit,
@@ -6923,7 +6917,10 @@ namespace LorveLio
             this.matthetienthu,
             this.GridViewR_dateupdate,
             this.GridViewR_computer});
+            this.GridViewR.Location = new System.Drawing.Point(10, 78);
             this.GridViewR.Name = "GridViewR";
+            this.GridViewR.ReadOnly = true;
+            this.GridViewR.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridViewR.Size = new System.Drawing.Size(900, 532);
             this.GridViewR.TabIndex = 9;
             this.GridViewR.SelectionChanged += new System.EventHandler(this.GridViewR_SelectionChanged);
@@ -7009,18 +7006,18 @@ namespace LorveLio
             // pic01
             // 
             this.pic01.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic01.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic01.Location = new System.Drawing.Point(920, 78);
             this.pic01.Name = "pic01";
             this.pic01.Size = new System.Drawing.Size(410, 260);
+            this.pic01.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // pic02
             // 
             this.pic02.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic02.Location = new System.Drawing.Point(920, 348);
             this.pic02.Name = "pic02";
             this.pic02.Size = new System.Drawing.Size(410, 260);
+            this.pic02.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // labelX182
             // 
@@ -7052,6 +7049,7 @@ namespace LorveLio
             // 
             this.treeViewSec.CheckBoxes = true;
             this.treeViewSec.Location = new System.Drawing.Point(10, 45);
+            this.treeViewSec.Name = "treeViewSec";
             treeNode1.Name = "Node11";
             treeNode1.Tag = ";11";
             treeNode1.Text = "Thông tin nhân sự";
@@ -7137,7 +7135,6 @@ namespace LorveLio
                         treeNode16,
                         treeNode21,
                         treeNode26});
-            this.treeViewSec.Name = "treeViewSec";
             this.treeViewSec.Size = new System.Drawing.Size(500, 565);
             this.treeViewSec.TabIndex = 2;
             this.treeViewSec.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.treeViewSec_AfterCheck);
@@ -7237,16 +7234,16 @@ namespace LorveLio
             this.dagrNK.AllowUserToAddRows = false;
             this.dagrNK.AllowUserToDeleteRows = false;
             this.dagrNK.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dagrNK.ReadOnly = true;
-            this.dagrNK.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dagrNK.Location = new System.Drawing.Point(10, 45);
             this.dagrNK.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dagrNK_identify,
             this.dagrNK_LoaiThaoTac,
             this.dagrNK_NguoiXuLy,
             this.dagrNK_NgayXuly,
             this.dagrNK_May});
+            this.dagrNK.Location = new System.Drawing.Point(10, 45);
             this.dagrNK.Name = "dagrNK";
+            this.dagrNK.ReadOnly = true;
+            this.dagrNK.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dagrNK.Size = new System.Drawing.Size(800, 565);
             this.dagrNK.TabIndex = 7;
             this.dagrNK.SelectionChanged += new System.EventHandler(this.dagrNK_SelectionChanged);
@@ -7351,141 +7348,141 @@ namespace LorveLio
             // 
             // riteNKND
             // 
-            this.riteNKND.ReadOnly = true;
             this.riteNKND.Location = new System.Drawing.Point(820, 182);
             this.riteNKND.Name = "riteNKND";
+            this.riteNKND.ReadOnly = true;
             this.riteNKND.Size = new System.Drawing.Size(510, 420);
             this.riteNKND.TabIndex = 8;
             // 
             // pictureBox7
             // 
             this.pictureBox7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pictureBox7.Image = global::LorveLio.Properties.Resources.loading_bar;
-            this.pictureBox7.Visible = false;
             this.pictureBox7.Location = new System.Drawing.Point(1180, 2);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(120, 24);
+            this.pictureBox7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox7.Visible = false;
             // 
             // tabControlTC
             // 
-            this.tabControlTC.Controls.Add(this.tabControlPanel34);
-            this.tabControlTC.Controls.Add(this.tabControlPanel35);
-            this.tabControlTC.Controls.Add(this.tabControlPanel36);
-            this.tabControlTC.Controls.Add(this.tabControlPanel37);
+            this.tabControlTC.Controls.Add(this.tabControlPanel28);
+            this.tabControlTC.Controls.Add(this.tabControlPanel29);
+            this.tabControlTC.Controls.Add(this.tabControlPanel30);
+            this.tabControlTC.Controls.Add(this.tabControlPanel31);
             this.tabControlTC.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlTC.Visible = false;
+            this.tabControlTC.Name = "tabControlTC";
+            this.tabControlTC.TabIndex = 0;
             this.tabControlTC.Tabs.Add(this.tabThietLapRaVao);
             this.tabControlTC.Tabs.Add(this.tabTraCuuRaVao);
             this.tabControlTC.Tabs.Add(this.TabTraCuuRaVaoVT);
             this.tabControlTC.Tabs.Add(this.tabXemHopDen);
-            this.tabControlTC.Name = "tabControlTC";
-            this.tabControlTC.TabIndex = 0;
+            this.tabControlTC.Visible = false;
             this.tabControlTC.Click += new System.EventHandler(this.tabControlTC_Click);
             // 
-            // tabControlPanel34
+            // tabControlPanel28
             // 
-            this.tabControlPanel34.Controls.Add(this.labelX192);
-            this.tabControlPanel34.Controls.Add(this.tbSucChua);
-            this.tabControlPanel34.Controls.Add(this.labelX193);
-            this.tabControlPanel34.Controls.Add(this.tbSucChuaVT);
-            this.tabControlPanel34.Controls.Add(this.labelX194);
-            this.tabControlPanel34.Controls.Add(this.tbHanMucVT);
-            this.tabControlPanel34.Controls.Add(this.labelX195);
-            this.tabControlPanel34.Controls.Add(this.tbHanMucQD);
-            this.tabControlPanel34.Controls.Add(this.btLuuTLVR);
-            this.tabControlPanel34.Controls.Add(this.labelX196);
-            this.tabControlPanel34.Controls.Add(this.tbBienSoDen);
-            this.tabControlPanel34.Controls.Add(this.btThemBSDen);
-            this.tabControlPanel34.Controls.Add(this.gridBlackDigit);
-            this.tabControlPanel34.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel34.Name = "tabControlPanel34";
+            this.tabControlPanel28.Controls.Add(this.labelX192);
+            this.tabControlPanel28.Controls.Add(this.tbSucChua);
+            this.tabControlPanel28.Controls.Add(this.labelX193);
+            this.tabControlPanel28.Controls.Add(this.tbSucChuaVT);
+            this.tabControlPanel28.Controls.Add(this.labelX194);
+            this.tabControlPanel28.Controls.Add(this.tbHanMucVT);
+            this.tabControlPanel28.Controls.Add(this.labelX195);
+            this.tabControlPanel28.Controls.Add(this.tbHanMucQD);
+            this.tabControlPanel28.Controls.Add(this.btLuuTLVR);
+            this.tabControlPanel28.Controls.Add(this.labelX196);
+            this.tabControlPanel28.Controls.Add(this.tbBienSoDen);
+            this.tabControlPanel28.Controls.Add(this.btThemBSDen);
+            this.tabControlPanel28.Controls.Add(this.gridBlackDigit);
+            this.tabControlPanel28.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel28.Name = "tabControlPanel28";
             // 
-            // tabControlPanel35
+            // tabControlPanel29
             // 
-            this.tabControlPanel35.Controls.Add(this.labelX197);
-            this.tabControlPanel35.Controls.Add(this.NgayVao);
-            this.tabControlPanel35.Controls.Add(this.GioVao);
-            this.tabControlPanel35.Controls.Add(this.labelX198);
-            this.tabControlPanel35.Controls.Add(this.NgayRa);
-            this.tabControlPanel35.Controls.Add(this.GioRa);
-            this.tabControlPanel35.Controls.Add(this.labelX199);
-            this.tabControlPanel35.Controls.Add(this.cb_nhanvienV);
-            this.tabControlPanel35.Controls.Add(this.labelX200);
-            this.tabControlPanel35.Controls.Add(this.cb_nhanvienR);
-            this.tabControlPanel35.Controls.Add(this.labelX201);
-            this.tabControlPanel35.Controls.Add(this.cbLoaiTruyVan);
-            this.tabControlPanel35.Controls.Add(this.labelX202);
-            this.tabControlPanel35.Controls.Add(this.TBStt);
-            this.tabControlPanel35.Controls.Add(this.labelX203);
-            this.tabControlPanel35.Controls.Add(this.txtBienSo);
-            this.tabControlPanel35.Controls.Add(this.labelX204);
-            this.tabControlPanel35.Controls.Add(this.txtMaVach);
-            this.tabControlPanel35.Controls.Add(this.butTim);
-            this.tabControlPanel35.Controls.Add(this.btLuuMatThe);
-            this.tabControlPanel35.Controls.Add(this.btDSMatThe);
-            this.tabControlPanel35.Controls.Add(this.GridViewV);
-            this.tabControlPanel35.Controls.Add(this.pic1);
-            this.tabControlPanel35.Controls.Add(this.pic2);
-            this.tabControlPanel35.Controls.Add(this.pic3);
-            this.tabControlPanel35.Controls.Add(this.pic4);
-            this.tabControlPanel35.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel35.Name = "tabControlPanel35";
+            this.tabControlPanel29.Controls.Add(this.labelX197);
+            this.tabControlPanel29.Controls.Add(this.NgayVao);
+            this.tabControlPanel29.Controls.Add(this.GioVao);
+            this.tabControlPanel29.Controls.Add(this.labelX198);
+            this.tabControlPanel29.Controls.Add(this.NgayRa);
+            this.tabControlPanel29.Controls.Add(this.GioRa);
+            this.tabControlPanel29.Controls.Add(this.labelX199);
+            this.tabControlPanel29.Controls.Add(this.cb_nhanvienV);
+            this.tabControlPanel29.Controls.Add(this.labelX200);
+            this.tabControlPanel29.Controls.Add(this.cb_nhanvienR);
+            this.tabControlPanel29.Controls.Add(this.labelX201);
+            this.tabControlPanel29.Controls.Add(this.cbLoaiTruyVan);
+            this.tabControlPanel29.Controls.Add(this.labelX202);
+            this.tabControlPanel29.Controls.Add(this.TBStt);
+            this.tabControlPanel29.Controls.Add(this.labelX203);
+            this.tabControlPanel29.Controls.Add(this.txtBienSo);
+            this.tabControlPanel29.Controls.Add(this.labelX204);
+            this.tabControlPanel29.Controls.Add(this.txtMaVach);
+            this.tabControlPanel29.Controls.Add(this.butTim);
+            this.tabControlPanel29.Controls.Add(this.btLuuMatThe);
+            this.tabControlPanel29.Controls.Add(this.btDSMatThe);
+            this.tabControlPanel29.Controls.Add(this.GridViewV);
+            this.tabControlPanel29.Controls.Add(this.pic1);
+            this.tabControlPanel29.Controls.Add(this.pic2);
+            this.tabControlPanel29.Controls.Add(this.pic3);
+            this.tabControlPanel29.Controls.Add(this.pic4);
+            this.tabControlPanel29.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel29.Name = "tabControlPanel29";
             // 
-            // tabControlPanel36
+            // tabControlPanel30
             // 
-            this.tabControlPanel36.Controls.Add(this.labelX205);
-            this.tabControlPanel36.Controls.Add(this.NgayVaoVT);
-            this.tabControlPanel36.Controls.Add(this.GioVaoVT);
-            this.tabControlPanel36.Controls.Add(this.labelX206);
-            this.tabControlPanel36.Controls.Add(this.NgayRaVT);
-            this.tabControlPanel36.Controls.Add(this.GioRaVT);
-            this.tabControlPanel36.Controls.Add(this.labelX207);
-            this.tabControlPanel36.Controls.Add(this.cbCongTyVt);
-            this.tabControlPanel36.Controls.Add(this.labelX208);
-            this.tabControlPanel36.Controls.Add(this.tbBienSoVt);
-            this.tabControlPanel36.Controls.Add(this.btTimVT);
-            this.tabControlPanel36.Controls.Add(this.btXuatExcelVT);
-            this.tabControlPanel36.Controls.Add(this.gridVaoRaVT);
-            this.tabControlPanel36.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel36.Name = "tabControlPanel36";
+            this.tabControlPanel30.Controls.Add(this.labelX205);
+            this.tabControlPanel30.Controls.Add(this.NgayVaoVT);
+            this.tabControlPanel30.Controls.Add(this.GioVaoVT);
+            this.tabControlPanel30.Controls.Add(this.labelX206);
+            this.tabControlPanel30.Controls.Add(this.NgayRaVT);
+            this.tabControlPanel30.Controls.Add(this.GioRaVT);
+            this.tabControlPanel30.Controls.Add(this.labelX207);
+            this.tabControlPanel30.Controls.Add(this.cbCongTyVt);
+            this.tabControlPanel30.Controls.Add(this.labelX208);
+            this.tabControlPanel30.Controls.Add(this.tbBienSoVt);
+            this.tabControlPanel30.Controls.Add(this.btTimVT);
+            this.tabControlPanel30.Controls.Add(this.btXuatExcelVT);
+            this.tabControlPanel30.Controls.Add(this.gridVaoRaVT);
+            this.tabControlPanel30.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel30.Name = "tabControlPanel30";
             // 
-            // tabControlPanel37
+            // tabControlPanel31
             // 
-            this.tabControlPanel37.Controls.Add(this.flowLayoutPanel1);
-            this.tabControlPanel37.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControlPanel37.Name = "tabControlPanel37";
+            this.tabControlPanel31.Controls.Add(this.flowLayoutPanel1);
+            this.tabControlPanel31.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlPanel31.Name = "tabControlPanel31";
             // 
             // tabThietLapRaVao
             // 
-            this.tabThietLapRaVao.AttachedControl = this.tabControlPanel34;
-            this.tabThietLapRaVao.Visible = false;
+            this.tabThietLapRaVao.AttachedControl = this.tabControlPanel28;
             this.tabThietLapRaVao.Name = "tabThietLapRaVao";
             this.tabThietLapRaVao.Text = "Thiết lập ra vào";
+            this.tabThietLapRaVao.Visible = false;
             this.tabThietLapRaVao.Click += new System.EventHandler(this.tabThietLapRaVao_Click);
             // 
             // tabTraCuuRaVao
             // 
-            this.tabTraCuuRaVao.AttachedControl = this.tabControlPanel35;
-            this.tabTraCuuRaVao.Visible = false;
+            this.tabTraCuuRaVao.AttachedControl = this.tabControlPanel29;
             this.tabTraCuuRaVao.Name = "tabTraCuuRaVao";
             this.tabTraCuuRaVao.Text = "Tra cứu ra vào";
+            this.tabTraCuuRaVao.Visible = false;
             this.tabTraCuuRaVao.Click += new System.EventHandler(this.tabTraCuuRaVao_Click);
             // 
             // TabTraCuuRaVaoVT
             // 
-            this.TabTraCuuRaVaoVT.AttachedControl = this.tabControlPanel36;
-            this.TabTraCuuRaVaoVT.Visible = false;
+            this.TabTraCuuRaVaoVT.AttachedControl = this.tabControlPanel30;
             this.TabTraCuuRaVaoVT.Name = "TabTraCuuRaVaoVT";
             this.TabTraCuuRaVaoVT.Text = "Tra cứu vé tháng ra vào";
+            this.TabTraCuuRaVaoVT.Visible = false;
             this.TabTraCuuRaVaoVT.Click += new System.EventHandler(this.TabTraCuuRaVaoVT_Click);
             // 
             // tabXemHopDen
             // 
-            this.tabXemHopDen.AttachedControl = this.tabControlPanel37;
-            this.tabXemHopDen.Visible = false;
+            this.tabXemHopDen.AttachedControl = this.tabControlPanel31;
             this.tabXemHopDen.Name = "tabXemHopDen";
             this.tabXemHopDen.Text = "Xem hộp đen";
+            this.tabXemHopDen.Visible = false;
             this.tabXemHopDen.Click += new System.EventHandler(this.tabXemHopDen_Click);
             // 
             // labelX192
@@ -7583,10 +7580,10 @@ namespace LorveLio
             this.gridBlackDigit.AllowUserToAddRows = false;
             this.gridBlackDigit.AllowUserToDeleteRows = false;
             this.gridBlackDigit.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridBlackDigit.ReadOnly = true;
-            this.gridBlackDigit.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridBlackDigit.Location = new System.Drawing.Point(450, 45);
             this.gridBlackDigit.Name = "gridBlackDigit";
+            this.gridBlackDigit.ReadOnly = true;
+            this.gridBlackDigit.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridBlackDigit.Size = new System.Drawing.Size(400, 565);
             this.gridBlackDigit.TabIndex = 7;
             this.gridBlackDigit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridBlackDigit_KeyDown);
@@ -7611,12 +7608,12 @@ namespace LorveLio
             // 
             this.GioVao.CustomFormat = "HH:mm";
             this.GioVao.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GioVao.ShowUpDown = true;
-            this.GioVao.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.GioVao.Location = new System.Drawing.Point(150, 12);
             this.GioVao.Name = "GioVao";
+            this.GioVao.ShowUpDown = true;
             this.GioVao.Size = new System.Drawing.Size(64, 22);
             this.GioVao.TabIndex = 1;
+            this.GioVao.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             // 
             // labelX198
             // 
@@ -7638,12 +7635,12 @@ namespace LorveLio
             // 
             this.GioRa.CustomFormat = "HH:mm";
             this.GioRa.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GioRa.ShowUpDown = true;
-            this.GioRa.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             this.GioRa.Location = new System.Drawing.Point(365, 12);
             this.GioRa.Name = "GioRa";
+            this.GioRa.ShowUpDown = true;
             this.GioRa.Size = new System.Drawing.Size(64, 22);
             this.GioRa.TabIndex = 3;
+            this.GioRa.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             // 
             // labelX199
             // 
@@ -7683,7 +7680,6 @@ namespace LorveLio
             // cbLoaiTruyVan
             // 
             this.cbLoaiTruyVan.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbLoaiTruyVan.Location = new System.Drawing.Point(50, 44);
             this.cbLoaiTruyVan.Items.AddRange(new object[] {
                         "Xe đã ra",
                         "Xe chưa ra",
@@ -7691,6 +7687,7 @@ namespace LorveLio
                         "Xe mất thẻ",
                         "Xe biển số đen",
                         "Xe vào ra"});
+            this.cbLoaiTruyVan.Location = new System.Drawing.Point(50, 44);
             this.cbLoaiTruyVan.Name = "cbLoaiTruyVan";
             this.cbLoaiTruyVan.Size = new System.Drawing.Size(134, 22);
             this.cbLoaiTruyVan.TabIndex = 6;
@@ -7772,9 +7769,6 @@ namespace LorveLio
             this.GridViewV.AllowUserToAddRows = false;
             this.GridViewV.AllowUserToDeleteRows = false;
             this.GridViewV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.GridViewV.ReadOnly = true;
-            this.GridViewV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.GridViewV.Location = new System.Drawing.Point(10, 78);
             this.GridViewV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.GridViewV_stt,
             this.GridViewV_STTThe,
@@ -7790,7 +7784,10 @@ namespace LorveLio
             this.GridViewV_Name,
             this.GridViewV_Company,
             this.GridViewV_computer});
+            this.GridViewV.Location = new System.Drawing.Point(10, 78);
             this.GridViewV.Name = "GridViewV";
+            this.GridViewV.ReadOnly = true;
+            this.GridViewV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridViewV.Size = new System.Drawing.Size(900, 532);
             this.GridViewV.TabIndex = 13;
             this.GridViewV.SelectionChanged += new System.EventHandler(this.GridViewV_SelectionChanged);
@@ -7898,34 +7895,34 @@ namespace LorveLio
             // pic1
             // 
             this.pic1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic1.Location = new System.Drawing.Point(920, 78);
             this.pic1.Name = "pic1";
             this.pic1.Size = new System.Drawing.Size(205, 260);
+            this.pic1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // pic2
             // 
             this.pic2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic2.Location = new System.Drawing.Point(1130, 78);
             this.pic2.Name = "pic2";
             this.pic2.Size = new System.Drawing.Size(205, 260);
+            this.pic2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // pic3
             // 
             this.pic3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic3.Location = new System.Drawing.Point(920, 348);
             this.pic3.Name = "pic3";
             this.pic3.Size = new System.Drawing.Size(205, 260);
+            this.pic3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // pic4
             // 
             this.pic4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pic4.Location = new System.Drawing.Point(1130, 348);
             this.pic4.Name = "pic4";
             this.pic4.Size = new System.Drawing.Size(205, 260);
+            this.pic4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // labelX205
             // 
@@ -7947,12 +7944,12 @@ namespace LorveLio
             // 
             this.GioVaoVT.CustomFormat = "HH:mm";
             this.GioVaoVT.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GioVaoVT.ShowUpDown = true;
-            this.GioVaoVT.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             this.GioVaoVT.Location = new System.Drawing.Point(150, 12);
             this.GioVaoVT.Name = "GioVaoVT";
+            this.GioVaoVT.ShowUpDown = true;
             this.GioVaoVT.Size = new System.Drawing.Size(64, 22);
             this.GioVaoVT.TabIndex = 1;
+            this.GioVaoVT.Value = new System.DateTime(2000, 1, 1, 0, 0, 0, 0);
             // 
             // labelX206
             // 
@@ -7974,12 +7971,12 @@ namespace LorveLio
             // 
             this.GioRaVT.CustomFormat = "HH:mm";
             this.GioRaVT.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.GioRaVT.ShowUpDown = true;
-            this.GioRaVT.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             this.GioRaVT.Location = new System.Drawing.Point(365, 12);
             this.GioRaVT.Name = "GioRaVT";
+            this.GioRaVT.ShowUpDown = true;
             this.GioRaVT.Size = new System.Drawing.Size(64, 22);
             this.GioRaVT.TabIndex = 3;
+            this.GioRaVT.Value = new System.DateTime(2000, 1, 1, 23, 59, 0, 0);
             // 
             // labelX207
             // 
@@ -8035,9 +8032,6 @@ namespace LorveLio
             this.gridVaoRaVT.AllowUserToAddRows = false;
             this.gridVaoRaVT.AllowUserToDeleteRows = false;
             this.gridVaoRaVT.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridVaoRaVT.ReadOnly = true;
-            this.gridVaoRaVT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridVaoRaVT.Location = new System.Drawing.Point(10, 45);
             this.gridVaoRaVT.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.gridVaoRaVT_stt,
             this.gridVaoRaVT_id,
@@ -8051,7 +8045,10 @@ namespace LorveLio
             this.gridVaoRaVT_Name,
             this.gridVaoRaVT_Company,
             this.gridVaoRaVT_computer});
+            this.gridVaoRaVT.Location = new System.Drawing.Point(10, 45);
             this.gridVaoRaVT.Name = "gridVaoRaVT";
+            this.gridVaoRaVT.ReadOnly = true;
+            this.gridVaoRaVT.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridVaoRaVT.Size = new System.Drawing.Size(1320, 565);
             this.gridVaoRaVT.TabIndex = 8;
             // 
@@ -8155,8 +8152,8 @@ namespace LorveLio
             // 
             // bt_xoanhanvien
             // 
-            this.bt_xoanhanvien.Size = new System.Drawing.Size(180, 22);
             this.bt_xoanhanvien.Name = "bt_xoanhanvien";
+            this.bt_xoanhanvien.Size = new System.Drawing.Size(180, 22);
             this.bt_xoanhanvien.Text = "Xóa nhân viên";
             this.bt_xoanhanvien.Click += new System.EventHandler(this.bt_xoanhanvien_Click);
             // 
@@ -8169,8 +8166,8 @@ namespace LorveLio
             // 
             // btnXoaLoaiXe
             // 
-            this.btnXoaLoaiXe.Size = new System.Drawing.Size(180, 22);
             this.btnXoaLoaiXe.Name = "btnXoaLoaiXe";
+            this.btnXoaLoaiXe.Size = new System.Drawing.Size(180, 22);
             this.btnXoaLoaiXe.Text = "Xóa loại xe";
             this.btnXoaLoaiXe.Click += new System.EventHandler(this.btnXoaLoaiXe_Click);
             // 
@@ -8186,29 +8183,29 @@ namespace LorveLio
             // 
             // toolStripMenuItem1
             // 
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuItem1.Text = "Xóa vé tháng";
             this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // thanhToanToolStripMenuItem
             // 
-            this.thanhToanToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.thanhToanToolStripMenuItem.Name = "thanhToanToolStripMenuItem";
+            this.thanhToanToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.thanhToanToolStripMenuItem.Text = "Thanh toán";
             this.thanhToanToolStripMenuItem.Click += new System.EventHandler(this.thanhToanToolStripMenuItem_Click);
             // 
             // huyThanhToanToolStripMenuItem
             // 
-            this.huyThanhToanToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.huyThanhToanToolStripMenuItem.Name = "huyThanhToanToolStripMenuItem";
+            this.huyThanhToanToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.huyThanhToanToolStripMenuItem.Text = "Hủy thanh toán";
             this.huyThanhToanToolStripMenuItem.Click += new System.EventHandler(this.huyThanhToanToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
             // 
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.toolStripMenuItem2.Text = "Mở khóa thẻ";
             this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
@@ -8316,40 +8313,22 @@ namespace LorveLio
             this.GridViewNVMenuStrip.ResumeLayout(false);
             this.flowLayoutPanel1.ResumeLayout(false);
             this.flowLayoutPanel1.PerformLayout();
-            this.tabControlPanel37.ResumeLayout(false);
-            this.tabControlPanel37.PerformLayout();
-            this.tabControlPanel36.ResumeLayout(false);
-            this.tabControlPanel36.PerformLayout();
-            this.tabControlPanel35.ResumeLayout(false);
-            this.tabControlPanel35.PerformLayout();
-            this.tabControlPanel34.ResumeLayout(false);
-            this.tabControlPanel34.PerformLayout();
-            this.tabControlTC.ResumeLayout(false);
-            this.tabControlTC.PerformLayout();
-            this.gbGioiHanBCDthu.ResumeLayout(false);
-            this.gbGioiHanBCDthu.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
-            this.tabControlPanel33.ResumeLayout(false);
-            this.tabControlPanel33.PerformLayout();
-            this.tabControlPanel32.ResumeLayout(false);
-            this.tabControlPanel32.PerformLayout();
             this.tabControlPanel31.ResumeLayout(false);
             this.tabControlPanel31.PerformLayout();
             this.tabControlPanel30.ResumeLayout(false);
             this.tabControlPanel30.PerformLayout();
             this.tabControlPanel29.ResumeLayout(false);
             this.tabControlPanel29.PerformLayout();
-            this.tabControlHT.ResumeLayout(false);
-            this.tabControlHT.PerformLayout();
-            this.groupPanel3.ResumeLayout(false);
-            this.groupPanel3.PerformLayout();
             this.tabControlPanel28.ResumeLayout(false);
             this.tabControlPanel28.PerformLayout();
+            this.tabControlTC.ResumeLayout(false);
+            this.tabControlTC.PerformLayout();
+            this.gbGioiHanBCDthu.ResumeLayout(false);
+            this.gbGioiHanBCDthu.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
             this.tabControlPanel27.ResumeLayout(false);
             this.tabControlPanel27.PerformLayout();
-            this.tabControl4.ResumeLayout(false);
-            this.tabControl4.PerformLayout();
             this.tabControlPanel26.ResumeLayout(false);
             this.tabControlPanel26.PerformLayout();
             this.tabControlPanel25.ResumeLayout(false);
@@ -8358,30 +8337,48 @@ namespace LorveLio
             this.tabControlPanel24.PerformLayout();
             this.tabControlPanel23.ResumeLayout(false);
             this.tabControlPanel23.PerformLayout();
+            this.tabControlHT.ResumeLayout(false);
+            this.tabControlHT.PerformLayout();
+            this.groupPanel3.ResumeLayout(false);
+            this.groupPanel3.PerformLayout();
             this.tabControlPanel22.ResumeLayout(false);
             this.tabControlPanel22.PerformLayout();
-            this.tabControlVT.ResumeLayout(false);
-            this.tabControlVT.PerformLayout();
-            this.g_QLLX_TimKiem.ResumeLayout(false);
-            this.g_QLLX_TimKiem.PerformLayout();
             this.tabControlPanel21.ResumeLayout(false);
             this.tabControlPanel21.PerformLayout();
+            this.tabControl4.ResumeLayout(false);
+            this.tabControl4.PerformLayout();
             this.tabControlPanel20.ResumeLayout(false);
             this.tabControlPanel20.PerformLayout();
-            this.tabControl3.ResumeLayout(false);
-            this.tabControl3.PerformLayout();
             this.tabControlPanel19.ResumeLayout(false);
             this.tabControlPanel19.PerformLayout();
             this.tabControlPanel18.ResumeLayout(false);
             this.tabControlPanel18.PerformLayout();
-            this.tabControl2.ResumeLayout(false);
-            this.tabControl2.PerformLayout();
             this.tabControlPanel17.ResumeLayout(false);
             this.tabControlPanel17.PerformLayout();
             this.tabControlPanel16.ResumeLayout(false);
             this.tabControlPanel16.PerformLayout();
+            this.tabControlVT.ResumeLayout(false);
+            this.tabControlVT.PerformLayout();
+            this.g_QLLX_TimKiem.ResumeLayout(false);
+            this.g_QLLX_TimKiem.PerformLayout();
             this.tabControlPanel15.ResumeLayout(false);
             this.tabControlPanel15.PerformLayout();
+            this.tabControlPanel14.ResumeLayout(false);
+            this.tabControlPanel14.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabControl3.PerformLayout();
+            this.tabControlPanel13.ResumeLayout(false);
+            this.tabControlPanel13.PerformLayout();
+            this.tabControlPanel12.ResumeLayout(false);
+            this.tabControlPanel12.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl2.PerformLayout();
+            this.tabControlPanel11.ResumeLayout(false);
+            this.tabControlPanel11.PerformLayout();
+            this.tabControlPanel10.ResumeLayout(false);
+            this.tabControlPanel10.PerformLayout();
+            this.tabControlPanel9.ResumeLayout(false);
+            this.tabControlPanel9.PerformLayout();
             this.tabControlXe.ResumeLayout(false);
             this.tabControlXe.PerformLayout();
             this.group_3.ResumeLayout(false);
@@ -8394,42 +8391,42 @@ namespace LorveLio
             this.groupBoxLoaiXe.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.tabControlPanel14.ResumeLayout(false);
-            this.tabControlPanel14.PerformLayout();
-            this.tabControlPanel13.ResumeLayout(false);
-            this.tabControlPanel13.PerformLayout();
-            this.tabControlPanel12.ResumeLayout(false);
-            this.tabControlPanel12.PerformLayout();
-            this.tabControlPanel11.ResumeLayout(false);
-            this.tabControlPanel11.PerformLayout();
-            this.tabControlDT.ResumeLayout(false);
-            this.tabControlDT.PerformLayout();
-            this.g_ChinhSuaNhanVien.ResumeLayout(false);
-            this.g_ChinhSuaNhanVien.PerformLayout();
-            this.tabControlPanel10.ResumeLayout(false);
-            this.tabControlPanel10.PerformLayout();
-            this.tabControlPanel9.ResumeLayout(false);
-            this.tabControlPanel9.PerformLayout();
-            this.tabControl1.ResumeLayout(false);
-            this.tabControl1.PerformLayout();
             this.tabControlPanel8.ResumeLayout(false);
             this.tabControlPanel8.PerformLayout();
             this.tabControlPanel7.ResumeLayout(false);
             this.tabControlPanel7.PerformLayout();
-            this.tabControNS.ResumeLayout(false);
-            this.tabControNS.PerformLayout();
             this.tabControlPanel6.ResumeLayout(false);
             this.tabControlPanel6.PerformLayout();
             this.tabControlPanel5.ResumeLayout(false);
             this.tabControlPanel5.PerformLayout();
+            this.tabControlDT.ResumeLayout(false);
+            this.tabControlDT.PerformLayout();
+            this.g_ChinhSuaNhanVien.ResumeLayout(false);
+            this.g_ChinhSuaNhanVien.PerformLayout();
             this.tabControlPanel4.ResumeLayout(false);
             this.tabControlPanel4.PerformLayout();
             this.tabControlPanel3.ResumeLayout(false);
             this.tabControlPanel3.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl1.PerformLayout();
             this.tabControlPanel2.ResumeLayout(false);
             this.tabControlPanel2.PerformLayout();
             this.tabControlPanel1.ResumeLayout(false);
             this.tabControlPanel1.PerformLayout();
+            this.tabControNS.ResumeLayout(false);
+            this.tabControNS.PerformLayout();
+            this.ribbonPanel6.ResumeLayout(false);
+            this.ribbonPanel6.PerformLayout();
+            this.ribbonPanel5.ResumeLayout(false);
+            this.ribbonPanel5.PerformLayout();
+            this.ribbonPanel4.ResumeLayout(false);
+            this.ribbonPanel4.PerformLayout();
+            this.ribbonPanel3.ResumeLayout(false);
+            this.ribbonPanel3.PerformLayout();
+            this.ribbonPanel2.ResumeLayout(false);
+            this.ribbonPanel2.PerformLayout();
+            this.ribbonPanel1.ResumeLayout(false);
+            this.ribbonPanel1.PerformLayout();
             this.ribbonControl1.ResumeLayout(false);
             this.ribbonControl1.PerformLayout();
             this.ResumeLayout(false);
@@ -8447,12 +8444,12 @@ namespace LorveLio
 
         private DevComponents.DotNetBar.ButtonX btnChangePassAdmin;
         private DevComponents.DotNetBar.RibbonControl ribbonControl1;
-        private System.Windows.Forms.Panel tabControlPanel1;
-        private System.Windows.Forms.Panel tabControlPanel2;
-        private System.Windows.Forms.Panel tabControlPanel3;
-        private System.Windows.Forms.Panel tabControlPanel4;
-        private System.Windows.Forms.Panel tabControlPanel5;
-        private System.Windows.Forms.Panel tabControlPanel6;
+        private System.Windows.Forms.Panel ribbonPanel1;
+        private System.Windows.Forms.Panel ribbonPanel2;
+        private System.Windows.Forms.Panel ribbonPanel3;
+        private System.Windows.Forms.Panel ribbonPanel4;
+        private System.Windows.Forms.Panel ribbonPanel5;
+        private System.Windows.Forms.Panel ribbonPanel6;
         private DevComponents.DotNetBar.RibbonTabItem riQuanLiNhanSu;
         private DevComponents.DotNetBar.RibbonTabItem riQuanLyDoanhThu;
         private DevComponents.DotNetBar.RibbonTabItem riQuanLyTheXe;
@@ -8464,8 +8461,8 @@ namespace LorveLio
         private System.Windows.Forms.Timer timerUpdateDoorInfo;
         private System.Windows.Forms.PictureBox pictureBox1;
         private DevComponents.DotNetBar.TabControl tabControNS;
-        private System.Windows.Forms.Panel tabControlPanel7;
-        private System.Windows.Forms.Panel tabControlPanel8;
+        private System.Windows.Forms.Panel tabControlPanel1;
+        private System.Windows.Forms.Panel tabControlPanel2;
         private DevComponents.DotNetBar.TabItem tab_ThongTinNhanSu;
         private DevComponents.DotNetBar.TabItem tab_DoBangChamCong;
         private DevComponents.DotNetBar.Controls.DataGridViewX GridViewHuman;
@@ -8476,8 +8473,8 @@ namespace LorveLio
         private System.Windows.Forms.DataGridViewTextBoxColumn GridViewHuman_pass;
         private System.Windows.Forms.DataGridViewTextBoxColumn GridViewHuman_sex;
         private DevComponents.DotNetBar.TabControl tabControl1;
-        private System.Windows.Forms.Panel tabControlPanel9;
-        private System.Windows.Forms.Panel tabControlPanel10;
+        private System.Windows.Forms.Panel tabControlPanel3;
+        private System.Windows.Forms.Panel tabControlPanel4;
         private DevComponents.DotNetBar.TabItem tab_taoNhanVien;
         private DevComponents.DotNetBar.TabItem tabItem2;
         private DevComponents.DotNetBar.LabelX labelX1;
@@ -8533,10 +8530,10 @@ namespace LorveLio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox10;
         private DevComponents.DotNetBar.TabControl tabControlDT;
-        private System.Windows.Forms.Panel tabControlPanel11;
-        private System.Windows.Forms.Panel tabControlPanel12;
-        private System.Windows.Forms.Panel tabControlPanel13;
-        private System.Windows.Forms.Panel tabControlPanel14;
+        private System.Windows.Forms.Panel tabControlPanel5;
+        private System.Windows.Forms.Panel tabControlPanel6;
+        private System.Windows.Forms.Panel tabControlPanel7;
+        private System.Windows.Forms.Panel tabControlPanel8;
         private DevComponents.DotNetBar.TabItem tab_TKeDoanhThu;
         private DevComponents.DotNetBar.TabItem tab_CongThucTinhTienEvleVan;
         private DevComponents.DotNetBar.TabItem tab_CongThucTinhTienThongThuong;
@@ -8712,9 +8709,9 @@ namespace LorveLio
         private DevComponents.DotNetBar.ButtonX buttonX5;
         private System.Windows.Forms.PictureBox pictureBox4;
         private DevComponents.DotNetBar.TabControl tabControlXe;
-        private System.Windows.Forms.Panel tabControlPanel15;
-        private System.Windows.Forms.Panel tabControlPanel16;
-        private System.Windows.Forms.Panel tabControlPanel17;
+        private System.Windows.Forms.Panel tabControlPanel9;
+        private System.Windows.Forms.Panel tabControlPanel10;
+        private System.Windows.Forms.Panel tabControlPanel11;
         private DevComponents.DotNetBar.TabItem tabQuanLyTheXe;
         private DevComponents.DotNetBar.TabItem tab_QuanLyLoaiXe;
         private DevComponents.DotNetBar.TabItem tab_KichHoatThe;
@@ -8723,8 +8720,8 @@ namespace LorveLio
         private System.Windows.Forms.DataGridViewTextBoxColumn gridViewDSTongThe_isusing;
         private System.Windows.Forms.DataGridViewTextBoxColumn gridViewDSTongThe_total;
         private DevComponents.DotNetBar.TabControl tabControl2;
-        private System.Windows.Forms.Panel tabControlPanel18;
-        private System.Windows.Forms.Panel tabControlPanel19;
+        private System.Windows.Forms.Panel tabControlPanel12;
+        private System.Windows.Forms.Panel tabControlPanel13;
         private DevComponents.DotNetBar.TabItem tabTaoThe;
         private DevComponents.DotNetBar.TabItem tabTimThe;
         private DevComponents.DotNetBar.LabelX labelX73;
@@ -8762,8 +8759,8 @@ namespace LorveLio
         private System.Windows.Forms.DataGridViewTextBoxColumn gridLoaiXe_sign;
         private System.Windows.Forms.DataGridViewTextBoxColumn gridLoaiXe_limit;
         private DevComponents.DotNetBar.TabControl tabControl3;
-        private System.Windows.Forms.Panel tabControlPanel20;
-        private System.Windows.Forms.Panel tabControlPanel21;
+        private System.Windows.Forms.Panel tabControlPanel14;
+        private System.Windows.Forms.Panel tabControlPanel15;
         private DevComponents.DotNetBar.TabItem tabItem3;
         private DevComponents.DotNetBar.TabItem tabItem1;
         private DevComponents.DotNetBar.LabelX labelX80;
@@ -8806,11 +8803,11 @@ namespace LorveLio
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.PictureBox pictureBox8;
         private DevComponents.DotNetBar.TabControl tabControlVT;
-        private System.Windows.Forms.Panel tabControlPanel22;
-        private System.Windows.Forms.Panel tabControlPanel23;
-        private System.Windows.Forms.Panel tabControlPanel24;
-        private System.Windows.Forms.Panel tabControlPanel25;
-        private System.Windows.Forms.Panel tabControlPanel26;
+        private System.Windows.Forms.Panel tabControlPanel16;
+        private System.Windows.Forms.Panel tabControlPanel17;
+        private System.Windows.Forms.Panel tabControlPanel18;
+        private System.Windows.Forms.Panel tabControlPanel19;
+        private System.Windows.Forms.Panel tabControlPanel20;
         private DevComponents.DotNetBar.TabItem tabtaoVT;
         private DevComponents.DotNetBar.TabItem tabTraCuuVeThang;
         private DevComponents.DotNetBar.TabItem tabMatTheThang;
@@ -8837,8 +8834,8 @@ namespace LorveLio
         private System.Windows.Forms.DataGridViewTextBoxColumn gridViewQLTT_chargesamount;
         private System.Windows.Forms.DataGridViewTextBoxColumn gridViewQLTT_note;
         private DevComponents.DotNetBar.TabControl tabControl4;
-        private System.Windows.Forms.Panel tabControlPanel27;
-        private System.Windows.Forms.Panel tabControlPanel28;
+        private System.Windows.Forms.Panel tabControlPanel21;
+        private System.Windows.Forms.Panel tabControlPanel22;
         private DevComponents.DotNetBar.TabItem tabTaoVeThang;
         private DevComponents.DotNetBar.TabItem tabTimVeThang;
         private DevComponents.DotNetBar.LabelX labelX92;
@@ -9029,11 +9026,11 @@ namespace LorveLio
         private System.Windows.Forms.PictureBox PicImages;
         private System.Windows.Forms.PictureBox pictureBox6;
         private DevComponents.DotNetBar.TabControl tabControlHT;
-        private System.Windows.Forms.Panel tabControlPanel29;
-        private System.Windows.Forms.Panel tabControlPanel30;
-        private System.Windows.Forms.Panel tabControlPanel31;
-        private System.Windows.Forms.Panel tabControlPanel32;
-        private System.Windows.Forms.Panel tabControlPanel33;
+        private System.Windows.Forms.Panel tabControlPanel23;
+        private System.Windows.Forms.Panel tabControlPanel24;
+        private System.Windows.Forms.Panel tabControlPanel25;
+        private System.Windows.Forms.Panel tabControlPanel26;
+        private System.Windows.Forms.Panel tabControlPanel27;
         private DevComponents.DotNetBar.TabItem tabCauHinhCoBan;
         private DevComponents.DotNetBar.TabItem tabCauHinhKetNoi;
         private DevComponents.DotNetBar.TabItem tabQuanLyTienThu;
@@ -9170,10 +9167,10 @@ namespace LorveLio
         private System.Windows.Forms.RichTextBox riteNKND;
         private System.Windows.Forms.PictureBox pictureBox7;
         private DevComponents.DotNetBar.TabControl tabControlTC;
-        private System.Windows.Forms.Panel tabControlPanel34;
-        private System.Windows.Forms.Panel tabControlPanel35;
-        private System.Windows.Forms.Panel tabControlPanel36;
-        private System.Windows.Forms.Panel tabControlPanel37;
+        private System.Windows.Forms.Panel tabControlPanel28;
+        private System.Windows.Forms.Panel tabControlPanel29;
+        private System.Windows.Forms.Panel tabControlPanel30;
+        private System.Windows.Forms.Panel tabControlPanel31;
         private DevComponents.DotNetBar.TabItem tabThietLapRaVao;
         private DevComponents.DotNetBar.TabItem tabTraCuuRaVao;
         private DevComponents.DotNetBar.TabItem TabTraCuuRaVaoVT;

@@ -1,5 +1,6 @@
 // Stand-in for the Hikvision HCNetSDK wrapper class CHCNetSDK (over the native camera SDK): a plain
-// camera that never throws. Login and RealPlay hand out ids >= 0; a capture writes a blank JPEG
+// camera that never throws. Login hands out ids >= 0; RealPlay starts no live video (-1, as the SDK
+// answers when no preview can be shown); a capture writes a blank JPEG
 // of the camera's resolution (1920x1080, the RESOLUTIONn of the shipped camera config) to the
 // file given.
 using System;
@@ -13,7 +14,6 @@ namespace LorveLio
     {
         const int Width = 1920, Height = 1080;
         static readonly HashSet<int> users = new HashSet<int>();
-        static readonly HashSet<int> plays = new HashSet<int>();
         static int lastId = -1;
 
         public struct NET_DVR_DEVICEINFO_V30
@@ -62,21 +62,12 @@ namespace LorveLio
 
         public static int NET_DVR_RealPlay_V40(int iUserID, ref NET_DVR_PREVIEWINFO lpPreviewInfo, object fRealDataCallBack, IntPtr pUser)
         {
-            lock (users)
-            {
-                if (!users.Contains(iUserID))
-                    return -1;
-                plays.Add(++lastId);
-                return lastId;
-            }
+            return -1;
         }
 
         public static bool NET_DVR_StopRealPlay(int iRealHandle)
         {
-            lock (users)
-            {
-                return plays.Remove(iRealHandle);
-            }
+            return false;
         }
 
         public static bool NET_DVR_Logout(int iUserID)
@@ -91,7 +82,6 @@ namespace LorveLio
         {
             lock (users)
             {
-                plays.Clear();
                 users.Clear();
             }
             return true;
@@ -99,11 +89,6 @@ namespace LorveLio
 
         public static bool NET_DVR_CapturePicture(int lRealHandle, string sPicFileName)
         {
-            lock (users)
-            {
-                if (!plays.Contains(lRealHandle))
-                    return false;
-            }
             return SaveBlank(sPicFileName);
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for the Dahua NetSDK C# wrapper (NetSDKCS, over the native camera SDK): a plain camera
-// that never throws. Login and RealPlay hand out non-zero handles; CapturePicture writes a blank
-// JPEG of the camera's resolution (1920x1080, the RESOLUTIONn of the shipped camera config) to the
-// file given.
+// that never throws. Login hands out non-zero handles; RealPlay starts no live video (it returns
+// IntPtr.Zero, as the SDK does when no preview can be shown); CapturePicture writes a blank JPEG of
+// the camera's resolution (1920x1080, the RESOLUTIONn of the shipped camera config) to the file given.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -46,7 +46,6 @@ namespace NetSDKCS
     {
         const int Width = 1920, Height = 1080;
         static readonly HashSet<IntPtr> logins = new HashSet<IntPtr>();
-        static readonly HashSet<IntPtr> plays = new HashSet<IntPtr>();
         static long lastHandle;
 
         public static bool Init(fDisConnectCallBack cbDisConnect, IntPtr dwUser, object initParam)
@@ -74,30 +73,17 @@ namespace NetSDKCS
 
         public static IntPtr RealPlay(IntPtr loginID, int channel, IntPtr hWnd, EM_RealPlayType type)
         {
-            lock (logins)
-            {
-                if (!logins.Contains(loginID))
-                    return IntPtr.Zero;
-                IntPtr h = new IntPtr(++lastHandle);
-                plays.Add(h);
-                return h;
-            }
+            return IntPtr.Zero;
         }
 
         public static bool SetRealDataCallBack(IntPtr realHandle, fRealDataCallBackEx2 cbRealData, IntPtr dwUser, EM_REALDATA_FLAG flag)
         {
-            lock (logins)
-            {
-                return plays.Contains(realHandle);
-            }
+            return false;
         }
 
         public static bool StopRealPlay(IntPtr realHandle)
         {
-            lock (logins)
-            {
-                return plays.Remove(realHandle);
-            }
+            return false;
         }
 
         public static bool Logout(IntPtr loginID)
@@ -112,18 +98,12 @@ namespace NetSDKCS
         {
             lock (logins)
             {
-                plays.Clear();
                 logins.Clear();
             }
         }
 
         public static bool CapturePicture(IntPtr realHandle, string fileName, EM_NET_CAPTURE_FORMATS format)
         {
-            lock (logins)
-            {
-                if (!plays.Contains(realHandle))
-                    return false;
-            }
             try
             {
                 using (Bitmap bmp = new Bitmap(Width, Height))
