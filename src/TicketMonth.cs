@@ -4,7 +4,8 @@ namespace LorveLio
 {
     /// <summary>
     /// One monthly ticket, a row of ticketmonth. isTicketmoth starts true: the loaders only set it
-    /// to false when no ticket is found.
+    /// to false when no ticket is found. ProcessDate starts at the time the ticket is made: insertVeThang
+    /// writes it and no caller sets it.
     /// </summary>
     public class TicketMonth
     {
@@ -33,7 +34,7 @@ namespace LorveLio
 
         private string _rowId, _stt, _id, _digit, _tenKH, _cmnd, _company, _email, _address, _carKind, _idPart;
         private string _note, _amount, _chargesAmount, _account, _images, _dayUnlimit;
-        private DateTime _processDate, _dateStart, _dateEnd;
+        private DateTime _processDate = DateTime.Now, _dateStart, _dateEnd;
         private int _status;
         private bool _isTicketmoth = true;
     }
