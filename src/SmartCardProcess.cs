@@ -259,7 +259,7 @@ namespace LorveLio
                     sql = sql + "insert into Smartcard values (" + identify + ",'" + SqlText(dr["id"]?.ToString()) + "','" + SqlText(dr["using"]?.ToString()) + "'," + type + ",getdate(),newid())  ";
                 }
             }
-            if ((UsingSql.Proccess(UsingSql.insertQuery("SmartCard", sql)) == dtExcel.Rows.Count - 1))
+            if ((UsingSql.Proccess(UsingSql.insertQuery("SmartCard", sql)) == dtExcel.Select("identify <> ''").Length))
                 return true;
             else return false;
         }
