@@ -25,7 +25,10 @@ static class Program
             using var pg = new NpgsqlConnection(PgConn);
             pg.Open();
             if ((long)new NpgsqlCommand("select count(*) from information_schema.tables where table_schema = 'public'", pg).ExecuteScalar() == 0)
+            {
                 Setup(pg, files);
+                pg.ReloadTypes(); // the schema brings types (citext) that the pool has not seen yet
+            }
         }
         catch (Exception e)
         {
