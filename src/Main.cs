@@ -62,6 +62,9 @@ namespace LorveLio
         public MainForm1(UserCar nv)
         {
             InitializeComponent();
+            // Every handle is made here, on the UI thread: Mono answers InvokeRequired only for a
+            // control whose handle exists, and the worker threads that Load starts rely on it.
+            MakeHandles(this);
             SystemManager.ShowStartMenu();
             nhanvien = nv;
             
@@ -72,6 +75,13 @@ namespace LorveLio
             log.ngayXuLy = DateTime.Now;
             log.thongTin = "Đăng nhập hệ thống : ";
             LogProcess.insertLog(log);
+        }
+
+        private static void MakeHandles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control child in control.Controls)
+                MakeHandles(child);
         }
 
         private void exitIPLAN()
