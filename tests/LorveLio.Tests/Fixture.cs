@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -60,6 +62,54 @@ namespace LorveLio.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>Opens the back office as SignIn does for a card whose role is not "nh" (the seeded admin by default),
+        /// shows it on an STA thread, runs body on it and closes it.</summary>
+        public static void Office(Action<MainForm1> body, string card = "A0000001")
+        {
+            Configs();
+            Sta(() =>
+            {
+                var closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) => CloseMessageBoxes();
+                closer.Start();
+                using (var form = new MainForm1(new UserCarProcess(card).UserCar))
+                {
+                    form.Show();
+                    Pump(() => false, 500);
+                    body(form);
+                    form.Close();
+                }
+                closer.Stop();
+            });
+        }
+
+        /// <summary>The texts of the message boxes that CloseMessageBoxes answered with OK/Yes, oldest first.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>Answers every open message box (Mono's MessageBoxForm) with its first button and records its text.</summary>
+        public static void CloseMessageBoxes()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+            {
+                lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                f.DialogResult = DialogResult.OK;
+            }
+        }
+
+        /// <summary>Raises a form's handler as its control's event would (sender null, EmptyArgs unless given), then pumps.</summary>
+        public static void Handler(object form, string name, EventArgs e = null)
+        {
+            var m = form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            m.Invoke(form, m.GetParameters().Length == 0 ? new object[0] : new object[] { null, e ?? EventArgs.Empty });
+            Pump(() => false, 200);
+        }
+
+        /// <summary>A control or field of a form by its name.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }
