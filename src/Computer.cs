@@ -22,8 +22,9 @@ namespace LorveLio
         public string MoneyTicketLimit { get { return _moneyTicketLimit; } set { _moneyTicketLimit = value; } }
         public bool GetTicketMoney { get { return _getTicketMoney; } set { _getTicketMoney = value; } }
 
-        private string _id, _idPart, _normal1, _normal2, _normal3, _night, _hourBegin, _hourEnd;
-        private string _phuThuBD, _phuThuKT, _phuThuCost, _isCongDon, _unitTicketLimit, _moneyTicketLimit;
+        // A value its screen does not set stays "0": the save (ComputerProcess.accessData) takes numbers only.
+        private string _id, _idPart, _normal1 = "0", _normal2 = "0", _normal3 = "0", _night = "0", _hourBegin = "0", _hourEnd = "0";
+        private string _phuThuBD = "0", _phuThuKT = "0", _phuThuCost = "0", _isCongDon = "0", _unitTicketLimit = "0", _moneyTicketLimit = "0";
         private bool _getTicketMoney;
     }
 }

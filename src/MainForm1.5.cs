@@ -251,6 +251,9 @@ namespace LorveLio
 		private void btLuuKN_Click(object sender, EventArgs e)
 		{
 			ServerConfigObj _ServerConfig = new ServerConfigObj();
+			// The form shows no ticket type or version, so they are saved as loaded.
+			_ServerConfig.TicketType = MyServerConfig.serverConfigObj.TicketType;
+			_ServerConfig.Version = MyServerConfig.serverConfigObj.Version;
 			_ServerConfig.ServerAdd = tbKNIP1.Text;
 			_ServerConfig.ServerAdd2 = tbKNIP2.Text;
 			_ServerConfig.FolderName = tbKNImg.Text;
@@ -638,9 +641,8 @@ namespace LorveLio
 				if (row != null)
 				{
 					DataRow r = (row.DataBoundItem as DataRowView).Row;
-					string id = r["id"].ToString();
-					// Both rowid and id are passed. Only success shows a message.
-					if (TicketMonthProcess.deleteTicketList(r["rowid"].ToString(), id, nhanvien.NameUser))
+					// Only success shows a message.
+					if (TicketMonthProcess.unLockTicket(r["rowid"].ToString(), nhanvien.NameUser))
 					{
 						MessageBox.Show("Mở khóa thẻ thành công");
 

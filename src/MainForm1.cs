@@ -352,7 +352,7 @@ namespace LorveLio
             // "admin" for full access.
             procees.UserCar.Account = i_TNV_HoTen.Text;
             procees.UserCar.NameUser = i_TNV_TaiKhoan.Text;
-            procees.UserCar.Pass = i_TNV_MatKhau.Text;
+            procees.UserCar.Pass = UsingSql.Encrypt(i_TNV_MatKhau.Text);
             procees.UserCar.IdFunct = i_TNV_ChucVu.SelectedValue.ToString();
             // Only "nam", in any case, counts as true. Any other text, including an unknown value,
             // is stored as false.
@@ -429,7 +429,9 @@ namespace LorveLio
                 procees.UserCar.Id = i_CSNV_MaThe.Text;
                 procees.UserCar.Account = i_CSNV_HoTen.Text;
                 procees.UserCar.NameUser = i_CSNV_TaiKhoan.Text;
-                procees.UserCar.Pass = i_CSNV_MatKhau.Text;
+                // The field shows the stored (encrypted) password; only a retyped one is encrypted.
+                string oldPass = GridViewHuman.SelectedRows[0].Cells[4].Value.ToString();
+                procees.UserCar.Pass = i_CSNV_MatKhau.Text == oldPass ? oldPass : UsingSql.Encrypt(i_CSNV_MatKhau.Text);
                 procees.UserCar.IdFunct = i_CSNV_ChucVu.SelectedValue.ToString();
                 if (i_CSNV_GioiTinh.Text.ToLower() == "nam")
                     procees.UserCar.Sex = true;
@@ -457,7 +459,7 @@ namespace LorveLio
                     dr.Cells[1].Value = this.i_CSNV_HoTen.Text;
                     dr.Cells[2].Value = this.i_CSNV_ChucVu.Text;
                     dr.Cells[3].Value = this.i_CSNV_TaiKhoan.Text;
-                    dr.Cells[4].Value = this.i_CSNV_MatKhau.Text;
+                    dr.Cells[4].Value = procees.UserCar.Pass;
                     dr.Cells[5].Value = this.i_CSNV_GioiTinh.Text;
                 }
             }

@@ -186,8 +186,8 @@ namespace LorveLio
             else
             {
                 // Positional insert: the value order must match the usercar columns. New accounts
-                // always start with working 'True'. Pass is stored as held, while login compares
-                // against Encrypt(pass), so Pass must already be in encrypted form.
+                // always start with working 'True'. Pass is stored as held: the callers encrypt it,
+                // as login compares against Encrypt(pass).
                 sqlstr = "insert into usercar values('" + Sql(usercar.Id) + "',N'" + Sql(usercar.Account) + "','" + Sql(usercar.Pass) + "','" + Sql(usercar.NameUser) + "','" + usercar.Sex.ToString() + "','True','" + Sql(usercar.IdFunct) + "',newid())";
                 if (UsingSql.Proccess(UsingSql.insertQuery("usercar",sqlstr)) > 0)
                     return InserUserCarStatus.thanhcong;

@@ -85,16 +85,17 @@ namespace LorveLio.Tests
             });
         }
 
-        /// <summary>The texts of the message boxes that CloseMessageBoxes answered with OK/Yes, oldest first.</summary>
+        /// <summary>The texts of the message boxes that CloseMessageBoxes answered, oldest first.</summary>
         public static readonly List<string> Messages = new List<string>();
 
-        /// <summary>Answers every open message box (Mono's MessageBoxForm) with its first button and records its text.</summary>
+        /// <summary>Answers every open message box (Mono's MessageBoxForm) with Yes, or OK where it has no Yes, and records its text.</summary>
         public static void CloseMessageBoxes()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
             {
                 lock (Messages) Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                f.DialogResult = DialogResult.OK;
+                var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
             }
         }
 

@@ -107,10 +107,15 @@ namespace LorveLio.Tests
         }
 
         [Fact]
-        public void ValidTicketAndUnchargedExpiredTicketPayNothing()
+        public void ValidTicketPaysItsTicketPricesAndUnchargedExpiredTicketNothing()
         {
+            // weekdays without free hours at CostNormal an hour, past the PhuThuBD (18) hours the ticket covers
+            var prices = Activator.CreateInstance(typeof(Computer).Assembly.GetType("LorveLio.ComputerTicketProcess"));
+            var t = (ComputerTicket)prices.GetType().GetProperty("ComputerTicket").GetValue(prices);
+            t.IDPart = Part; t.CostNormal = 2500;
+            prices.GetType().GetMethod("accessDataTicket").Invoke(prices, null);
             var valid = new TicketMonth { DateEnd = DateTime.Today.AddDays(10) };
-            Assert.Equal(0, Cost("2", Stay(DateTime.Now.AddHours(-10), DateTime.Now, valid)));
+            Assert.Equal(4 * 2500 + 1000, Cost("2", Stay(In.Date.AddHours(1), In.Date.AddHours(23), valid))); // + Normal3 once they are used
             var expired = new TicketMonth { DateEnd = DateTime.Today.AddDays(-3) };
             Assert.Equal(0, Cost("2", Stay(expired.DateEnd, expired.DateEnd.AddHours(5), expired), "False"));
         }

@@ -131,6 +131,7 @@ namespace LorveLio.C.Controller
                     }
                     else
                     {
+                        ict = ComputerTicketProcess.getComputerTicket(car.IdPart);
                         return getMoneyTicketMonth();
                     }
                 }
