@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace LorveLio.Tests
+{
+    /// <summary>
+    /// The start as a person meets it: LorveLio.exe opens the gate screen, and the admin card at the sign-in
+    /// dialog opens the back office, whose sections and tabs all show.
+    /// </summary>
+    public class StartTests
+    {
+        /// <summary>xdotool's output lines (window ids or a name) for args, on the tests' display.</summary>
+        static string[] X(string args)
+        {
+            var p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>The visible top-level windows (the root among them).</summary>
+        static string[] TopWindows() { return X("search --onlyvisible --maxdepth 1 --name ''"); }
+
+        [Fact]
+        public void ProgramOpensTheGateScreenWhenNoUpdateServerAnswers()
+        {
+            string[] before = TopWindows();
+            var start = new ProcessStartInfo("mono", "LorveLio.exe") { UseShellExecute = false, WorkingDirectory = Fixture.Dir };
+            start.EnvironmentVariables.Remove("http_proxy");
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var program = Process.Start(start))
+            {
+                try
+                {
+                    // Program.Main -> FormUpdater -> (no update) CameraSmartCardInIn; any dialog on the way is a window of its own.
+                    string[] names = new string[0];
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (!names.Contains("Camera SmartCard") && DateTime.Now < end && !program.HasExited)
+                    {
+                        Thread.Sleep(500);
+                        names = TopWindows().Except(before).Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
+                    }
+                    Thread.Sleep(2000);
+                    names = TopWindows().Except(before).Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
+                    Assert.False(program.HasExited);
+                    Assert.Equal(new[] { "Camera SmartCard" }, names);
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                }
+            }
+        }
+
+        /// <summary>Clicks each tab of every DotNetBar tab control under c (the ribbon's sections first), then the tabs its panel holds.</summary>
+        static void ShowTabs(Control c, List<string> shown, List<string> problems)
+        {
+            foreach (Control child in c.Controls)
+            {
+                var tabs = child as DevComponents.DotNetBar.TabControl;
+                if (tabs == null)
+                {
+                    ShowTabs(child, shown, problems);
+                    continue;
+                }
+                foreach (TabItem tab in tabs.Tabs.Cast<TabItem>().ToList())
+                {
+                    try
+                    {
+                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab, new object[] { EventArgs.Empty });
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        problems.Add(tab.Name + ": " + e.InnerException);
+                    }
+                    Fixture.Pump(() => false, 200);
+                    if (!tab.Visible || !tab.IsSelected || !tab.AttachedControl.Visible)
+                        problems.Add(tab.Name + " \"" + tab.Text + "\" does not show");
+                    shown.Add(tab.Name);
+                    ShowTabs(tab.AttachedControl, shown, problems);
+                }
+            }
+        }
+
+        [Fact]
+        public void AdminCardAtSignInOpensTheBackOfficeWithEverySection()
+        {
+            Fixture.Configs();
+            var problems = new List<string>();
+            var shown = new List<string>();
+            ThreadExceptionEventHandler thrown = (s, e) => { lock (problems) problems.Add(e.Exception.ToString()); };
+            lock (Fixture.Messages) Fixture.Messages.Clear();
+            string user = null;
+            string[] messages = null;
+            Application.ThreadException += thrown;
+            try
+            {
+                Fixture.Sta(() =>
+                {
+                    var closer = new System.Windows.Forms.Timer { Interval = 100 };
+                    closer.Tick += (s, e) => Fixture.CloseMessageBoxes();
+                    closer.Start();
+                    using (var signIn = new SignIn(true))
+                    {
+                        DateTime end = DateTime.Now.AddSeconds(60);
+                        var watch = new System.Windows.Forms.Timer { Interval = 100 };
+                        watch.Tick += (s, e) =>
+                        {
+                            MainForm1 office = Application.OpenForms.OfType<MainForm1>().FirstOrDefault(f => f.Visible);
+                            if (office != null && user == null)
+                            {
+                                watch.Stop();
+                                Fixture.Pump(() => false, 500);
+                                user = Fixture.Field<UserCar>(office, "nhanvien").NameUser;
+                                ShowTabs(office, shown, problems);
+                                lock (Fixture.Messages) messages = Fixture.Messages.ToArray();
+                                office.Close(); // it asks "Ở lại màn hình giữ xe ?"; the answer OK stays at the gate
+                                watch.Start();
+                            }
+                            else if (DateTime.Now > end)
+                            {
+                                watch.Stop();
+                                problems.Add("the sign-in dialog did not close");
+                                signIn.Close();
+                            }
+                        };
+                        signIn.Shown += (s, e) =>
+                        {
+                            Fixture.Pump(() => false, 1000); // its controller grid repaints every 300 ms
+                            // The door controller's record of card A0000001 on door 1 (the controller sends the id byte-reversed).
+                            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + ",1," + Convert.ToInt64(CarProcess.ReverseID("A0000001"), 16));
+                            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
+                            watch.Start();
+                        };
+                        signIn.ShowDialog();
+                        watch.Stop();
+                    }
+                    closer.Stop();
+                });
+            }
+            finally
+            {
+                Application.ThreadException -= thrown;
+            }
+            Assert.Equal("admin", user);
+            // Every ribbon section and tab the back office declares was clicked.
+            Assert.Equal(typeof(MainForm1).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => typeof(TabItem).IsAssignableFrom(f.FieldType)).Select(f => f.Name).OrderBy(n => n), shown.OrderBy(n => n));
+            Assert.Empty(problems);
+            Assert.Empty(messages);
+        }
+    }
+}
