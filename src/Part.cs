@@ -1,7 +1,7 @@
 namespace LorveLio
 {
     /// <summary>
-    /// One vehicle type, a row of part. Sign is the plate letter that picks it.
+    /// One vehicle type, a row of part. Sign is the plate letter that picks it ("" when none does).
     /// </summary>
     public class Part
     {
@@ -11,7 +11,7 @@ namespace LorveLio
         public string Amount { get { return _amount; } set { _amount = value; } }
         public string Limit { get { return _limit; } set { _limit = value; } }
 
-        private string _id, _name, _sign, _amount, _limit;
+        private string _id, _name, _sign = "", _amount, _limit;
     }
 
     public enum PartStatus

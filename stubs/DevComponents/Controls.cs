@@ -71,6 +71,24 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ComboBoxEx : ComboBox
     {
+        /// <summary>
+        /// A value matches an item whose value has the same text (a type id "2" matches the int 2), as a bound
+        /// DataTable's Find converts the key on .NET; Mono compares with Equals and would clear the selection.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                for (int i = 0; value != null && i < Items.Count; i++)
+                    if (System.Convert.ToString(FilterItemOnProperty(Items[i], ValueMember)) == System.Convert.ToString(value))
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                base.SelectedValue = value;
+            }
+        }
     }
 
     public class DataGridViewX : DataGridView

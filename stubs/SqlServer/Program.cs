@@ -119,6 +119,8 @@ sealed class Session(TcpClient client)
         {
             pg = new NpgsqlConnection(Program.PgConn);
             pg.Open();
+            // UNION without ORDER BY then comes back sorted, as SQL Server's distinct sort gives it ('' first).
+            new NpgsqlCommand("set enable_hashagg = off", pg).ExecuteNonQuery();
         }
         catch (Exception e)
         {
