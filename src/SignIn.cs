@@ -369,8 +369,9 @@ namespace LorveLio
             try
             {
                 string s = communicationManager._ticketCode;
-                // The serial path acts on whatever ID lbid holds, and only an 8-character ID is
+                // The card read on the serial line goes into lbid, and only an 8-character ID is
                 // looked up.
+                Setlbid(s);
                 if (lbid.Text.Length != 8) return;
                 // nv is cleared before the lookup, so a rejected or unknown card never leaves the
                 // previous user's assignment behind.

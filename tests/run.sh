@@ -10,7 +10,7 @@ pgrep -x cupsd >/dev/null || cupsd
 lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 cd tests/LorveLio.Tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
+ALSA_CONFIG_PATH="$PWD/../../../../../stubs/sound/asound.conf" LD_PRELOAD="$PWD/../../../../../src/bin/Debug/net48/libserialline.so" xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
   LorveLio.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee xunit.log
 rc=${PIPESTATUS[0]}
 read -r total errors failed skipped < <(sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' xunit.log | tail -1)

@@ -36,7 +36,6 @@ namespace LorveLio.Tests
             string[] before = TopWindows();
             var start = new ProcessStartInfo("mono", "LorveLio.exe") { UseShellExecute = false, WorkingDirectory = Fixture.Dir };
             start.EnvironmentVariables.Remove("http_proxy");
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var program = Process.Start(start))
             {
                 try
