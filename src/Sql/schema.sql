@@ -24,7 +24,7 @@ CREATE TABLE setbackupdb (
 
 -- Monthly tickets; status 0 new, 1 active, 2 deleted, 3 lost card. amount holds digits as text.
 CREATE TABLE ticketmonth (
-    rowid int, stt int, id varchar(50), processdate datetime, digit nvarchar(50), tenkh nvarchar(200), cmnd nvarchar(50),
+    rowid int PRIMARY KEY, stt int, id varchar(50), processdate datetime, digit nvarchar(50), tenkh nvarchar(200), cmnd nvarchar(50),
     company nvarchar(200), email nvarchar(100), address nvarchar(300), carkind nvarchar(100), idpart int,
     datestart datetime, dateend datetime, note nvarchar(500), amount varchar(50), chargesamount varchar(50), status int,
     account nvarchar(50), images nvarchar(100), dayunlimit datetime, rowguid uniqueidentifier

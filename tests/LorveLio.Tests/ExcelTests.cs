@@ -148,7 +148,7 @@ namespace LorveLio.Tests
         }
 
         [Fact]
-        public void PassTemplateImportsItsRowsAndReportsTheRefusedOne()
+        public void PassTemplateImportsItsRowsAndReportsTheRefusedOnes()
         {
             Fixture.Configs();
             // The template: title, legend and column names on rows 1-10, one pass a row from row 11,
@@ -180,6 +180,8 @@ namespace LorveLio.Tests
             Assert.Equal(rowid, Convert.ToInt32(imported["rowid"]));
             Assert.Equal("Trần Thị Vé", imported["tenkh"]);
             Assert.Equal(start.AddDays(30), imported["dateend"]);
+            // the same workbook again: the pass already there (line 10) is refused too
+            Assert.Equal("Import thành công. Các dòng bị lỗi\n10\n11\n", (string)Fixture.Call(typeof(TicketMonthProcess), "importExcel", ExcelController.ReadExcel(file, Path.GetFileName(file))));
 
             // btExportVt_Click: the pass is on the exported list, below the header on row 10
             string export = Temp("xuatvt");
