@@ -34,7 +34,9 @@ namespace LorveLio.Tests
         /// <summary>Clicks the grid row whose first cell is id.</summary>
         static void Select(DataGridView grid, string id)
         {
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id).Cells[0];
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id);
+            grid.CurrentCell = row.Cells[0];
+            row.Selected = true;
             Fixture.Pump(() => false, 100);
         }
 
