@@ -7,6 +7,7 @@ dotnet build -nologo -v q tests/LorveLio.Tests || exit 1
 bash stubs/SqlServer/start.sh || exit 1
 # The receipt printer: Debian's cups-pdf as the default printer "PDF" (it writes to ~/PDF).
 pgrep -x cupsd >/dev/null || cupsd
+for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
 lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } 2>/dev/null
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 cd tests/LorveLio.Tests/bin/Debug/net48
