@@ -3195,8 +3195,8 @@ namespace LorveLio
 
                 if (e.KeyData == Keys.F1)
                 {
-                    var frm = new ChangePassAdmin();
-                    frm.ShowDialog();
+                    using (var frm = new ChangePassAdmin())
+                        frm.ShowDialog();
                 }
                 // F3 closes the serial ports and LAN watching while the sign-in dialog is modal,
                 // and reopens them afterwards. TopMost is dropped so the dialog can show.
@@ -3296,7 +3296,7 @@ namespace LorveLio
                 {
                     TopMost = false;
                     Cursor.Show();
-                    new Init().ShowDialog();
+                    using (var init = new Init()) init.ShowDialog();
                 }
                 // F11 and F12 are sign-out dialogs, and the serial ports stay open during them. A
                 // returned user means the sign-out went through, so Nhanvien is cleared.

@@ -335,7 +335,7 @@ namespace LorveLio
 
         private void btnChangePassAdmin_Click(object sender, EventArgs e)
         {
-            new ChangePassAdmin().ShowDialog();
+            using (var changePass = new ChangePassAdmin()) changePass.ShowDialog();
         }
 
         private void btTaoNVThem_Click(object sender, EventArgs e)

@@ -403,7 +403,7 @@ namespace LorveLio
                     {
                         this.Invoke(new Action(() =>
                         {
-                            new MainForm1(ucP.UserCar).ShowDialog();
+                            using (var office = new MainForm1(ucP.UserCar)) office.ShowDialog();
                         }));
 
                         isClose = true;
@@ -461,7 +461,7 @@ namespace LorveLio
                     {
                         this.Invoke(new Action(() =>
                         {
-                            new MainForm1(ucP.UserCar).ShowDialog();
+                            using (var office = new MainForm1(ucP.UserCar)) office.ShowDialog();
                         }));
 
                         isClose = true;

@@ -423,6 +423,58 @@ namespace LorveLio.Tests
             });
         }
 
+        /// <summary>
+        /// The dialogs that own message boxes, opened as their callers open them (F1 and the back office's button for
+        /// ChangePassAdmin, F10 for Init, the admin card for MainForm1), made to show them and closed; the garbage
+        /// collector then finalizes what is left, and a dialog finalized after its font must not end the process.
+        /// </summary>
+        [Fact]
+        public void DialogsThatShowMessageBoxesAreCollectedWithoutEndingTheProgram()
+        {
+            Fixture.Configs();
+            string port = ReaderIP.readerobj.Port;
+            Action<ChangePassAdmin> wrongPassword = d =>
+            {
+                ((Control)Field(d, "txtUserName")).Text = "nobody";
+                Call(d, "btnOK_Click", d, EventArgs.Empty);
+                Fixture.Pump(() => false, 300);
+                d.Close();
+            };
+            OnGate(gate =>
+            {
+                var closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) => Fixture.CloseMessageBoxes();
+                closer.Start();
+                for (int round = 0; round < 3; round++)
+                {
+                    OnOpen(wrongPassword);
+                    Key(gate, Keys.F1);
+                    OnOpen<Init>(d =>
+                    {
+                        ((Control)Field(d, "txtPort")).Text = port; // the shipped port, not the test's own
+                        Call(d, "btnLuu_Click", d, EventArgs.Empty);
+                    });
+                    Key(gate, Keys.F10);
+                    OnOpen<SignIn>(s => Swipe("A0000001", 1));
+                    OnOpen<MainForm1>(office =>
+                    {
+                        Fixture.Pump(() => false, 500);
+                        OnOpen(wrongPassword);
+                        Call(office, "btnChangePassAdmin_Click", office, EventArgs.Empty);
+                        office.Close(); // "Ở lại màn hình giữ xe ?" Yes
+                    });
+                    Key(gate, Keys.F4);
+                    for (int i = 0; i < 3; i++)
+                    {
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                    }
+                }
+                closer.Dispose();
+                Assert.Contains("Ở lại màn hình giữ xe ?", Fixture.Messages);
+            });
+        }
+
         /// <summary>The names of the program's top-level windows, through xdotool on the tests' display.</summary>
         static string[] Windows(Process program)
         {

@@ -27,12 +27,29 @@ namespace LorveLio.Tests
             return text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        /// <summary>The visible top-level windows (the root among them).</summary>
-        static string[] TopWindows() { return X("search --onlyvisible --maxdepth 1 --name ''"); }
+        /// <summary>The visible named top-level windows (the window manager's frames hold the program's).</summary>
+        static string[] TopWindows() { return X("search --onlyvisible --maxdepth 2 --name '.'"); }
 
-        [Fact]
-        public void ProgramOpensTheGateScreenWhenNoUpdateServerAnswers()
+        /// <summary>Whether a visible window shows text (Mono names each form and control after its text).</summary>
+        static bool Shows(string text) { return X("search --onlyvisible --name . getwindowname %@").Contains(text); }
+
+        /// <summary>Sends the door controller's record of card on door 1 (the controller sends the id byte-reversed).</summary>
+        static void Swipe(string card)
         {
+            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + ",1," + Convert.ToInt64(CarProcess.ReverseID(card), 16));
+            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
+        }
+
+        /// <summary>
+        /// LorveLio.exe as a user starts it: Program.Main and FormUpdater show the gate modally; F4 and the operator's
+        /// card open a shift, F12 and the card close it, and each sign-in dialog closes by itself over the modal gate
+        /// (under Mono only a window manager makes it the active form, and only the active form closes).
+        /// </summary>
+        [Fact]
+        public void ProgramOpensTheGateScreenWhereTheOperatorCardSignsInAndOut()
+        {
+            Fixture.Configs();
+            WorkAssignProcess.GetLogOff("B0000001");
             string[] before = TopWindows();
             var start = new ProcessStartInfo("mono", "LorveLio.exe") { UseShellExecute = false, WorkingDirectory = Fixture.Dir };
             start.EnvironmentVariables.Remove("http_proxy");
@@ -52,6 +69,18 @@ namespace LorveLio.Tests
                     names = TopWindows().Except(before).Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
                     Assert.False(program.HasExited);
                     Assert.Equal(new[] { "Camera SmartCard" }, names);
+
+                    string gate = X("search --onlyvisible --name '^Camera SmartCard$'")[0];
+                    foreach (var step in new[] { Tuple.Create("F4", "nv01"), Tuple.Create("F12", "CHƯA ĐĂNG NHẬP") })
+                    {
+                        X("windowfocus --sync " + gate + " key " + step.Item1);
+                        Assert.True(Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": no sign-in dialog");
+                        Thread.Sleep(1000);
+                        Swipe("B0000001");
+                        Assert.True(Fixture.Pump(() => !Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": the sign-in dialog stays open");
+                        Assert.True(Shows(step.Item2), step.Item1 + ": the gate does not show " + step.Item2);
+                        Assert.Equal(step.Item1 == "F4", WorkAssignProcess.GetWorkAssign() != null);
+                    }
                 }
                 finally
                 {
@@ -135,9 +164,7 @@ namespace LorveLio.Tests
                         signIn.Shown += (s, e) =>
                         {
                             Fixture.Pump(() => false, 1000); // its controller grid repaints every 300 ms
-                            // The door controller's record of card A0000001 on door 1 (the controller sends the id byte-reversed).
-                            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + ",1," + Convert.ToInt64(CarProcess.ReverseID("A0000001"), 16));
-                            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
+                            Swipe("A0000001");
                             watch.Start();
                         };
                         signIn.ShowDialog();
