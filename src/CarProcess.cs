@@ -371,6 +371,7 @@ namespace LorveLio
                 if (part.Sign.Length == 1 && part.Sign.Trim() != "")
                     car.Digit = car.Digit.Substring(1, car.Digit.Length - 1);
             }
+            car.PartName = PartProcess.getPart(car.IdPart)?["name"].ToString();
             car.Computer = Environment.MachineName;
             car.Image = car.Id + DateTime.Now.ToString("HHmmss") + car.Digit + "1";
             car.Image2 = car.Id + DateTime.Now.ToString("HHmmss") + car.Digit + "2";
@@ -420,6 +421,7 @@ namespace LorveLio
                 if (part.Sign.Length == 1 && part.Sign.Trim() != "")
                     car.Digit = car.Digit.Substring(1, car.Digit.Length - 1);
             }
+            car.PartName = PartProcess.getPart(car.IdPart)?["name"].ToString();
             car.Computer = Environment.MachineName;
             car.Image = car.Id + DateTime.Now.ToString("HHmmss") + car.Digit + "1";
             car.Image2 = car.Id + DateTime.Now.ToString("HHmmss") + car.Digit + "2";
@@ -469,6 +471,7 @@ namespace LorveLio
 
                     car.Part = dtcar.Rows[0]["part"].ToString();
                     car.IdPart = dtcar.Rows[0]["idpart"].ToString();
+                    car.PartName = PartProcess.getPart(car.IdPart)?["name"].ToString();
                     car.Seri = dtcar.Rows[0]["seri"].ToString();
                     car.IdIn = dtcar.Rows[0]["idin"].ToString();
                     car.IdOut = dtcar.Rows[0]["idout"].ToString();
@@ -500,6 +503,7 @@ namespace LorveLio
                         car.Part = dtcar.Rows[0]["part"].ToString();
                         car.Seri = dtcar.Rows[0]["seri"].ToString();
                         car.IdPart = dtcar.Rows[0]["idpart"].ToString();
+                        car.PartName = PartProcess.getPart(car.IdPart)?["name"].ToString();
                         car.IdIn = dtcar.Rows[0]["idin"].ToString();
                         car.IdOut = dtcar.Rows[0]["idout"].ToString();
 

@@ -247,7 +247,7 @@ namespace LorveLio
                     cr.Cost = dr["Cost"].ToString();
                     cr.IdOut =  dr["idOut"].ToString();
                     cr.Digit =  dr["digit"].ToString();
-                    cr.IdPart =dr["name"].ToString();
+                    cr.PartName =dr["LOAIXE"].ToString();
                     PrintController.car = cr;
                 }
             }

@@ -276,10 +276,10 @@ namespace LorveLio.Tests
             {
                 OnGate(gate =>
                 {
-                    Assert.EndsWith("MỜI VÀO", SwipeAt(gate, car, 1));
+                    Assert.Equal("Xe máy,MỜI VÀO", SwipeAt(gate, car, 1));
                     int inLot = InLot;
                     Key(gate, Keys.Right);
-                    Assert.StartsWith("MỜI RA", SwipeAt(gate, car, 1));
+                    Assert.Equal("MỜI RA, Xe máy", SwipeAt(gate, car, 1));
 
                     DataRow row = Row(car);
                     Assert.NotEqual(DBNull.Value, row["timeend"]);
@@ -307,11 +307,11 @@ namespace LorveLio.Tests
             OnGate(gate =>
             {
                 int opened = Opened;
-                Assert.EndsWith("MỜI VT VÀO", SwipeAt(gate, card, 1));
+                Assert.Equal("Xe máy,MỜI VT VÀO", SwipeAt(gate, card, 1));
                 Assert.Equal("Khach " + card, Text(gate, "lblTen1"));
                 Assert.Equal(card, Row(card)["idticketmonth"]);
                 Key(gate, Keys.Right);
-                Assert.EndsWith("mời ra", SwipeAt(gate, card, 1));
+                Assert.Equal("VT, Xe máy mời ra", SwipeAt(gate, card, 1));
                 Assert.NotEqual(DBNull.Value, Row(card)["timeend"]);
                 Assert.Equal(opened + 2, Opened);
             });

@@ -329,6 +329,7 @@ namespace LorveLio.Tests
             {
                 DataGridView grid = Search(form, "Xe đã ra", digit);
                 Select(Assert.Single(grid.Rows.Cast<DataGridViewRow>()));
+                Assert.Equal("Xe máy", LorveLio.C.Other.Printer.PrintController.car.PartName);
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Fixture.Handler(form, "GridViewV_KeyDown", new KeyEventArgs(Keys.P));
                 Assert.True(Fixture.Pump(() => Directory.Exists(pdf) && new DirectoryInfo(pdf).GetFiles("*.pdf").Any(f => f.LastWriteTime >= before && f.Length > 0), 30000),
