@@ -423,6 +423,18 @@ namespace LorveLio.Tests
             });
         }
 
+        [Fact]
+        public void SmallScreenLabelsHoldALineOfTheirFont()
+        {
+            Fixture.Configs();
+            Fixture.Sta(() =>
+            {
+                using (var gate = new CameraSmartCardInIn1366x768())
+                    foreach (Label label in gate.Controls.OfType<Label>())
+                        Assert.True(label.Height >= label.Font.Height, label.Name + " " + label.Height + " < " + label.Font.Height);
+            });
+        }
+
         /// <summary>The names of the program's top-level windows, through xdotool on the tests' display.</summary>
         static string[] Windows(Process program)
         {
