@@ -391,7 +391,7 @@ namespace LorveLio
                                         AppendNumericCell(array3[j] + num2.ToString(), (num2 - 3U).ToString(), ref openXmlWriter);
                                         break;
                                     case "B":
-                                        AppendNumericCell(array3[j] + num2.ToString(), dr["status"].ToString(), ref openXmlWriter);
+                                        AppendTextCells(array3[j] + num2.ToString(), dr["status"].ToString(), 3, ref openXmlWriter);
                                         break;
                                     case "C":
                                         AppendTextCells(array3[j] + num2.ToString(), dr["songay"].ToString(), 3, ref openXmlWriter);
@@ -412,9 +412,12 @@ namespace LorveLio
                                         AppendTextCells(array3[j] + num2.ToString(), dr["company"].ToString(), 3, ref openXmlWriter);
                                         break;
                                     case "I":
-                                        AppendNumericCells(array3[j] + num2.ToString(), dr["amount"].ToString(), 8, ref openXmlWriter);
+                                        AppendTextCells(array3[j] + num2.ToString(), dr["address"].ToString(), 3, ref openXmlWriter);
                                         break;
                                     case "J":
+                                        AppendNumericCells(array3[j] + num2.ToString(), dr["amount"].ToString(), 8, ref openXmlWriter);
+                                        break;
+                                    case "K":
                                         AppendTextCells(array3[j] + num2.ToString(), ((DateTime)dr["datestart"]).ToString("dd/MM/yyyy HH:mm"), 3, ref openXmlWriter);
                                         break;
                                     case "L":

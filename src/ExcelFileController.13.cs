@@ -58,24 +58,32 @@ namespace LorveLio
         private static void Report(IEnumerable tables, params string[] titles) { SaveAs(titles[0], url => Excel_Table(tables, titles, url)); }
 
         /// <summary>
-        /// Asks where to save and writes there; nothing is written on cancel. The exports run on
-        /// worker threads, so the dialog gets an STA thread of its own.
+        /// Asks where to save and writes there; nothing is written on cancel. Whichever thread
+        /// calls, the dialog opens on the UI thread of the open form last shown (the back office),
+        /// owned by it so it stays in front; with no form open it gets an STA thread of its own.
         /// </summary>
         private static void SaveAs(string fileName, Action<string> write)
         {
             string url = null;
-            Thread thread = new Thread(() =>
+            Form owner = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+            Action show = () =>
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.FileName = string.Concat(fileName.Split(Path.GetInvalidFileNameChars())) + ".xlsx";
                 saveFileDialog.Filter = "Excel 2007 files (*.xlsx)|*.xlsx|All files (*.*)|*.*";
                 saveFileDialog.RestoreDirectory = true;
-                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog(owner) == DialogResult.OK)
                     url = saveFileDialog.FileName;
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            };
+            if (owner != null)
+                owner.Invoke(show);
+            else
+            {
+                Thread thread = new Thread(() => show());
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                thread.Join();
+            }
             if (url != null)
                 write(url);
         }

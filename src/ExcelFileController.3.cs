@@ -96,7 +96,9 @@ namespace LorveLio
 
                     writer.WriteStartElement(new SheetData());
 
-                    int columnCount = table.Tables[0].Columns.Count;
+                    // One letter for each of the sheet's columns A to L; the switch below reads
+                    // the table's columns by name, so its width does not matter.
+                    int columnCount = 12;
                     bool[] columnHasData = new bool[columnCount];
                     bool[] columnMergeFirst = new bool[columnCount];
                     string[] columnExcelLetter = new string[columnCount];
@@ -169,10 +171,9 @@ namespace LorveLio
                         staticRowIndex += 1;
                         writer.WriteStartElement(new Row { RowIndex = staticRowIndex });
 
-                        // This walks indices 0 to 12 whatever the table width. An index at or past
-                        // columnCount throws inside the try, and the empty catch drops it, so the
-                        // row simply gets no more cells. Only letters A to L have a case, so any
-                        // other letter writes nothing.
+                        // This walks indices 0 to 12. Index 12 is past columnCount and throws
+                        // inside the try, and a column the table lacks (xetondauky, xerafree)
+                        // throws too; the empty catch drops that one cell.
                         for (int cellColumnIndex = 0; cellColumnIndex <= 12; cellColumnIndex++)
                         {
                             try

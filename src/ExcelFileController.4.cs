@@ -202,9 +202,7 @@ namespace LorveLio
                                 listOfmerge.Add(Mergecell);
 
                                 AppendTextCells("A" + StartPartColumn, childRow[1].ToString(), 4, ref writer);
-                                writer.WriteEndElement();
 
-                                writer.WriteStartElement(new Row { RowIndex = StartPartColumn });
                                 Mergecell = "J" + StartPartColumn + ":L" + StartPartColumn;
                                 listOfmerge.Add(Mergecell);
 
@@ -343,15 +341,7 @@ namespace LorveLio
 
                         AppendTextCells("A" + rowIdex, "TỔNG CỘNG", 9, ref writer);
 
-                        writer.WriteEndElement();
-
-
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
-
                         AppendNumericCells("I" + rowIdex, TotalCostAll.ToString(), 10, ref writer);
-                        writer.WriteEndElement();
-
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
 
                         Mergecell = "J" + rowIdex + ":L" + rowIdex;
                         listOfmerge.Add(Mergecell);
@@ -414,9 +404,7 @@ namespace LorveLio
                                 listOfmerge.Add(Mergecell);
 
                                 AppendTextCells("A" + StartPartColumn, childRow[1].ToString(), 4, ref writer);
-                                writer.WriteEndElement();
 
-                                writer.WriteStartElement(new Row { RowIndex = StartPartColumn });
                                 Mergecell = "H" + StartPartColumn + ":L" + StartPartColumn;
                                 listOfmerge.Add(Mergecell);
 
@@ -550,15 +538,8 @@ namespace LorveLio
                         Mergecell = "A" + rowIdex + ":F" + rowIdex;
                         listOfmerge.Add(Mergecell);
                         AppendTextCells("A" + rowIdex, "TỔNG CỘNG", 9, ref writer);
-                        writer.WriteEndElement();
-
-
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
 
                         AppendNumericCells("G" + rowIdex, TotalCostTT.ToString(), 10, ref writer);
-                        writer.WriteEndElement();
-                        
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
 
                         // Merges only H:J on this row; K and L are not part of any merge.
                         Mergecell = "H" + rowIdex + ":J" + rowIdex;
@@ -580,25 +561,11 @@ namespace LorveLio
 
                         AppendTextCells("A" + rowIdex, "TIỀN THU TỔNG CỘNG", 9, ref writer);
 
-                        writer.WriteEndElement();
-
-
-
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
-
                         // When chon is 2 the monthly section is skipped and TotalCostAll stays 0,
                         // so this equals the walk-in total alone. With both sections, 150000
                         // monthly plus 80000 walk-in gives 230000.
                         var CostTotal = (TotalCostAll + TotalCostTT);
                         AppendNumericCells("G" + rowIdex, CostTotal.ToString(), 10, ref writer);
-
-
-                        writer.WriteEndElement();
-
-                        writer.WriteStartElement(new Row { RowIndex = rowIdex });
-
-
-
 
                         Mergecell = "H" + rowIdex + ":J" + rowIdex;
                         listOfmerge.Add(Mergecell);

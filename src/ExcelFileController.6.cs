@@ -287,13 +287,13 @@ namespace LorveLio
                                         AppendTextCells(excelColumn[i] + index.ToString(), dataRow["amount"].ToString(), 3, ref writer);
                                         break;
                                     case "O":
-                                        AppendTextCells(excelColumn[i] + index.ToString(), dataRow["chargesamount"].ToString(), 3, ref writer);
-                                        break;
-                                    case "P":
                                         AppendTextCells(excelColumn[i] + index.ToString(), dataRow["status"].ToString(), 3, ref writer);
                                         break;
-                                    case "Q":
+                                    case "P":
                                         AppendTextCells(excelColumn[i] + index.ToString(), dataRow["account"].ToString(), 3, ref writer);
+                                        break;
+                                    case "Q":
+                                        AppendTextCells(excelColumn[i] + index.ToString(), dataRow["images"].ToString(), 3, ref writer);
                                         break;
                                     case "R":
                                         AppendTextCells(excelColumn[i] + index.ToString(), dataRow["dayunlimit"].ToString(), 3, ref writer);

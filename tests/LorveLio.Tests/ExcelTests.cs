@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using LorveLio;
@@ -52,6 +55,22 @@ namespace LorveLio.Tests
             }
         }
 
+        // The Save dialogs open (Mono's FileDialog forms)
+        static List<Form> SaveDialogs() { return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList(); }
+
+        // Answers the open Save dialogs as a user does (the path typed, Save pressed); returns their owners
+        static IEnumerable<Form> AnswerSaveDialogs(string path)
+        {
+            foreach (Form f in SaveDialogs())
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                ((ComboBox)field("fileNameComboBox")).Text = path;
+                ((Button)field("openSaveButton")).PerformClick();
+                yield return f.Owner;
+            }
+        }
+
         static Dictionary<int, string> RowWith(List<Dictionary<int, string>> rows, string text) { return rows.SingleOrDefault(r => r.ContainsValue(text)); }
 
         [Theory]
@@ -96,6 +115,33 @@ namespace LorveLio.Tests
             Assert.Contains("1", RowWith(rows, "____Tổng cộng").Values);
         }
 
+        [Theory]
+        [InlineData("btXemXeTon_Click", "THÔNG TIN XE TỒN")] // exports on the UI thread
+        [InlineData("btExportVt_Click", "DANH SÁCH VÉ THÁNG NGÀY")] // exports on a worker thread
+        public void ExportAsksWhereToSaveInFrontOfTheBackOffice(string handler, string title)
+        {
+            Fixture.Configs();
+            string file = Temp("save");
+            var owners = new List<Form>();
+            Fixture.Office(form =>
+            {
+                // The user answers the Save dialog through the back office's UI thread (its timer). Were that
+                // thread blocked, the dialog is cancelled from outside, so the test fails rather than hangs.
+                var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                answer.Tick += (s, e) => owners.AddRange(AnswerSaveDialogs(file));
+                answer.Start();
+                using (new System.Threading.Timer(_ => SaveDialogs().ForEach(f => f.Invoke((Action)(() => f.DialogResult = DialogResult.Cancel))), null, 20000, Timeout.Infinite))
+                {
+                    Fixture.Handler(form, handler);
+                    Fixture.Pump(() => { try { return owners.Count > 0 && Read(file).Count > 0; } catch (Exception) { return false; } }, 25000);
+                    Fixture.Pump(() => false, 300);
+                }
+                answer.Stop();
+                Assert.Equal(new[] { form }, owners); // owned by the back office, so in front of it
+            });
+            Assert.StartsWith(title, Read(file)[0][1]);
+        }
+
         [Fact]
         public void SharedBodyWritesTitlesThenEachTable()
         {
@@ -116,6 +162,68 @@ namespace LorveLio.Tests
             Assert.Null(RowWith(rows, Plate + "B"));
             Assert.Equal("name", rows[4][1]);
             Assert.Equal(ds.Tables[1].Rows.Count, rows.Count - 5);
+        }
+
+        [Fact]
+        public void RevenueOverviewHoldsTheGridsTotalsUnderTheirHeaders()
+        {
+            SeedCars();
+            // pExcelTongQuat: the grid's table from btDoDoanhThu_Click, handed over as Excel_ThongKeTQ does
+            DataTable grid = CarProcess.getReportTotal(From, To, "", "");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(grid.DefaultView.ToTable());
+            string file = Temp("tongquat");
+            ExcelController.Excel_ThongKeTQ("BÁO CÁO TỔNG QUÁT DOANH THU", "NGÀY", file, ds);
+            List<Dictionary<int, string>> rows = Read(file);
+            DataRow total = grid.Rows.Cast<DataRow>().Single(r => r["name"].ToString() == "______Tổng cộng");
+            foreach (var (column, name, header) in new[] { (3, "xevao", "XE VÀO"), (4, "xera", "XE RA"), (6, "xemt", "XE MẤT THẺ"), (7, "xeton", "XE TỒN CUỐI KỲ"),
+                (8, "tien", "TIỀN XE"), (9, "tienmt", "TIỀN THẺ(MẤT THẺ)"), (11, "tien", "TỔNG TIỀN THU") })
+            {
+                Assert.StartsWith(header, rows[3][column]);
+                Assert.Equal(total[name].ToString(), RowWith(rows, "______Tổng cộng")[column]);
+            }
+            // the collection block: the total parking fee under "TỔNG TIỀN THU (1)"
+            int caption = rows.FindIndex(r => r.ContainsKey(1) && r[1].StartsWith("TỔNG TIỀN THU (1)"));
+            Assert.Equal(total["tien"].ToString(), rows[caption + 1][1]);
+        }
+
+        [Fact]
+        public void RevenueDetailWritesEachRowOnceWithItsTotals()
+        {
+            SeedCars();
+            // pbtExcelChiTiet for all tickets: the cars out in the period, then the vehicle types
+            DataSet ds = CarProcess.getReportDetails(DateTime.Parse(From), DateTime.Parse(To), "", "", "");
+            string file = Temp("chitiet");
+            ExcelController.Excel_ThongKeCT("BÁO CÁO CHI TIẾT", "NGÀY", file, ds, 0);
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
+            {
+                List<uint> numbers = doc.WorkbookPart.WorksheetParts.SelectMany(p => p.Worksheet.Descendants<Row>()).Select(r => r.RowIndex.Value).ToList();
+                Assert.Equal(numbers.Distinct(), numbers);
+            }
+            List<Dictionary<int, string>> rows = Read(file);
+            // car A among the walk-in cars: its plate, fee and lost-card money under BIỂN SỐ, SỐ TIỀN, MẤT THẺ
+            Assert.Equal(new[] { Plate + "A", "5000", "20000" }, new[] { 3, 7, 9 }.Select(c => RowWith(rows, Plate + "A")[c]));
+            Assert.Equal(ds.Tables[0].Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["COST"])).ToString(), RowWith(rows, "TIỀN THU TỔNG CỘNG")[7]);
+        }
+
+        [Fact]
+        public void RenewalReportPutsEachValueUnderItsHeader()
+        {
+            Fixture.Configs();
+            // A pass as btTimHH_Click finds it, exported as btExcelTTGH_Click does
+            string id = Fixture.NewId(), file = Temp("giahan");
+            DateTime start = DateTime.Today, end = start.AddDays(29);
+            // ticketmonth's columns: rowid, stt, id, processdate, digit, tenkh, cmnd, company, email, address, carkind, idpart,
+            // datestart, dateend, note, amount, chargesamount, status, account, images, dayunlimit, rowguid
+            Assert.Equal(1, UsingSql.Proccess(string.Format("insert into ticketmonth values({0},{0},'{1}',getdate(),'59G{1}','Khach {1}','','Cty {1}','','So 1 Le Loi','Wave',1,'{2:yyyy-MM-dd}','{3:yyyy-MM-dd}','','150000','150000',1,'admin','','{3:yyyy-MM-dd}',newid())",
+                TicketMonthProcess.getMaxTicketmonth(), id, start, end)));
+            ExcelController.Excel_ThongKeGiaHan("EXCEL CHI TIẾT TÌNH HÌNH GIA HẠN VÉ THÁNG", TicketMonthProcess.getticketHH(id, -1), file);
+            List<Dictionary<int, string>> rows = Read(file);
+            Assert.Equal(new[] { "Loại", "Công Ty", "Địa Chỉ", "Tiền Thu", "Ngày Đăng Ký", "Ngày Hết Hạn" }, new[] { 2, 8, 9, 10, 11, 12 }.Select(c => rows[1][c]));
+            Assert.Equal(new[] { "Còn hạn", "Cty " + id, "So 1 Le Loi", "150000", start.ToString("dd/MM/yyyy HH:mm"), end.ToString("dd/MM/yyyy HH:mm") },
+                new[] { 2, 8, 9, 10, 11, 12 }.Select(c => RowWith(rows, id)[c]));
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false)) // the state is text, not a number
+                Assert.Equal(CellValues.String, doc.WorkbookPart.WorksheetParts.SelectMany(p => p.Worksheet.Descendants<Cell>()).First(c => c.InnerText == "Còn hạn").DataType?.Value);
         }
 
         [Fact]
@@ -190,6 +298,9 @@ namespace LorveLio.Tests
             Assert.Equal("RowID", rows[8][1]);
             Assert.Equal(new[] { rowid.ToString(), "12345", id }, RowWith(rows, id).Values.Take(3));
             Assert.Equal("Trần Thị Vé", RowWith(rows, id)[6]);
+            // the values after "Đã Thu" stand under their headers: state, account, picture (the card id)
+            Assert.Equal(new[] { "Đã Thu", "Trạng Thái", "Tài Khoản", "Hình Ảnh" }, new[] { 14, 15, 16, 17 }.Select(c => rows[8][c]));
+            Assert.Equal(new[] { "120000", "0", "admin", id }, new[] { 14, 15, 16, 17 }.Select(c => RowWith(rows, id)[c]));
         }
     }
 }
