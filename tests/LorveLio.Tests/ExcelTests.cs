@@ -213,14 +213,26 @@ namespace LorveLio.Tests
             // A pass as btTimHH_Click finds it, exported as btExcelTTGH_Click does
             string id = Fixture.NewId(), file = Temp("giahan");
             DateTime start = DateTime.Today, end = start.AddDays(29);
-            // ticketmonth's columns: rowid, stt, id, processdate, digit, tenkh, cmnd, company, email, address, carkind, idpart,
-            // datestart, dateend, note, amount, chargesamount, status, account, images, dayunlimit, rowguid
-            Assert.Equal(1, UsingSql.Proccess(string.Format("insert into ticketmonth values({0},{0},'{1}',getdate(),'59G{1}','Khach {1}','','Cty {1}','','So 1 Le Loi','Wave',1,'{2:yyyy-MM-dd}','{3:yyyy-MM-dd}','','150000','150000',1,'admin','','{3:yyyy-MM-dd}',newid())",
-                TicketMonthProcess.getMaxTicketmonth(), id, start, end)));
+            var pass = new TicketMonthProcess();
+            TicketMonth m = pass.ticketMonth;
+            m.Id = id;
+            m.Stt = TicketMonthProcess.getMaxTicketmonth();
+            m.Digit = "59G" + id;
+            m.TenKH = "Khach " + id;
+            m.Company = "Cty " + id;
+            m.Address = "So 1 Le Loi";
+            m.CMND = m.Email = m.Note = m.Images = "";
+            m.CarKind = "Wave";
+            m.IdPart = "1";
+            m.DateStart = start;
+            m.DateEnd = end;
+            m.Amount = "150000";
+            m.Account = "admin";
+            Assert.NotNull(pass.insertVeThang());
             ExcelController.Excel_ThongKeGiaHan("EXCEL CHI TIẾT TÌNH HÌNH GIA HẠN VÉ THÁNG", TicketMonthProcess.getticketHH(id, -1), file);
             List<Dictionary<int, string>> rows = Read(file);
             Assert.Equal(new[] { "Loại", "Công Ty", "Địa Chỉ", "Tiền Thu", "Ngày Đăng Ký", "Ngày Hết Hạn" }, new[] { 2, 8, 9, 10, 11, 12 }.Select(c => rows[1][c]));
-            Assert.Equal(new[] { "Còn hạn", "Cty " + id, "So 1 Le Loi", "150000", start.ToString("dd/MM/yyyy HH:mm"), end.ToString("dd/MM/yyyy HH:mm") },
+            Assert.Equal(new[] { "Còn hạn", "Cty " + id, "So 1 Le Loi", "150000", start.ToString("dd/MM/yyyy 00:00"), end.ToString("dd/MM/yyyy 23:59") },
                 new[] { 2, 8, 9, 10, 11, 12 }.Select(c => RowWith(rows, id)[c]));
             using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false)) // the state is text, not a number
                 Assert.Equal(CellValues.String, doc.WorkbookPart.WorksheetParts.SelectMany(p => p.Worksheet.Descendants<Cell>()).First(c => c.InnerText == "Còn hạn").DataType?.Value);
