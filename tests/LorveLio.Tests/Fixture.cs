@@ -26,6 +26,14 @@ namespace LorveLio.Tests
             loaded = true;
         }
 
+        /// <summary>Sends the door controller's swipe record for card on door (the controller sends the id byte-reversed;
+        /// the program reverses it back).</summary>
+        public static void Swipe(string card, int door = 1)
+        {
+            byte[] record = System.Text.Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + "," + door + "," + Convert.ToInt64(CarProcess.ReverseID(card), 16));
+            using (var udp = new System.Net.Sockets.UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
+        }
+
         static readonly Random random = new Random();
 
         /// <summary>A fresh 8-hex id (card, staff), so reruns on the same database never collide.</summary>

@@ -66,19 +66,12 @@ namespace LorveLio.Tests
             return m.Id;
         }
 
-        /// <summary>Sends the controller's swipe record for card on door (the program reverses the bytes back).</summary>
-        static void Swipe(string card, int door)
-        {
-            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + "," + door + "," + Convert.ToInt64(CarProcess.ReverseID(card), 16));
-            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
-        }
-
         /// <summary>Swipes on door (1: lane 1, 3: lane 2) and returns the lane's message once it shows.</summary>
         static string SwipeAt(Form gate, string card, int door)
         {
             var warning = (Label)Field(gate, door < 3 ? "lblWarning1" : "lblWarning2");
             warning.Text = "";
-            Swipe(card, door);
+            Fixture.Swipe(card, door);
             Fixture.Pump(() => warning.Text != "", 10000);
             return warning.Text;
         }
@@ -158,12 +151,12 @@ namespace LorveLio.Tests
             WorkAssignProcess.GetLogOff(Staff);
             OnGate(gate =>
             {
-                OnOpen<SignIn>(s => Swipe(Staff, 1));
+                OnOpen<SignIn>(s => Fixture.Swipe(Staff, 1));
                 Key(gate, Keys.F4);
                 Assert.Equal("nv01", Text(gate, "lblNhanVien"));
                 Assert.Equal(Staff, WorkAssignProcess.GetWorkAssign().Id);
 
-                OnOpen<SignIn>(s => Swipe(Staff, 1));
+                OnOpen<SignIn>(s => Fixture.Swipe(Staff, 1));
                 Key(gate, Keys.F12);
                 Assert.Equal("CHƯA ĐĂNG NHẬP", Text(gate, "lblNhanVien"));
                 Assert.Null(WorkAssignProcess.GetWorkAssign());
@@ -178,7 +171,7 @@ namespace LorveLio.Tests
             {
                 OnOpen<SignIn>(s =>
                 {
-                    Swipe(NewCard(), 1);
+                    Fixture.Swipe(NewCard(), 1);
                     Fixture.Pump(() => Text(s, "lblStatus") == "Thông tin không chính xác", 5000);
                     status = Text(s, "lblStatus");
                     s.Close();
@@ -455,7 +448,7 @@ namespace LorveLio.Tests
                         Call(d, "btnLuu_Click", d, EventArgs.Empty);
                     });
                     Key(gate, Keys.F10);
-                    OnOpen<SignIn>(s => Swipe("A0000001", 1));
+                    OnOpen<SignIn>(s => Fixture.Swipe("A0000001", 1));
                     OnOpen<MainForm1>(office =>
                     {
                         Fixture.Pump(() => false, 500);

@@ -46,13 +46,6 @@ namespace LorveLio.Tests
             Fixture.Pump(() => false, 200);
         }
 
-        /// <summary>A card swipe sent to the door-controller stand-in as one UDP record (bytes reversed on the wire).</summary>
-        static void Swipe(string card)
-        {
-            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + ",1," + Convert.ToInt64(CarProcess.ReverseID(card), 16));
-            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
-        }
-
         static DataRow Bound(DataGridViewRow row) { return ((DataRowView)row.DataBoundItem).Row; }
 
         /// <summary>Selects the grid rows whose bound column holds one of the values, as clicks would.</summary>
@@ -151,7 +144,7 @@ namespace LorveLio.Tests
                 F<ComboBox>(form, "cbLoaiXeThem").SelectedValue = 2;
                 string stt = Text(form, "tbTaoTheChip_STT");
                 string card = NewCard();
-                Swipe(card);
+                Fixture.Swipe(card);
                 Assert.True(Fixture.Pump(() => Text(form, "tbTaoTheChip_STT") != stt, 5000));
 
                 SmartCardM sc = SmartCardProcess.getSmartCardbyId(card);

@@ -33,13 +33,6 @@ namespace LorveLio.Tests
         /// <summary>Whether a visible window shows text (Mono names each form and control after its text).</summary>
         static bool Shows(string text) { return X("search --onlyvisible --name . getwindowname %@").Contains(text); }
 
-        /// <summary>Sends the door controller's record of card on door 1 (the controller sends the id byte-reversed).</summary>
-        static void Swipe(string card)
-        {
-            byte[] record = Encoding.ASCII.GetBytes(ReaderIP.readerobj.ControllerSN + ",1," + Convert.ToInt64(CarProcess.ReverseID(card), 16));
-            using (var udp = new UdpClient()) udp.Send(record, record.Length, "127.0.0.1", int.Parse(ReaderIP.readerobj.Port));
-        }
-
         /// <summary>
         /// LorveLio.exe as a user starts it: Program.Main and FormUpdater show the gate modally; F4 and the operator's
         /// card open a shift, F12 and the card close it, and each sign-in dialog closes by itself over the modal gate
@@ -76,7 +69,7 @@ namespace LorveLio.Tests
                         X("windowfocus --sync " + gate + " key " + step.Item1);
                         Assert.True(Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": no sign-in dialog");
                         Thread.Sleep(1000);
-                        Swipe("B0000001");
+                        Fixture.Swipe("B0000001");
                         Assert.True(Fixture.Pump(() => !Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": the sign-in dialog stays open");
                         Assert.True(Shows(step.Item2), step.Item1 + ": the gate does not show " + step.Item2);
                         Assert.Equal(step.Item1 == "F4", WorkAssignProcess.GetWorkAssign() != null);
@@ -164,7 +157,7 @@ namespace LorveLio.Tests
                         signIn.Shown += (s, e) =>
                         {
                             Fixture.Pump(() => false, 1000); // its controller grid repaints every 300 ms
-                            Swipe("A0000001");
+                            Fixture.Swipe("A0000001");
                             watch.Start();
                         };
                         signIn.ShowDialog();
