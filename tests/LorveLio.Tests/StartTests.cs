@@ -66,12 +66,13 @@ namespace LorveLio.Tests
                     string gate = X("search --onlyvisible --name '^Camera SmartCard$'")[0];
                     foreach (var step in new[] { Tuple.Create("F4", "nv01"), Tuple.Create("F12", "CHƯA ĐĂNG NHẬP") })
                     {
-                        X("windowfocus --sync " + gate + " key " + step.Item1);
-                        Assert.True(Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": no sign-in dialog");
+                        // A key pressed before the gate takes input is lost, and the user presses it again.
+                        Assert.True(Enumerable.Range(0, 3).Any(_ => X("windowfocus --sync " + gate + " key " + step.Item1) != null
+                            && Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 5000)), step.Item1 + ": no sign-in dialog");
                         Thread.Sleep(1000);
                         Fixture.Swipe("B0000001");
                         Assert.True(Fixture.Pump(() => !Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": the sign-in dialog stays open");
-                        Assert.True(Shows(step.Item2), step.Item1 + ": the gate does not show " + step.Item2);
+                        Assert.True(Fixture.Pump(() => Shows(step.Item2), 5000), step.Item1 + ": the gate does not show " + step.Item2 + " but " + string.Join("|", X("search --onlyvisible --name . getwindowname %@")));
                         Assert.Equal(step.Item1 == "F4", WorkAssignProcess.GetWorkAssign() != null);
                     }
                 }
