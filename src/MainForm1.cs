@@ -573,7 +573,7 @@ namespace LorveLio
             // returns true for any confirmed attempt.
             if (procees.DeleteUserCar() == InserUserCarStatus.thanhcong)
                 if (GridViewHuman.SelectedRows.Count > 0)
-                    GridViewHuman.Rows.Remove(GridViewHuman.SelectedRows[0]);
+                    ((DataRowView)GridViewHuman.SelectedRows[0].DataBoundItem).Delete(); // as Rows.Remove of a bound row does; Mono's drops the last row
             return true;
         }
 
@@ -677,7 +677,7 @@ namespace LorveLio
             procees.part.Id = i_ChinhSuaLoaiXe_Ma.Text;
             if (procees.DeletePart() == PartStatus.thanhcong)
                 if (gridLoaiXe.SelectedRows.Count > 0)
-                    gridLoaiXe.Rows.Remove(gridLoaiXe.SelectedRows[0]);
+                    ((DataRowView)gridLoaiXe.SelectedRows[0].DataBoundItem).Delete(); // as Rows.Remove of a bound row does; Mono's drops the last row
             return true;
         }
 
