@@ -370,6 +370,18 @@ namespace LorveLio
             riTraCuuRaVao_Click(sender, e);
         }
 
+        /// <summary>
+        /// Disposes the message boxes this form owned once it closes: left to the finalizer, one finalized after this
+        /// form's fonts lays this form out with them and ends the process. The form itself stays undisposed, as the
+        /// threads its Load started may still Invoke on it.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms)
+                owned.Dispose();
+            base.OnFormClosed(e);
+        }
+
         private void MainForm1_FormClosing(object sender, FormClosingEventArgs e)
         {
             Log log = new Log();

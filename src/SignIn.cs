@@ -403,7 +403,7 @@ namespace LorveLio
                     {
                         this.Invoke(new Action(() =>
                         {
-                            using (var office = new MainForm1(ucP.UserCar)) office.ShowDialog();
+                            new MainForm1(ucP.UserCar).ShowDialog();
                         }));
 
                         isClose = true;
@@ -461,7 +461,7 @@ namespace LorveLio
                     {
                         this.Invoke(new Action(() =>
                         {
-                            using (var office = new MainForm1(ucP.UserCar)) office.ShowDialog();
+                            new MainForm1(ucP.UserCar).ShowDialog();
                         }));
 
                         isClose = true;

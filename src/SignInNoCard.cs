@@ -32,7 +32,7 @@ namespace LorveLio
             if (ucP.UserCar.IdFunct.ToLower() != "nh")
             {
                 if (!isDn) return;
-                using (var office = new MainForm1(ucP.UserCar)) office.ShowDialog();
+                new MainForm1(ucP.UserCar).ShowDialog();
             }
             else if (isDn)
             {
