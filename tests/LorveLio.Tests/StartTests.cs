@@ -59,11 +59,12 @@ namespace LorveLio.Tests
                         names = TopWindows().Except(before).Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
                     }
                     Thread.Sleep(2000);
-                    names = TopWindows().Except(before).Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
+                    string[] windows = TopWindows().Except(before).ToArray();
+                    names = windows.Select(w => X("getwindowname " + w).FirstOrDefault() ?? "").ToArray();
                     Assert.False(program.HasExited);
                     Assert.Equal(new[] { "Camera SmartCard" }, names);
 
-                    string gate = X("search --onlyvisible --name '^Camera SmartCard$'")[0];
+                    string gate = windows[0]; // the program's gate, not a window of these tests with the same name
                     foreach (var step in new[] { Tuple.Create("F4", "nv01"), Tuple.Create("F12", "CHƯA ĐĂNG NHẬP") })
                     {
                         // A key pressed before the gate takes input is lost, and the user presses it again.
