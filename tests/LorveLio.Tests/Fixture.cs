@@ -107,6 +107,14 @@ namespace LorveLio.Tests
             }
         }
 
+        /// <summary>Closes a dialog as its close button does. Mono ignores Close() while another modal form is the active
+        /// form, which a user's click on the dialog changes first; a modal dialog is therefore ended by its DialogResult.</summary>
+        public static void Close(Form f)
+        {
+            if (f.Modal) f.DialogResult = DialogResult.Cancel;
+            else f.Close();
+        }
+
         /// <summary>Raises a form's handler as its control's event would (sender null, EmptyArgs unless given), then pumps.</summary>
         public static void Handler(object form, string name, EventArgs e = null)
         {

@@ -78,12 +78,12 @@ namespace LorveLio.Tests
 
         /// <summary>
         /// Acts on the first visible form that matches once it opens (the code under test shows it modally); one
-        /// still open 15 s later is closed, so a test fails instead of hanging.
+        /// still open 60 s after it opened is closed, so a test fails instead of hanging.
         /// </summary>
         static void OnOpen(Func<Form, bool> match, Action<Form> act)
         {
             var timer = new Timer { Interval = 50 };
-            DateTime end = DateTime.Now.AddSeconds(15);
+            DateTime end = DateTime.Now.AddSeconds(60);
             Form seen = null;
             timer.Tick += (s, e) =>
             {
@@ -91,12 +91,13 @@ namespace LorveLio.Tests
                 if (seen == null && f != null)
                 {
                     seen = f;
+                    end = DateTime.Now.AddSeconds(60);
                     act(f);
                 }
                 else if (DateTime.Now > end)
                 {
                     timer.Dispose();
-                    if (seen != null && !seen.IsDisposed) seen.Close();
+                    if (seen != null && !seen.IsDisposed) Fixture.Close(seen);
                 }
                 else if (seen != null && (seen.IsDisposed || !seen.Visible)) timer.Dispose();
             };
@@ -174,7 +175,7 @@ namespace LorveLio.Tests
                     Fixture.Swipe(NewCard(), 1);
                     Fixture.Pump(() => Text(s, "lblStatus") == "Thông tin không chính xác", 5000);
                     status = Text(s, "lblStatus");
-                    s.Close();
+                    Fixture.Close(s);
                 });
                 Key(gate, Keys.F4);
             });
@@ -409,7 +410,7 @@ namespace LorveLio.Tests
                                             Tuple.Create(Keys.F7, typeof(SearchTicket)), Tuple.Create(Keys.F10, typeof(Init)) })
                 {
                     Form shown = null;
-                    OnOpen(f => f.GetType() == key.Item2, f => { shown = f; f.Close(); });
+                    OnOpen(f => f.GetType() == key.Item2, f => { shown = f; Fixture.Close(f); });
                     Key(gate, key.Item1);
                     Assert.NotNull(shown);
                 }
@@ -418,8 +419,10 @@ namespace LorveLio.Tests
 
         /// <summary>
         /// The dialogs that own message boxes, opened as their callers open them (F1 and the back office's button for
-        /// ChangePassAdmin, F10 for Init, the admin card for MainForm1), made to show them and closed; the garbage
-        /// collector then finalizes what is left, and a dialog finalized after its font must not end the process.
+        /// ChangePassAdmin, F10 for Init, MainForm1 shown modally as SignIn shows it for the admin card), made to show
+        /// them and closed; the garbage collector then finalizes what is left, and a dialog finalized after its font
+        /// must not end the process. (Through SignIn itself the back office waits on the window manager to make SignIn
+        /// active again before SignIn can close: StartTests' admin-card test takes that path.)
         /// </summary>
         [Fact]
         public void DialogsThatShowMessageBoxesAreCollectedWithoutEndingTheProgram()
@@ -431,7 +434,7 @@ namespace LorveLio.Tests
                 ((Control)Field(d, "txtUserName")).Text = "nobody";
                 Call(d, "btnOK_Click", d, EventArgs.Empty);
                 Fixture.Pump(() => false, 300);
-                d.Close();
+                Fixture.Close(d);
             };
             OnGate(gate =>
             {
@@ -448,15 +451,14 @@ namespace LorveLio.Tests
                         Call(d, "btnLuu_Click", d, EventArgs.Empty);
                     });
                     Key(gate, Keys.F10);
-                    OnOpen<SignIn>(s => Fixture.Swipe("A0000001", 1));
                     OnOpen<MainForm1>(office =>
                     {
                         Fixture.Pump(() => false, 500);
                         OnOpen(wrongPassword);
                         Call(office, "btnChangePassAdmin_Click", office, EventArgs.Empty);
-                        office.Close(); // "Ở lại màn hình giữ xe ?" Yes
+                        Fixture.Close(office); // "Ở lại màn hình giữ xe ?" Yes
                     });
-                    Key(gate, Keys.F4);
+                    new MainForm1(new UserCarProcess("A0000001").UserCar).ShowDialog();
                     for (int i = 0; i < 3; i++)
                     {
                         GC.Collect();

@@ -140,11 +140,10 @@ namespace LorveLio.Tests
                         if (d == null) return;
                         Set(d, "txtUserName", "admin"); Set(d, "txtOldPass", "admin"); Set(d, "txtNewPass", pass); Set(d, "txtConfirm", pass);
                         Fixture.Handler(d, "btnOK_Click");
-                        if (d.Visible) d.Close();
+                        if (d.Visible) Fixture.Close(d);
                     };
                     timer.Start();
                     Fixture.Handler(form, "btnChangePassAdmin_Click");
-                    if (d != null) d.Dispose(); // the handler shows it modally and leaves it undisposed
                 });
                 Assert.Equal(UserCarStatus.Exist, new UserCarProcess("admin", pass).UserCar.Status);
             }

@@ -146,14 +146,14 @@ namespace LorveLio.Tests
                                 user = Fixture.Field<UserCar>(office, "nhanvien").NameUser;
                                 ShowTabs(office, shown, problems);
                                 lock (Fixture.Messages) messages = Fixture.Messages.ToArray();
-                                office.Close(); // it asks "Ở lại màn hình giữ xe ?"; the answer OK stays at the gate
+                                Fixture.Close(office); // it asks "Ở lại màn hình giữ xe ?"; the answer OK stays at the gate
                                 watch.Start();
                             }
                             else if (DateTime.Now > end)
                             {
                                 watch.Stop();
                                 problems.Add("the sign-in dialog did not close");
-                                signIn.Close();
+                                Fixture.Close(signIn);
                             }
                         };
                         signIn.Shown += (s, e) =>
