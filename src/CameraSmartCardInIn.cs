@@ -3237,6 +3237,9 @@ namespace LorveLio
                     comm2.ClosePort();
 
                     new SignIn(true).ShowDialog();
+                    // When the back office closes under the sign-in dialog, the window manager may activate the
+                    // gate while that dialog still disables it; Mono then leaves the gate without key focus.
+                    Focus();
                     if (SignIn.NV == null && Nhanvien == null)
                         lblNhanVien.Text = "CHƯA ĐĂNG NHẬP";
                     else if (SignIn.NV != null)

@@ -34,7 +34,8 @@ namespace LorveLio.Tests
         static bool Shows(string text) { return X("search --onlyvisible --name . getwindowname %@").Contains(text); }
 
         /// <summary>
-        /// LorveLio.exe as a user starts it: Program.Main and FormUpdater show the gate modally; F4 and the operator's
+        /// LorveLio.exe as a user starts it: Program.Main and FormUpdater show the gate modally; F4 and the admin card
+        /// open the back office, closed with Yes back to the gate, which still takes its keys; F4 and the operator's
         /// card open a shift, F12 and the card close it, and each sign-in dialog closes by itself over the modal gate
         /// (under Mono only a window manager makes it the active form, and only the active form closes).
         /// </summary>
@@ -65,16 +66,27 @@ namespace LorveLio.Tests
                     Assert.Equal(new[] { "Camera SmartCard" }, names);
 
                     string gate = windows[0]; // the program's gate, not a window of these tests with the same name
-                    foreach (var step in new[] { Tuple.Create("F4", "nv01"), Tuple.Create("F12", "CHƯA ĐĂNG NHẬP") })
+                    foreach (var step in new[] { Tuple.Create("F4", "A0000001", "CHƯA ĐĂNG NHẬP"), Tuple.Create("F4", "B0000001", "nv01"), Tuple.Create("F12", "B0000001", "CHƯA ĐĂNG NHẬP") })
                     {
                         // A key pressed before the gate takes input is lost, and the user presses it again.
                         Assert.True(Enumerable.Range(0, 3).Any(_ => X("windowfocus --sync " + gate + " key " + step.Item1) != null
-                            && Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 5000)), step.Item1 + ": no sign-in dialog");
+                            && Fixture.Pump(() => Shows("Đăng nhập bằng thẻ"), 5000)), step.Item1 + " " + step.Item2 + ": no sign-in dialog");
                         Thread.Sleep(1000);
-                        Fixture.Swipe("B0000001");
-                        Assert.True(Fixture.Pump(() => !Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + ": the sign-in dialog stays open");
-                        Assert.True(Fixture.Pump(() => Shows(step.Item2), 5000), step.Item1 + ": the gate does not show " + step.Item2 + " but " + string.Join("|", X("search --onlyvisible --name . getwindowname %@")));
-                        Assert.Equal(step.Item1 == "F4", WorkAssignProcess.GetWorkAssign() != null);
+                        Fixture.Swipe(step.Item2);
+                        if (step.Item2 == "A0000001")
+                        {
+                            // The admin card opens the back office; its close box asks "Ở lại màn hình giữ xe ?", and Yes goes back to the gate.
+                            Assert.True(Fixture.Pump(() => Shows("Quản lý bãi giữ xe"), 20000), "the admin card opens no back office");
+                            Thread.Sleep(2000);
+                            foreach (var close in new[] { Tuple.Create("Quản lý bãi giữ xe", "alt+F4"), Tuple.Create("Thông báo", "Return") })
+                            {
+                                Assert.True(Fixture.Pump(() => Shows(close.Item1), 5000), close.Item1 + " does not show");
+                                X("windowactivate --sync " + TopWindows().First(w => X("getwindowname " + w).FirstOrDefault() == close.Item1) + " key " + close.Item2);
+                            }
+                        }
+                        Assert.True(Fixture.Pump(() => !Shows("Đăng nhập bằng thẻ"), 10000), step.Item1 + " " + step.Item2 + ": the sign-in dialog stays open");
+                        Assert.True(Fixture.Pump(() => Shows(step.Item3), 5000), step.Item1 + " " + step.Item2 + ": the gate does not show " + step.Item3 + " but " + string.Join("|", X("search --onlyvisible --name . getwindowname %@")));
+                        Assert.Equal(step.Item3 == "nv01", WorkAssignProcess.GetWorkAssign() != null);
                     }
                 }
                 finally
