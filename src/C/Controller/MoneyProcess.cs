@@ -744,8 +744,8 @@ namespace LorveLio.C.Controller
                         }
                         else if (startTemp >= startCaToi && startTemp < startNextDay)
                         {
-                            double thoigianKtraDem = (start - startTemp).TotalMinutes;
-                            double thoigianconLaidem = (endTemp - start).TotalMinutes;
+                            double thoigianKtraDem = (endNextDay - startTemp).TotalMinutes;
+                            double thoigianconLaidem = (endTemp - endNextDay).TotalMinutes;
 
                             if (thoigianconLaidem > thoigianKtraDem)
                             {
@@ -784,6 +784,11 @@ namespace LorveLio.C.Controller
             DateTime t1 = timeStart;
             DateTime t2 = timeEnd;
             int n1 = 0;
+            if (end <= begin)
+            {
+                NgayBD = NgayBD.AddDays(-1);
+                NgayBDTiep = NgayBDTiep.AddDays(-1);
+            }
             while (t1 < t2)
             {
                 if (t1 >= start && t1 < NgayBD)
@@ -829,6 +834,11 @@ namespace LorveLio.C.Controller
             DateTime t1 = timeStart;
             DateTime t2 = timeEnd;
             double phut = 0;
+            if (end <= begin)
+            {
+                NgayBD = NgayBD.AddDays(-1);
+                NgayBDTiep = NgayBDTiep.AddDays(-1);
+            }
             while (t1 < t2)
             {
                 if (t1 > NgayBD && t1 < NgayKT)
@@ -837,15 +847,15 @@ namespace LorveLio.C.Controller
                     {
                         phut = phut + ((t2 - t1).TotalMinutes);
                         t1 = t2;
-                        NgayBD = NgayBD.AddDays(begin);
-                        NgayKT = NgayKT.AddDays(begin);
+                        NgayBD = NgayBD.AddDays(1);
+                        NgayKT = NgayKT.AddDays(1);
                     }
                     else
                     {
                         phut = phut + ((NgayKT - t1).TotalMinutes);
                         t1 = NgayKT;
-                        NgayBD = NgayBD.AddDays(begin);
-                        NgayKT = NgayKT.AddDays(begin);
+                        NgayBD = NgayBD.AddDays(1);
+                        NgayKT = NgayKT.AddDays(1);
                     }
                 }
                 else if (t1 > NgayBDTiep && t1 < NgayKTTiep)
@@ -854,15 +864,15 @@ namespace LorveLio.C.Controller
                     {
                         phut = phut + ((t2 - t1).TotalMinutes);
                         t1 = t2;
-                        NgayBDTiep = NgayBDTiep.AddDays(begin);
-                        NgayKTTiep = NgayKTTiep.AddDays(begin);
+                        NgayBDTiep = NgayBDTiep.AddDays(1);
+                        NgayKTTiep = NgayKTTiep.AddDays(1);
                     }
                     else
                     {
                         phut = phut + ((NgayKTTiep - t1).TotalMinutes);
                         t1 = NgayKTTiep;
-                        NgayBDTiep = NgayBDTiep.AddDays(begin);
-                        NgayKTTiep = NgayKTTiep.AddDays(begin);
+                        NgayBDTiep = NgayBDTiep.AddDays(1);
+                        NgayKTTiep = NgayKTTiep.AddDays(1);
                     }
                 }
                 else
@@ -874,8 +884,8 @@ namespace LorveLio.C.Controller
                     else
                     {
                         t1 = NgayBDTiep.AddMilliseconds(1);
-                        NgayBD = NgayBD.AddDays(begin);
-                        NgayKT = NgayKT.AddDays(begin);
+                        NgayBD = NgayBD.AddDays(1);
+                        NgayKT = NgayKT.AddDays(1);
                     }
                 }
             }
