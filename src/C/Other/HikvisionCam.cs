@@ -4,6 +4,7 @@ using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace LorveLio.C.Other
@@ -106,6 +107,7 @@ namespace LorveLio.C.Other
 
                     CHCNetSDK.NET_DVR_Logout(m_UserID);
                     m_RealHandle = -1;
+                    this.m_UserID = -1;
 
                     throw new InvalidOperationException(err);
                 }
@@ -245,8 +247,10 @@ namespace LorveLio.C.Other
             {
                 mStream.Write(blob, 0, blob.Length);
                 mStream.Seek(0, SeekOrigin.Begin);
-                Bitmap bm = new Bitmap(mStream);
-                return bm;
+                using (Bitmap bm = new Bitmap(mStream))
+                {
+                    return new Bitmap(bm);
+                }
             }
         }
         #endregion
@@ -302,11 +306,11 @@ namespace LorveLio.C.Other
         {
             try
             {
-                _httpClient.Timeout = TimeSpan.FromSeconds(5);
+                CancellationTokenSource cts = new CancellationTokenSource(TimeSpan.FromSeconds(5));
 
                 string url = baseUrl + "/api/update/latest?code=" + code;
 
-                HttpResponseMessage response = await _httpClient.GetAsync(url);
+                HttpResponseMessage response = await _httpClient.GetAsync(url, cts.Token);
 
                 if (!response.IsSuccessStatusCode)
                     return null;
