@@ -433,8 +433,10 @@ namespace LorveLio
                 // the first byte.
                 mStream.Seek(0, SeekOrigin.Begin);
 
-                Bitmap bm = new Bitmap(mStream);
-                return bm;
+                using (Bitmap bm = new Bitmap(mStream))
+                {
+                    return new Bitmap(bm);
+                }
             }
         }
     }
