@@ -77,8 +77,8 @@ namespace LorveLio
         /// </summary>
         private int isAccess1 = 0;
         /// <summary>
-        /// Lane 2's serial handler marks 2 and backs off on 1. The LAN path for lane 2 also marks 2
-        /// and backs off on 1.
+        /// Lane 2's serial handler marks 1 and backs off on 2. The LAN path for lane 2 marks 2 and
+        /// backs off on 1.
         /// </summary>
         private int isAccess2 = 0;
         /// <summary>
@@ -522,8 +522,8 @@ namespace LorveLio
         /// </summary>
         private void comm2_OndataChanged(CommunicationManager communicationManager, EventArgs e)
         {
-            if (this.isAccess2 == 0) this.isAccess2 = 2;
-            if (this.isAccess2 == 1) return;
+            if (this.isAccess2 == 0) this.isAccess2 = 1;
+            if (this.isAccess2 == 2) return;
             if (CURRENT_STAGE == IN_IN || CURRENT_STAGE == OUT_IN)
             {
                 IN_INReadIPOndataChanged2(communicationManager._ticketCode);
