@@ -1351,6 +1351,7 @@ namespace LorveLio
                         }
                         else
                         {
+                            isAccess = 0;
                             SystemManager.playSound(sound.kiemTra);
                             SetlblWarning1("Thẻ sữ dụng sai làn!");
                         }
