@@ -2053,8 +2053,8 @@ namespace LorveLio
                     // the event queue, so swipes queued before the restart are discarded.
                     exitIPLAN();
 
-                    comm1.ClosePort();
-                    comm2.ClosePort();
+                    if (comm1 != null) comm1.ClosePort();
+                    if (comm2 != null) comm2.ClosePort();
                     TopMost = false;
                     System.Windows.Forms.Cursor.Show();
 
@@ -2070,8 +2070,8 @@ namespace LorveLio
                     }
 
                     RunLAN();
-                    comm1.OpenPort(false);
-                    comm2.OpenPort(false);
+                    if (comm1 != null) comm1.OpenPort(false);
+                    if (comm2 != null) comm2.OpenPort(false);
                 }
                 else if (e.KeyData == Keys.F4)
                 {
@@ -2096,8 +2096,8 @@ namespace LorveLio
                 {
                     exitIPLAN();
 
-                    comm1.ClosePort();
-                    comm2.ClosePort();
+                    if (comm1 != null) comm1.ClosePort();
+                    if (comm2 != null) comm2.ClosePort();
                     if (Nhanvien == null) return;
 
                     TopMost = false;
@@ -2111,8 +2111,8 @@ namespace LorveLio
                     RunLAN();
 
 
-                    comm1.OpenPort(false);
-                    comm2.OpenPort(false);
+                    if (comm1 != null) comm1.OpenPort(false);
+                    if (comm2 != null) comm2.OpenPort(false);
                 }
                 else if (e.KeyData == Keys.P)
                 {
