@@ -42,7 +42,7 @@ namespace LorveLio
                 string kt = MyServerConfig.serverConfigObj.TILE;
                 if (kt == "0")
                 {
-                    string sql1 = "insert into car values('" + car.Id + "','" + car.TimeStart.ToString("yyyy-MM-dd HH:mm:ss") + "',\r\n            NULL,'" + car.Digit.ToUpper() + "','" + car.IdIn + "','" + car.IdOut + "',\r\n            '" + car.Cost + "','" + car.Part + "','1','" + car.ticketMonth.Id + "','" + car.IdPart + "',\r\n            '" + car.Image + "', '" + car.Image2 + "','" + car.Image3 + "','" + car.Image4 + "','" + car.MatThe + "','" + car.Computer + "','',NULL,0,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,newid())";
+                    string sql1 = "insert into car values('" + car.Id + "','" + car.TimeStart.ToString("yyyy-MM-dd HH:mm:ss") + "',\r\n            NULL,'" + car.Digit.ToUpper().Replace("'", "''") + "','" + car.IdIn + "','" + car.IdOut + "',\r\n            '" + car.Cost + "','" + car.Part + "','1','" + car.ticketMonth.Id + "','" + car.IdPart + "',\r\n            '" + car.Image + "', '" + car.Image2 + "','" + car.Image3 + "','" + car.Image4 + "','" + car.MatThe + "','" + car.Computer + "','',NULL,0,NULL,NULL,NULL,NULL,NULL,NULL,NULL,NULL,newid())";
                     if (UsingSql.Proccess(UsingSql.insertQuery("car", sql1)) > 0)
                     {
                         int _err = 0;
@@ -1028,7 +1028,7 @@ namespace LorveLio
         {
             /// Using tim kiếm xe máy tìm kiếm theo mã thẻ và biển số
             string query2 = @"select id,digit,timestart,timeend,cost,idticketmonth,note,account,costbefore,dateupdate ,images,images2,images3,images4 ,matthe, computer 
-                            from car where timeend is not null and (id ='" + ttTim + "' or digit like N'%" + ttTim + "%') \r\n                            " +
+                            from car where timeend is not null and (id ='" + ttTim.Replace("'", "''") + "' or digit like N'%" + ttTim.Replace("'", "''") + "%') \r\n                            " +
                             "and timeend between '" + ttTuNgay.ToString("yyyy-MM-dd 00:00:00") + "' and '" + ttDenNgay.ToString("yyyy-MM-dd 23:59:59") + "'   order by timeend desc";
             int id = 0;
             if (int.TryParse(ttTim, out id))
@@ -1045,7 +1045,7 @@ namespace LorveLio
                           note NVARCHAR(350),
                           cost int,
                           costbefore int,
-                          account nvarchar(50) ) update car set cost = " + cost + ",note = N'" + note + "',account = '" + nhanvien + "',costbefore = cost, dateupdate = getdate() OUTPUT Inserted.note, Inserted.cost,inserted.costbefore,inserted.account  INTO @T where cost <>" + cost + " and note is null and id = '" + id + "' and digit = '" + digit + "' and timeStart = '" + timeStart.ToString("yyyy-MM-dd HH:mm:ss") + "' SELECT * FROM   @T ";
+                          account nvarchar(50) ) update car set cost = " + cost + ",note = N'" + note.Replace("'", "''") + "',account = '" + nhanvien + "',costbefore = cost, dateupdate = getdate() OUTPUT Inserted.note, Inserted.cost,inserted.costbefore,inserted.account  INTO @T where cost <>" + cost + " and note is null and id = '" + id + "' and digit = '" + digit + "' and timeStart = '" + timeStart.ToString("yyyy-MM-dd HH:mm:ss") + "' SELECT * FROM   @T ";
             DataTable dt = UsingSql.GetQuery(query);
             if (dt != null && dt.Rows.Count > 0)
                 return dt.Rows[0];
@@ -1061,7 +1061,7 @@ namespace LorveLio
                           cost int,
                           costbefore int,
                           account nvarchar(50) ) 
-                          update car set matthe = " + tien + ",note = N'" + note + "', dateupdate = getdate() OUTPUT Inserted.note, Inserted.cost,inserted.costbefore,inserted.account into @t where   id = '" + id + "' and digit = '" + digit + "' and timeStart = '" + timeStart.ToString("yyyy-MM-dd HH:mm:ss") + "'  SELECT * FROM   @T";
+                          update car set matthe = " + tien + ",note = N'" + note.Replace("'", "''") + "', dateupdate = getdate() OUTPUT Inserted.note, Inserted.cost,inserted.costbefore,inserted.account into @t where   id = '" + id + "' and digit = '" + digit + "' and timeStart = '" + timeStart.ToString("yyyy-MM-dd HH:mm:ss") + "'  SELECT * FROM   @T";
             DataTable dt = UsingSql.GetQuery(query);
             if (dt != null && dt.Rows.Count > 0)
                 return dt.Rows[0];
@@ -1087,9 +1087,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4, account,dateupdate,
                         (select top (1) tenkh from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1107,9 +1107,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4, account,dateupdate,
                         (select top (1) tenkh from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1128,9 +1128,9 @@ namespace LorveLio
             if (id != 0)
                 where =  " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and (digit like N'%" + bienso + "%' or id in (select distinct id from ticketmonth where  tenkh like N'%" + bienso + "%'))";
+                where = where + " and (digit like N'%" + bienso.Replace("'", "''") + "%' or id in (select distinct id from ticketmonth where  tenkh like N'%" + bienso.Replace("'", "''") + "%'))";
  	       if (congty != "")
-                where2 = " and id in (select distinct id from ticketmonth where  company = N'" + congty + "')";
+                where2 = " and id in (select distinct id from ticketmonth where  company = N'" + congty.Replace("'", "''") + "')";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY company,name,timestart desc) AS stt,* from (select id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe, 
                         (select top (1) tenkh from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1148,9 +1148,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4, 
                         (select top 1 tenkh  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc  ) as Company, computer 
@@ -1168,9 +1168,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4, 
                         (select top 1 tenkh  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc  ) as Company, computer 
@@ -1189,9 +1189,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4 ,account,dateupdate, 
                         (select top 1 tenkh   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc  ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1210,9 +1210,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4 ,account,dateupdate, 
                         (select top 1 tenkh   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc  ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1230,9 +1230,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4 , 
                         (select top 1 tenkh   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1253,9 +1253,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4 , 
                         (select top 1 tenkh   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company, computer 
@@ -1276,9 +1276,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,matthe,images,images2,images3,images4 , 
                         (select top 1 tenkh   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company   from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc  ) as Company, computer 
@@ -1296,9 +1296,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,account,dateupdate,matthe,images,images2,images3,images4 , 
                         (select top 1 tenkh  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company , computer 
@@ -1316,9 +1316,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select  ROW_NUMBER() OVER(ORDER BY timestart DESC) AS stt,(select top 1 identify from SmartCard s where s.id = c.id) as STTThe, id,digit,part,(select top 1 name from part p where p.id = c.idpart) as LOAIXE,timestart,timeend,cost,idticketmonth,idin,idout,account,dateupdate,matthe,images,images2,images3,images4 , 
                         (select top 1 tenkh  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Name,
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company , computer 
@@ -1340,9 +1340,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select * from (
                                      select '     '+name as name, 
                                     (select  convert(varchar,count(id)) from car c where c.idpart = a.id and (c.idticketmonth ='' or c.idticketmonth is null)  and timestart between '2000-11-11 11:11:11' and '2222-11-11 11:11:11' and (1=1  and idin  = '1' and idout ='1') " + where + where2 + @" )as vao  ,
@@ -1386,9 +1386,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select * from (
                                      select '     '+name as name,  
                                     (select  convert(varchar,count(id)) from car c where c.idpart = a.id and (c.idticketmonth ='' or c.idticketmonth is null)  and timeend between '2000-11-11 11:11:11' and '2222-11-11 11:11:11' and (1=1  and idin  = '1' and idout ='1') " + where + where2 + @" )as ra  ,
@@ -1427,9 +1427,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"
                             select * from (
                                      select '     '+name as name,  
@@ -1464,9 +1464,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"
                             select * from (
                                      select '     '+name as name,  
@@ -1516,9 +1516,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select * from (
                                      select '     '+name as name, 
                                     (select  convert(varchar,count(id)) from car c where c.idpart = a.id and (c.idticketmonth ='' or c.idticketmonth is null)  and timestart between '2000-11-11 11:11:11' and '2222-11-11 11:11:11'  and digit in (select distinct digit from biensoden)and (1=1  and idin  = '1' and idout ='1')   " + where + where2 + @")as vao  ,
@@ -1562,9 +1562,9 @@ namespace LorveLio
             if (id != 0)
                 where = " and id in (select id from smartcard where identify = " + id.ToString() + ")";
             if (bienso != "")
-                where = where + " and digit like N'%" + bienso + "%'";
+                where = where + " and digit like N'%" + bienso.Replace("'", "''") + "%'";
             if (mavach != "")
-                where2 = " and id = '" + mavach + "'";
+                where2 = " and id = '" + mavach.Replace("'", "''") + "'";
             string query = @"select * from (
 		                             select '     '+name as name, 
 		                            (select  convert(varchar,count(id)) from car c where c.idpart = a.id and (c.idticketmonth ='' or c.idticketmonth is null)  and matthe <>'0' and matthe is not null and timeend between '2000-11-11 11:11:11' and '2222-11-11 11:11:11' and (1=1  and idin  = '1' or idout ='1') " + where + where2 + @")as xeton  ,
@@ -1646,11 +1646,11 @@ namespace LorveLio
         {
             string where = "";
             if (digit != "")
-                where += " and digit like N'%" + digit + "%'";
+                where += " and digit like N'%" + digit.Replace("'", "''") + "%'";
             if (id != "")
-                where += " and id ='" + id + "'";
+                where += " and id ='" + id.Replace("'", "''") + "'";
             if (nhanvien != "" && nhanvien != "Tất cả")
-                where += " and idout ='" + nhanvien + "'";
+                where += " and idout ='" + nhanvien.Replace("'", "''") + "'";
 
             string query = @"SELECT ROW_NUMBER() OVER( order by cost,timeend, timestart) AS STT,ID,DIGIT,TIMESTART,TIMEEND,IDPART,
                         COST,MATTHE,IDOUT,IDIN,ACCOUNT,IDTICKETMONTH,
