@@ -112,6 +112,7 @@ namespace LorveLio
             {
                 if (isFirst)
                 {
+                    comPort.DataReceived -= new SerialDataReceivedEventHandler(comPort_DataReceived);
                     comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
                     if (comPort.IsOpen) comPort.Close();
                     comPort.BaudRate = 19200;
@@ -186,6 +187,7 @@ namespace LorveLio
             }
             catch
             {
+                try { rfidSdk.CloseSerialPort(); } catch { }
                 ticketError = "NO READ DATA " + port.ToString();
                 return "";
             }
@@ -222,6 +224,7 @@ namespace LorveLio
             }
             catch
             {
+                try { rfidSdk.CloseSerialPort(); } catch { }
                 ticketError = "NO READ DATA " + port.ToString();
                 return false;
             }
@@ -251,6 +254,7 @@ namespace LorveLio
             }
             catch
             {
+                try { rfidSdk.CloseSerialPort(); } catch { }
                 ticketError = "NO READ DATA " + port.ToString();
                 return false;
             }
@@ -264,6 +268,7 @@ namespace LorveLio
             // SerialPort raises this on a worker thread, not the UI thread, so OndataChanged
             // handlers must marshal to controls themselves. flag drops events that arrive while
             // one burst is being handled.
+            bool closedHere = false;
             try
             {
                 if (!flag) return;
@@ -289,11 +294,12 @@ namespace LorveLio
                 // The port stays closed through the handler and the 200 ms pause, so bytes sent in
                 // that time are never received.
                 comPort.Close();
+                closedHere = true;
                 if (result.Length == 8)
                 {
                     ticketCode = result;
                     // Needs a subscriber. With none, Invoke throws, and the catch reports "NO READ
-                    // CODE" and leaves the port closed.
+                    // CODE" and reopens the port.
                     OndataChanged.Invoke(this, e);
                     SystemGC.FreeGC();
                     ticketError = "";
@@ -305,6 +311,7 @@ namespace LorveLio
             catch
             {
                 ticketError = "NO READ CODE " + port.ToString();
+                try { if (closedHere && comPort != null && comPort.IsOpen == false) comPort.Open(); } catch { }
             }
             flag = true;
 
