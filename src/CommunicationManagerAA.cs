@@ -109,6 +109,7 @@ namespace LorveLio
             {
                 if (isFirst)
                 {
+                    comPort.DataReceived -= new SerialDataReceivedEventHandler(comPort_DataReceived);
                     comPort.DataReceived += new SerialDataReceivedEventHandler(comPort_DataReceived);
                     if (comPort.IsOpen) comPort.Close();
                     comPort.BaudRate = 9600;
@@ -169,8 +170,8 @@ namespace LorveLio
         {
             try
             {
-                // If an exception occurs after this close, comPort stays closed until
-                // OpenPort(false) is called.
+                // If an exception occurs after this close, the catch closes the SDK port and
+                // reopens comPort.
                 if (comPort.IsOpen) comPort.Close();
                 rfidSdk.OpenSerialPort(port);
                 string msgg = "";
@@ -183,6 +184,8 @@ namespace LorveLio
             }
             catch
             {
+                try { rfidSdk.CloseSerialPort(); } catch { }
+                try { if (comPort != null && comPort.IsOpen == false) comPort.Open(); } catch { }
                 ticketError = "NO READ DATA " + port.ToString();
                 return "";
             }
@@ -270,6 +273,7 @@ namespace LorveLio
         {
             // Raised on a worker thread, so OndataChangeda handlers must marshal to UI controls
             // themselves. flag drops events that arrive while one burst is being handled.
+            bool closedHere = false;
             try
             {
                 if (!flag) return;
@@ -297,6 +301,7 @@ namespace LorveLio
                 // closed.
                 result = result.Substring(0, 24);
                 comPort.Close();
+                closedHere = true;
                 if (result.Length == 24)
                 {
                     ticketCode = result;
@@ -313,6 +318,7 @@ namespace LorveLio
             catch
             {
                 ticketError = "NO READ CODE " + port.ToString();
+                try { if (closedHere && comPort != null && comPort.IsOpen == false) comPort.Open(); } catch { }
             }
             flag = true;
 
