@@ -62,7 +62,7 @@ namespace LorveLio
                         // The sheet is streamed element by element, so children have to be written
                         // in schema order. Columns come before SheetData, and MergeCells comes
                         // after it.
-                        OpenXmlWriter writer = OpenXmlWriter.Create(newWorksheetPart, Encoding.ASCII);
+                        OpenXmlWriter writer = OpenXmlWriter.Create(newWorksheetPart, Encoding.UTF8);
                         writer.WriteStartElement(new Worksheet());
                         writer.WriteStartElement(new Columns());
 

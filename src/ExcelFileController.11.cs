@@ -54,7 +54,7 @@ namespace LorveLio
                         // The writer streams XML, so every WriteStartElement needs its
                         // WriteEndElement in nesting order. A missing end element shifts every
                         // later element into the wrong parent.
-                        OpenXmlWriter writer = OpenXmlWriter.Create(sheetPart, System.Text.Encoding.ASCII);
+                        OpenXmlWriter writer = OpenXmlWriter.Create(sheetPart, System.Text.Encoding.UTF8);
                         writer.WriteStartElement(new Worksheet());
                         // Columns has to precede SheetData in the worksheet, so every width is
                         // written first. Widths apply by column number: 5..7 gives E, F and G a

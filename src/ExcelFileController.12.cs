@@ -64,7 +64,7 @@ namespace LorveLio
                     // saved afterwards.
                     try
                     {
-                        OpenXmlWriter openXmlWriter = OpenXmlWriter.Create(worksheetPart2, Encoding.ASCII);
+                        OpenXmlWriter openXmlWriter = OpenXmlWriter.Create(worksheetPart2, Encoding.UTF8);
                         openXmlWriter.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.Worksheet());
                         // The Open XML schema fixes the child order of a worksheet: cols must come
                         // before sheetData, and mergeCells after it. The writer streams elements
@@ -303,7 +303,7 @@ namespace LorveLio
                         sheet
                     });
                     List<string> list = new List<string>();
-                    OpenXmlWriter openXmlWriter = OpenXmlWriter.Create(worksheetPart2, Encoding.ASCII);
+                    OpenXmlWriter openXmlWriter = OpenXmlWriter.Create(worksheetPart2, Encoding.UTF8);
                     openXmlWriter.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.Worksheet());
                     openXmlWriter.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.Columns());
                     List<OpenXmlAttribute> attributes = SetColumnWidth(1, 2, 5.0);

@@ -113,7 +113,7 @@ namespace LorveLio
                     foreach (DataTable dt in tables)
                         colCount = Math.Max(colCount, dt.Columns.Count);
 
-                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.ASCII);
+                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.UTF8);
                     writer.WriteStartElement(new Worksheet());
                     writer.WriteStartElement(new Columns());
                     writer.WriteStartElement(new Column(), SetColumnWidth(1, colCount, 15));

@@ -46,7 +46,7 @@ namespace LorveLio
                     sheets.Append(sheet);
                     List<string> mergedCells = new List<string>();
                     //Write content to excel
-                    var writer = OpenXmlWriter.Create(workSheetPart, Encoding.ASCII);
+                    var writer = OpenXmlWriter.Create(workSheetPart, Encoding.UTF8);
                     writer.WriteStartElement(new Worksheet());
                     // Column widths must come before sheetData because the worksheet schema fixes
                     // child order. The writer streams forward, so this order cannot be fixed up

@@ -67,7 +67,7 @@ namespace LorveLio
                     //create list merge cell for Excell file
 
                     List<string> listOfmerge = new List<string>();
-                    OpenXmlWriter writer = OpenXmlWriter.Create(worksheetPart, Encoding.ASCII);
+                    OpenXmlWriter writer = OpenXmlWriter.Create(worksheetPart, Encoding.UTF8);
 
                     //Set width
                     writer.WriteStartElement(new Worksheet());

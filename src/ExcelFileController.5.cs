@@ -65,7 +65,7 @@ namespace LorveLio
                     // Cells are streamed straight into worksheetPart_21 instead of being built in
                     // memory. Elements must therefore be opened and closed strictly in document
                     // order, and rows written with ascending RowIndex.
-                    OpenXmlWriter writer1 = OpenXmlWriter.Create(worksheetPart_21, Encoding.ASCII);
+                    OpenXmlWriter writer1 = OpenXmlWriter.Create(worksheetPart_21, Encoding.UTF8);
 
                     //Write element Worksheet
                     writer1.WriteStartElement(new Worksheet());

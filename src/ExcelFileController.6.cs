@@ -62,7 +62,7 @@ namespace LorveLio
                     // The writer streams the part, so elements must go out in schema order:
                     // Columns, then SheetData, then MergeCells. Each start needs a matching
                     // WriteEndElement.
-                    OpenXmlWriter writer = OpenXmlWriter.Create(rulesPart, System.Text.Encoding.ASCII);
+                    OpenXmlWriter writer = OpenXmlWriter.Create(rulesPart, System.Text.Encoding.UTF8);
                     writer.WriteStartElement(new DocumentFormat.OpenXml.Spreadsheet.Worksheet());
 
                     //Set the colum style for this row

@@ -64,7 +64,7 @@ namespace LorveLio
 
                     // Each WriteStartElement needs a matching WriteEndElement in reverse order.
                     // The writer does not close elements on its own.
-                    var writer2 = OpenXmlWriter.Create(worksheetPart2, Encoding.ASCII);
+                    var writer2 = OpenXmlWriter.Create(worksheetPart2, Encoding.UTF8);
 
                     writer2.WriteStartElement(new Worksheet());
 

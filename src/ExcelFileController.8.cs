@@ -59,7 +59,7 @@ namespace LorveLio
                     
                     // The writer streams the worksheet XML in order. The schema requires cols,
                     // then sheetData, then mergeCells, so those three blocks cannot be reordered.
-                    DocumentFormat.OpenXml.OpenXmlWriter    writer = OpenXmlWriter.Create(workSheetPart,    System.Text.Encoding.ASCII);
+                    DocumentFormat.OpenXml.OpenXmlWriter    writer = OpenXmlWriter.Create(workSheetPart,    System.Text.Encoding.UTF8);
                     writer.WriteStartElement(new Worksheet());
 
                     writer.WriteStartElement(new    DocumentFormat.OpenXml.Spreadsheet.Columns());

@@ -66,7 +66,7 @@ namespace LorveLio
                     List<string> cellMerge = new List<string>();
 
                     // Innit worksheet and worksheet writer
-                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.ASCII);
+                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.UTF8);
                     // The worksheet is streamed, so its children must be written in schema order.
                     // Columns must come before SheetData, and MergeCells must come after SheetData
                     // closes. Any other order gives a file that Excel reports as damaged.
@@ -635,7 +635,7 @@ namespace LorveLio
                     List<string> cellMerge = new List<string>();
 
                     // Innit worksheet and worksheet writer
-                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.ASCII);
+                    OpenXmlWriter writer = OpenXmlWriter.Create(dataPart, Encoding.UTF8);
                     writer.WriteStartElement(new Worksheet());
                     writer.WriteStartElement(new Columns());
 
