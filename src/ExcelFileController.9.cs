@@ -807,6 +807,7 @@ namespace LorveLio
             catch (Exception ex)
             {
                 System.Diagnostics.Trace.WriteLine("Failed, exception thrown: " + ex.Message);
+                throw;
             }
         }
     }
