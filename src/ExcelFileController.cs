@@ -75,6 +75,7 @@ namespace LorveLio
             {
                 CellValue = new CellValue(cellStringValue),
                 CellReference = cellReference,
+                DataType = CellValues.String,
                 StyleIndex = (uint)5
             };
             writer2.WriteElement(cell);
@@ -102,6 +103,7 @@ namespace LorveLio
             Cell cell = new Cell();
             cell.CellValue = new CellValue(cellStringValue);
             cell.CellReference = cellReference;
+            cell.DataType = CellValues.String;
             cell.StyleIndex = index;            
             writer2.WriteElement(cell);
         }
