@@ -251,6 +251,7 @@ namespace LorveLio
 				{
 					// The local row is replaced by a fresh copy looked up by the new code, because
 					// the code may have changed.
+					string oldTypeName = dataRow["typename"].ToString();
 					tbDSThe.Rows.Remove(dataRow);
 					dataRow = SmartCardProcess.getSmartCardRow(smartCardProcess.smartCard.Id);
 					tbDSThe.ImportRow(dataRow);
@@ -290,7 +291,7 @@ namespace LorveLio
 						{
 							log.thongTin, 
 							"\n   -Loại thẻ : ", 
-							dataRow["typename"].ToString(), 
+							oldTypeName, 
 							" -> ", 
 							cbLoaiXeTim.Text.ToString()
 						});
@@ -321,6 +322,7 @@ namespace LorveLio
 			}
 			catch
 			{
+				MessageBox.Show(this, "Vui lòng kiểm tra thông tin");
 			}
 		}
 
@@ -876,7 +878,7 @@ namespace LorveLio
 			}
 			else
 			{
-				computerProcess.computer.Night = "0".ToString();
+				computerProcess.computer.IsCongDon = "0".ToString();
 			}
 			computerProcess.computer.PhuThuCost = sluotlt.Value.ToString();
 			computerProcess.computer.HourBegin = gio1.Value.ToString();
