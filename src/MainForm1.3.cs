@@ -20,6 +20,10 @@ namespace LorveLio
             inputNgayDem.ValueObject = 0;
             sChukyCV.Value = 0;
             inputGiaThuong.ValueObject = 0;
+            inputPhuThuBD.ValueObject = 0;
+            inputPhuThuKT.ValueObject = 0;
+            inputPhuThuCost.ValueObject = 0;
+            inputGiaVTCV.Value = 0;
             if (tbGiaTriTien == null)
                 return;
             int id = 0;
@@ -131,6 +135,10 @@ namespace LorveLio
             thTien2.Text = "0";
             thTien3.Text = "0";
             stlluot.Value = 0;
+            thBDD.Value = 0;
+            thKTD.Value = 0;
+            Gio1ngay.Value = 0;
+            thTien1ngay.Text = "0";
             if (tbGiaTriTien == null)
                 return;
             int id = 0;
