@@ -38,9 +38,9 @@ namespace LorveLio
 					if(tbCSVT_STT.Text != row["stt"].ToString()) return 1; // STT
 					if(tbCSVT_BS.Text != row["digit"].ToString()) return 1; // bien so
 					if(tbCSVT_TKH.Text != row["tenkh"].ToString()) return 1; // ho ten
-					if(tbCSVT_TKH.Text != row["CMND"].ToString()) return 1; // CMND
-					if(tbCSVT_TKH.Text != row["company"].ToString()) return 1; // Cong TY
-					if(tbCSVT_TKH.Text != row["email"].ToString()) return 1; // Email
+					if(tbCSVT_CMND.Text != row["CMND"].ToString()) return 1; // CMND
+					if(tbCSVT_Congty.Text != row["company"].ToString()) return 1; // Cong TY
+					if(tbCSVT_Email.Text != row["email"].ToString()) return 1; // Email
 					if(tbCSVT_DC.Text != row["address"].ToString()) return 1; // dia chi
 					if(tbCSVT_NH.Text != row["carkind"].ToString()) return 1; // nhan hieu
 					if(tbCSVT_LX.SelectedValue.ToString() != row["idpart"].ToString()) return 1; // loai xe
