@@ -448,7 +448,7 @@ namespace LorveLio
 			else if (thDon2.Checked)
 				c.computer.IsCongDon = "2".ToString();
 			else
-				c.computer.Night = "0".ToString();
+				c.computer.IsCongDon = "0".ToString();
 			c.computer.PhuThuCost = stlluot.Value.ToString();
 			c.computer.HourBegin = Gio1dem.Value.ToString();
 			c.computer.HourEnd = thGio2.Value.ToString();
@@ -575,7 +575,7 @@ namespace LorveLio
 				try
 				{
 					// If the value doesn't parse, id stays 0 and the filter looks for idpart '0'.
-					id = int.Parse(comLoaiXe_CapNhat.SelectedValue.ToString());
+					id = int.Parse(thcomLoaiXe.SelectedValue.ToString());
 				}
 				catch { }
 				tbGiaTriTien.DefaultView.RowFilter = "id = 3 and idpart = '" + id.ToString() + "'";
