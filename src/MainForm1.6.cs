@@ -98,7 +98,7 @@ namespace LorveLio
 
         private void gridBlackDigit_KeyDown(object sender, KeyEventArgs e)
         {
-            if (gridBlackDigit.SelectedRows.Count > 0)
+            if (e.KeyData == Keys.Delete && gridBlackDigit.SelectedRows.Count > 0)
             {
                 if (MessageBox.Show("Xóa xe đã chọn ?", "Thông báo", MessageBoxButtons.YesNo) == DialogResult.No)
                     return;
@@ -455,6 +455,7 @@ private void btTimVT_Click(object sender, EventArgs e)
             string tieude3 = "";
             DataSet dataExcel = new DataSet();
 
+            if (gridVaoRaVT.DataSource == null) return;
             dataExcel.Tables.Add((gridVaoRaVT.DataSource as DataTable).Copy());
             string strQuery = "select distinct  1,company from ticketmonth order by company";
             DataTable tableQuery = UsingSql.GetQuery(strQuery);
@@ -607,7 +608,7 @@ private void btTimVT_Click(object sender, EventArgs e)
 
         private void gridHopDen_KeyDown(object sender, KeyEventArgs e)
         {
-            if (gridHopDen.SelectedRows.Count == 0)
+            if (e.KeyData != Keys.Delete || gridHopDen.SelectedRows.Count == 0)
                 return;
 
             if (MessageBox.Show("Xóa hộp đen ?", "Thông báo", MessageBoxButtons.YesNo) == DialogResult.Yes)

@@ -229,6 +229,9 @@ namespace LorveLio.Tests
 
                 Select(row);
                 Clear();
+                // An arrow key only moves in the grid: nothing is asked or deleted.
+                Fixture.Handler(form, "gridHopDen_KeyDown", new KeyEventArgs(Keys.Down));
+                Assert.False(Said("Xóa hộp đen ?"));
                 Fixture.Handler(form, "gridHopDen_KeyDown", new KeyEventArgs(Keys.Delete));
                 Asked("Xóa hộp đen ?");
                 Assert.DoesNotContain(BlackBoxProcess.getBlackBox().Rows.Cast<DataRow>(), r => (string)r["name"] == name);
@@ -376,6 +379,8 @@ namespace LorveLio.Tests
             Assert.Equal(CarStatus.Ok, xe.Car.carStatus);
             Fixture.Office(form =>
             {
+                // Export before a search: nothing to write, and the back office carries on.
+                Fixture.Handler(form, "pbtExcelChiTietVR");
                 Fixture.Handler(form, "TabTraCuuRaVaoVT_Click");
                 Fixture.Field<ComboBox>(form, "cbCongTyVt").Text = p.ticketMonth.Company;
                 Fixture.Field<DateTimePicker>(form, "GioVaoVT").Value = DateTime.Today;
