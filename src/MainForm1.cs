@@ -757,6 +757,10 @@ namespace LorveLio
                 {
                     MessageBox.Show(this, "Trùng ký hiệu");
                 }
+                else if (status == PartStatus.thatbai)
+                {
+                    MessageBox.Show(this, "Thất bại");
+                }
                 else
                 {
                     DataGridViewRow dr = gridLoaiXe.SelectedRows[0];
