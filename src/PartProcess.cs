@@ -88,7 +88,7 @@ namespace LorveLio
 
         public List<Part> SelectPartToList(Part p)
         {
-            sql = "select * from part where id = '" + SqlText(p.Id) + "' or name = '" + SqlText(p.Name) + "' or sign = '" + SqlText(p.Sign) + "'";
+            sql = "select * from part where id = '" + SqlText(p.Id) + "' or name = N'" + SqlText(p.Name) + "' or sign = '" + SqlText(p.Sign) + "'";
             dtPart = UsingSql.GetQuery(sql);
             if (dtPart != null && dtPart.Rows.Count > 0)
             {
@@ -100,7 +100,7 @@ namespace LorveLio
 
         public DataTable SelectPartToDataTable(Part p)
         {
-            sql = "select * from part where id = '" + SqlText(p.Id) + "' or name = '" + SqlText(p.Name) + "' or sign = '" + SqlText(p.Sign) + "'";
+            sql = "select * from part where id = '" + SqlText(p.Id) + "' or name = N'" + SqlText(p.Name) + "' or sign = '" + SqlText(p.Sign) + "'";
             return UsingSql.GetQuery(sql);
         }
 
