@@ -200,6 +200,7 @@ namespace LorveLio
             // When IsChangeKey is anything but "0", the sector trailer is rewritten to key A =
             // newKey first. This must happen before the authentication below, which uses newKey.
             // The result of WriteSector is ignored.
+            if (data.Length > 16) return false;
             if (PorttableConfig.PorttableObj.IsChangeKey != "0") WriteSector();
 
             Int16 icdev = 0;
