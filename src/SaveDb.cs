@@ -75,9 +75,9 @@ namespace LorveLio
        /// </summary>
        public static bool ThreadProcSafe(string path, string img, Bitmap data)
        {
+           Bitmap temp = null;
            try
            {
-               Bitmap temp = null;
                if (data != null)
                    temp = (Bitmap)data.Clone();
                int check = 0;
@@ -138,20 +138,24 @@ namespace LorveLio
 
                    // Skipped when both servers have the same address, so one share is not written
                    // twice.
-                   if (MyServerConfig.serverConfigObj.ServerAdd != MyServerConfig.serverConfigObj.ServerAdd2)
+                   try
                    {
-                       if (IsLanIP(MyServerConfig.serverConfigObj.ServerAdd2))
+                       if (MyServerConfig.serverConfigObj.ServerAdd != MyServerConfig.serverConfigObj.ServerAdd2)
                        {
-                           if (!Directory.Exists(path2))
-                               Directory.CreateDirectory(path2);
-
-                           if (temp != null)
+                           if (IsLanIP(MyServerConfig.serverConfigObj.ServerAdd2))
                            {
-                               WriteFileStream(temp, path2 + @"\" + img + ".jpg");
-                               check++;
+                               if (!Directory.Exists(path2))
+                                   Directory.CreateDirectory(path2);
+
+                               if (temp != null)
+                               {
+                                   WriteFileStream(temp, path2 + @"\" + img + ".jpg");
+                                   check++;
+                               }
                            }
                        }
                    }
+                   catch { }
 
                    #endregion
                }
@@ -176,6 +180,8 @@ namespace LorveLio
 
                if (data != null)
                    data.Dispose();
+               if (temp != null)
+                   temp.Dispose();
 
                // check counts writes issued, not files confirmed. WriteFileStream swallows its own
                // errors, so a true result does not prove a file was stored.
@@ -188,6 +194,8 @@ namespace LorveLio
            {
                if (data != null)
                    data.Dispose();
+               if (temp != null)
+                   temp.Dispose();
                return false;
            }
 
@@ -222,7 +230,10 @@ namespace LorveLio
                {
                }
 
-               Bitmap imageBMP = new Bitmap(stream);
+               stream.Position = 0;
+               Bitmap loaded = new Bitmap(stream);
+               Bitmap imageBMP = new Bitmap(loaded);
+               loaded.Dispose();
                stream.Close();
                stream.Dispose();
                return imageBMP;
@@ -270,9 +281,9 @@ namespace LorveLio
            // Same storage rules as ThreadProcSafe, but the file goes directly under
            // <FolderName>\<path> with no day folder, so a repeated img name overwrites the earlier
            // file. Also takes ownership of data and disposes it.
+           Bitmap temp = null;
            try
            {
-               Bitmap temp = null;
                if (data != null)
                    temp = (Bitmap)data.Clone();
                int check = 0;
@@ -320,20 +331,24 @@ namespace LorveLio
                    }
                    catch { }
 
-                   if (MyServerConfig.serverConfigObj.ServerAdd != MyServerConfig.serverConfigObj.ServerAdd2)
+                   try
                    {
-                       if (IsLanIP(MyServerConfig.serverConfigObj.ServerAdd2))
+                       if (MyServerConfig.serverConfigObj.ServerAdd != MyServerConfig.serverConfigObj.ServerAdd2)
                        {
-                           if (!Directory.Exists(path2))
-                               Directory.CreateDirectory(path2);
-
-                           if (temp != null)
+                           if (IsLanIP(MyServerConfig.serverConfigObj.ServerAdd2))
                            {
-                               WriteFileStream(temp, path2 + @"\" + img + ".jpg");
-                               check++;
+                               if (!Directory.Exists(path2))
+                                   Directory.CreateDirectory(path2);
+
+                               if (temp != null)
+                               {
+                                   WriteFileStream(temp, path2 + @"\" + img + ".jpg");
+                                   check++;
+                               }
                            }
                        }
                    }
+                   catch { }
 
 
                    #endregion
@@ -357,6 +372,8 @@ namespace LorveLio
 
                if (data != null)
                    data.Dispose();
+               if (temp != null)
+                   temp.Dispose();
 
                if (check == 0)
                    return false;
@@ -367,6 +384,8 @@ namespace LorveLio
            {
                if (data != null)
                    data.Dispose();
+               if (temp != null)
+                   temp.Dispose();
                return false;
            }
        }
@@ -421,8 +440,8 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               // The clone is returned, and the caller owns it.
-               return (Bitmap)result.Clone();
+               // The bitmap is returned, and the caller owns it.
+               return result;
            }
            catch
            {
@@ -435,7 +454,7 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               return (Bitmap)result.Clone();
+               return result;
            }
        }
 
@@ -485,7 +504,7 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               return (Bitmap)result.Clone();
+               return result;
            }
            catch
            {
@@ -496,7 +515,7 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               return (Bitmap)result.Clone();
+               return result;
            }
        }
 
@@ -545,7 +564,7 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               return (Bitmap)result.Clone();
+               return result;
            }
            catch
            {
@@ -556,7 +575,7 @@ namespace LorveLio
                if (result == null)
                    result = new Bitmap(320, 480);
 
-               return (Bitmap)result.Clone();
+               return result;
            }
        }
 
