@@ -60,7 +60,10 @@ namespace LorveLio
                 || !SqlNumber(sC.TicketLimit, out ticketLimit) || !SqlNumber(sC.NightLitmit, out nightLimit))
                 return false;
             string sql = "update setcard set Kind='" + SqlText(sC.Kind) + "',Title=N'" + SqlText(sC.Title) + "',isEmSaveLostTicket='" + SqlText(sC.IsEmSaveLostTicket) + "',\r\n                            isSeeReport='" + SqlText(sC.IsSeeReport) + "',numberOfDay='" + SqlText(sC.NumberOfDay) + "',isGetMoneyTicket='" + SqlText(sC.IsGetMoneyTicket) + "',lostcard = " + lostCard + ", totalSpace = " + totalSpace + ",ticketSpace = " + ticketSpace + ",ticketlimitDay= " + ticketLimit + ",logo = '" + SqlText(sC.Logo) + "',NightLimit =  " + nightLimit + " ,TitleReport =  N'" + SqlText(sC.TitleReport) + "' ";
+            SetCard current = setcard;
+            setcard = new SetCard();
             SetCard oldsetCard = getSetCard();
+            setcard = current;
             if (UsingSql.Proccess(sql) > 0)
             {
                 if (oldsetCard.IsGetMoneyTicket != sC.IsGetMoneyTicket)
