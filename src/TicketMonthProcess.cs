@@ -23,6 +23,8 @@ namespace LorveLio
             ticketmonth = new TicketMonth();
         }
 
+        private static string Esc(string s) => s?.Replace("'", "''");
+
         public static DataTable getTicketNote()
         {
             var sql = "select distinct note from TICKETMONTH where status in (0,1) ";
@@ -30,7 +32,7 @@ namespace LorveLio
             var dtResult = UsingSql.GetQuery(sql);
             if (dtResult != null)
                 dtResult.Columns["note"].ReadOnly = false;
-            return UsingSql.GetQuery(sql);
+            return dtResult;
         }
 
         public static DataTable getTicketCty()
@@ -55,7 +57,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, string digit, IWin32Window win, string COM)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + id + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -84,8 +86,8 @@ namespace LorveLio
                 if (MyServerConfig.serverConfigObj.TicketType == "1")
             {
                 sql =
-                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                      rowid in( select stt from (\r\n                      select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and digit like '%" + digit +
-                    "%' \r\n                      and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + digit + "%')";
+                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                      rowid in( select stt from (\r\n                      select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and digit like '%" + Esc(digit) +
+                    "%' \r\n                      and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + Esc(digit) + "%')";
 
                 var dtDigit = UsingSql.GetQuery(sql);
                 if (dtDigit.Rows.Count == 0)
@@ -141,7 +143,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, string digit, IWin32Window win)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + id + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -170,8 +172,8 @@ namespace LorveLio
                 if (MyServerConfig.serverConfigObj.TicketType == "1")
             {
                 sql =
-                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                        rowid in( select stt from (\r\n                        select max(rowid) as stt,id from ticketmonth  group by id) t) and  \r\n                        digit like '%" + digit +
-                    "%' and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + digit + "%')";
+                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                        rowid in( select stt from (\r\n                        select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and \r\n                        digit like '%" + Esc(digit) +
+                    "%' and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + Esc(digit) + "%')";
 
                 var dtDigit = UsingSql.GetQuery(sql);
                 if (dtDigit.Rows.Count == 0)
@@ -227,7 +229,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, IWin32Window win)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + id + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -264,7 +266,7 @@ namespace LorveLio
             var dtResult= UsingSql.GetQuery(sql);
             if (dtResult != null)
                 dtResult.Columns["partName"].ReadOnly = false;
-            return UsingSql.GetQuery(sql);
+            return dtResult;
         }
 
         public static string getMaxTicketmonth()
@@ -297,12 +299,12 @@ namespace LorveLio
             var sql = "declare  @p" + ticketmonth.Stt +
                       "  table (rowid  int);   insert into ticketmonth OUTPUT Inserted.rowid  into @p" + ticketmonth.Stt +
                       "   \r\n                         values (" + getMaxTicketmonth() + "," + ticketmonth.Stt + ",'" +
-                      ticketmonth.Id + "','" + ticketmonth.ProcessDate.ToString("yyyy-MM-dd HH:mm:00") + "',N'" +
-                      ticketmonth.Digit + "',N'" + ticketmonth.TenKH + "',N'" + ticketmonth.CMND + "',N'" +
-                      ticketmonth.Company + "',N'" + ticketmonth.Email + "',N'" + ticketmonth.Address + "',N'" +
-                      ticketmonth.CarKind + "'," + ticketmonth.IdPart + ",'" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00") +
-                      "','" + ticketmonth.DateEnd.ToString("yyyy-MM-dd 23:59:59") + "',N'" + ticketmonth.Note + "'," + ticketmonth.Amount + "," +
-                      ticketmonth.Amount + ",0,'" + ticketMonth.Account + "','" + ticketMonth.Images + "','" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00")+ "',newid());" +
+                      Esc(ticketmonth.Id) + "','" + ticketmonth.ProcessDate.ToString("yyyy-MM-dd HH:mm:00") + "',N'" +
+                      Esc(ticketmonth.Digit) + "',N'" + Esc(ticketmonth.TenKH) + "',N'" + Esc(ticketmonth.CMND) + "',N'" +
+                      Esc(ticketmonth.Company) + "',N'" + Esc(ticketmonth.Email) + "',N'" + Esc(ticketmonth.Address) + "',N'" +
+                      Esc(ticketmonth.CarKind) + "'," + ticketmonth.IdPart + ",'" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00") +
+                      "','" + ticketmonth.DateEnd.ToString("yyyy-MM-dd 23:59:59") + "',N'" + Esc(ticketmonth.Note) + "'," + ticketmonth.Amount + "," +
+                      ticketmonth.Amount + ",0,'" + Esc(ticketMonth.Account) + "','" + Esc(ticketMonth.Images) + "','" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00")+ "',newid());" +
                       "  select * from @p" + ticketmonth.Stt + " ";
 
             var dt = UsingSql.GetQuery(UsingSql.insertQuery("ticketmonth", sql));
@@ -439,6 +441,7 @@ namespace LorveLio
 
             if (findHH != "")
             {
+                findHH = Esc(findHH);
                 var i = -1;
                 if (int.TryParse(findHH, out i))
                     find = " and (digit like N'%" + findHH + "%' or tenkh like N'%" + findHH + "%' or address like N'%" + findHH + "%'  or company like N'%" + findHH + "%' or stt = " +
@@ -454,7 +457,7 @@ namespace LorveLio
             foreach (DataColumn c in dtResult.Columns)
                 c.ReadOnly = false;
 
-            return UsingSql.GetQuery(sql2);
+            return dtResult;
         }
 
         public static DataTable getticketKH(string findHH)
@@ -478,7 +481,7 @@ namespace LorveLio
             foreach (DataColumn c in dtResult.Columns)
                 c.ReadOnly = false;
 
-            return UsingSql.GetQuery(sql);
+            return dtResult;
         }
 
         public static bool giahanVe(System.Collections.Generic.List<string> rowid, DateTime dateStart,
@@ -577,6 +580,7 @@ namespace LorveLio
         {
             int stt = 0;
             int.TryParse(condition, out stt);
+            condition = Esc(condition);
 
             string sql = " select rowid,stt,id,digit,tenkh,address,(select top 1 name from part where id = idpart) as partName,dateStart,dateEnd,\r\n                            (select top 1 dateend from car c where c.id = t.id and matthe = 1 order by timeend desc) as dateLost,note,account,status \r\n                            from ticketmonth t \r\n                            where \r\n	                            (status = 3 or  \r\n	                            rowid in( select stt from (select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1))\r\n	                            and (stt = " +
                          stt + " or id like '%" + condition +

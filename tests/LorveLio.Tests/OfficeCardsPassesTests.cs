@@ -425,6 +425,7 @@ namespace LorveLio.Tests
                 Assert.Equal(PartProcess.getPart("1")["amount"].ToString(), Text(form, "tbTVT_PDX"));
                 Set(form, "tbTVT_BS", plate);
                 Set(form, "tbTVT_TKH", "Lê Văn Tháng");
+                Set(form, "tbTVT_GC", "Khách 'VIP'");
                 // What a right click on the picture box leaves once a file is chosen in its dialog.
                 F<PictureBox>(form, "ptTVT_HinhAnh").Image = new Bitmap(64, 48);
                 form.GetType().GetField("ThemHinh", Any).SetValue(form, true);
@@ -433,6 +434,7 @@ namespace LorveLio.Tests
                 DataRow saved = Latest(card.Id);
                 Assert.Equal(plate, saved["digit"].ToString());
                 Assert.Equal("Lê Văn Tháng", saved["tenkh"].ToString());
+                Assert.Equal("Khách 'VIP'", saved["note"].ToString());
                 Assert.Equal("0", saved["status"].ToString());
                 Assert.Equal(DateTime.Today.AddMonths(1), ((DateTime)saved["dateend"]).Date);
                 Assert.Equal(card.Id, saved["images"].ToString());
