@@ -212,8 +212,8 @@ namespace LorveLio.V
 
                         if (sodong >= 4)
                         {
-                            // A failing row is swallowed here so the remaining rows still import,
-                            // and that row is not added to the error list.
+                            // A failing row is caught here so the remaining rows still import,
+                            // and its grid index is added to the error list.
                             try
                             {
                                 // A new row ID is fetched for every row, before the chip code is
@@ -263,6 +263,7 @@ namespace LorveLio.V
                             }
                             catch
                             {
+                                thongBao += i.ToString() + ",";
                             }
 
                         }
