@@ -81,6 +81,10 @@ namespace LorveLio.V
                                 StartUpdater(latest.version, latest.url);
                                 Application.Exit();
                             }
+                            else
+                            {
+                                OpenMainForm();
+                            }
                         }
                     }
                     else
@@ -109,7 +113,27 @@ namespace LorveLio.V
             catch (Exception ex)
             {
                 MessageBox.Show("Lỗi kiểm tra update: " + ex.Message);
+                OpenMainForm();
             }
+        }
+        private void OpenMainForm()
+        {
+            this.Hide();
+            if (MyServerConfig.serverConfigObj.Resolution.ToString() == "1920x1080")
+            {
+                using (CameraSmartCardInIn frm = new CameraSmartCardInIn())
+                {
+                    frm.ShowDialog();
+                }
+            }
+            else
+            {
+                using (CameraSmartCardInIn1366x768 frm = new CameraSmartCardInIn1366x768())
+                {
+                    frm.ShowDialog();
+                }
+            }
+            Application.Exit();
         }
         private void StartUpdater(string newVersion, string downloadUrl)
         {

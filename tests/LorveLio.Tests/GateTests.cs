@@ -501,7 +501,7 @@ namespace LorveLio.Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             string server = Path.GetFullPath(Path.Combine(Fixture.Dir, "../../../../../stubs/UpdateServer/update_server.py"));
-            Func<string, string, bool> shows = (version, window) =>
+            Func<string, string, string, bool> shows = (version, window, answer) =>
             {
                 using (Process stub = Process.Start(new ProcessStartInfo("python3", server + " " + port + " " + version) { UseShellExecute = false }))
                 {
@@ -512,7 +512,13 @@ namespace LorveLio.Tests
                     {
                         Assert.True(Fixture.Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 5000));
                         program = Process.Start(start);
-                        return Fixture.Pump(() => Windows(program).Contains(window), 60000);
+                        bool shown = Fixture.Pump(() => Windows(program).Contains(window), 60000);
+                        if (!shown || answer == null)
+                            return shown;
+                        // The user answers the prompt with the keyboard; then the gate must open.
+                        string id = StartTests.X("search --onlyvisible --pid " + program.Id + " --name ''").First(w => StartTests.X("getwindowname " + w).FirstOrDefault() == window);
+                        StartTests.X("windowactivate --sync " + id + " key " + answer);
+                        return Fixture.Pump(() => Windows(program).Contains("Camera SmartCard"), 60000);
                     }
                     finally
                     {
@@ -522,8 +528,9 @@ namespace LorveLio.Tests
                 }
             };
             // With no update server the program opens the gate screen: StartTests' start.
-            Assert.True(shows("9.9.9.9", "Có bản cập nhật mới"));
-            Assert.True(shows(VersionHelper.GetCurrentVersion(), "Camera SmartCard"));
+            // The newer version is asked about, and No (Tab, then Return) still opens the gate screen.
+            Assert.True(shows("9.9.9.9", "Có bản cập nhật mới", "Tab Return"));
+            Assert.True(shows(VersionHelper.GetCurrentVersion(), "Camera SmartCard", null));
         }
     }
 }

@@ -19,7 +19,7 @@ namespace LorveLio.Tests
     public class StartTests
     {
         /// <summary>xdotool's output lines (window ids or a name) for args, on the tests' display.</summary>
-        static string[] X(string args)
+        internal static string[] X(string args)
         {
             var p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
             string text = p.StandardOutput.ReadToEnd();
