@@ -96,7 +96,7 @@ namespace LorveLio
                 chSoXe2.Checked = true;
                 chSoXe2.Visible = true;
                 // This must come after Checked = true. That assignment fires chSoXe2's handler,
-                // which sets idx to 1, and here it is corrected to 0 for the only row.
+                // which may set idx to 1, and here it is set to 0 for the only row.
                 SoXe = chSoXe2.Text;
                 idx = 0;
             }
@@ -422,7 +422,8 @@ namespace LorveLio
                 chSoXe5.Checked = false;
                 chSoXe6.Checked = false;
                 SoXe = chSoXe2.Text;
-                idx = 1;
+                // A lone plate sits in this box while box 1 stays hidden; it is then row 0.
+                idx = chSoXe1.Visible ? 1 : 0;
             }
             else SoXe = "";
         }
