@@ -293,7 +293,7 @@ namespace LorveLio
 							"\n   -Loại thẻ : ", 
 							oldTypeName, 
 							" -> ", 
-							cbLoaiXeTim.Text.ToString()
+							cbLoaiXeTim.Text
 						});
 						flag = true;
 					}
@@ -865,20 +865,20 @@ namespace LorveLio
 			ComputerProcess computerProcess = new ComputerProcess();
 			computerProcess.computer.ID = "2";
 			computerProcess.computer.IdPart = comLoaiXe_CapNhat.SelectedValue.ToString();
-			computerProcess.computer.Normal1 = txtGio1.Text.ToString();
-			computerProcess.computer.Normal2 = txtGio2.Text.ToString();
-			computerProcess.computer.Normal3 = txtGio3.Text.ToString();
+			computerProcess.computer.Normal1 = txtGio1.Text;
+			computerProcess.computer.Normal2 = txtGio2.Text;
+			computerProcess.computer.Normal3 = txtGio3.Text;
 			if (cbDonmoc1.Checked)
 			{
-				computerProcess.computer.IsCongDon = "1".ToString();
+				computerProcess.computer.IsCongDon = "1";
 			}
 			else if (cbDonmoc2.Checked)
 			{
-				computerProcess.computer.IsCongDon = "2".ToString();
+				computerProcess.computer.IsCongDon = "2";
 			}
 			else
 			{
-				computerProcess.computer.IsCongDon = "0".ToString();
+				computerProcess.computer.IsCongDon = "0";
 			}
 			computerProcess.computer.PhuThuCost = sluotlt.Value.ToString();
 			computerProcess.computer.HourBegin = gio1.Value.ToString();

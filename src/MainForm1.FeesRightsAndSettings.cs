@@ -440,22 +440,22 @@ namespace LorveLio
 			// cache filter below, so keep all three in step.
 			c.computer.ID = "3";
 			c.computer.IdPart = thcomLoaiXe.SelectedValue.ToString();
-			c.computer.Normal1 = thTien1dem.Text.ToString();
-			c.computer.Normal2 = thTien2.Text.ToString();
-			c.computer.Normal3 = thTien3.Text.ToString();
+			c.computer.Normal1 = thTien1dem.Text;
+			c.computer.Normal2 = thTien2.Text;
+			c.computer.Normal3 = thTien3.Text;
 			if (thDon1.Checked)
-				c.computer.IsCongDon = "1".ToString();
+				c.computer.IsCongDon = "1";
 			else if (thDon2.Checked)
-				c.computer.IsCongDon = "2".ToString();
+				c.computer.IsCongDon = "2";
 			else
-				c.computer.IsCongDon = "0".ToString();
+				c.computer.IsCongDon = "0";
 			c.computer.PhuThuCost = stlluot.Value.ToString();
 			c.computer.HourBegin = Gio1dem.Value.ToString();
 			c.computer.HourEnd = thGio2.Value.ToString();
 			c.computer.PhuThuBD = thBDD.Value.ToString();
 			c.computer.PhuThuKT = thKTD.Value.ToString();
 			c.computer.Night = Gio1ngay.Value.ToString();
-			c.computer.UnitTicketLimit = thTien1ngay.Text.ToString();
+			c.computer.UnitTicketLimit = thTien1ngay.Text;
 			c.computer.MoneyTicketLimit = "0";
 
 			// bắt sự kiện thay đổi gía tiền cho log hệ thống - 12/07/2025
