@@ -52,7 +52,6 @@ namespace LorveLio
 
         private static void AppendNumericCell(string cellReference, string cellStringValue, ref OpenXmlWriter writer)
         {
-            OpenXmlWriter writer2 = writer;
             // Style 3 is a position in the workbook's cell formats, so the stylesheet needs at
             // least four of them.
             Cell cell = new Cell
@@ -62,14 +61,13 @@ namespace LorveLio
                 DataType = CellValues.Number,
                 StyleIndex = (uint)3
             };
-            writer2.WriteElement(cell);
+            writer.WriteElement(cell);
 
         }
 
         // Color
         private static void AppendTextCellWithColor(string cellReference, string cellStringValue, uint index, ref OpenXmlWriter writer)
         {
-            OpenXmlWriter writer2 = writer;
             // Style 5 is fixed here, so the stylesheet needs at least six cell formats.
             Cell cell = new Cell
             {
@@ -78,13 +76,12 @@ namespace LorveLio
                 DataType = CellValues.String,
                 StyleIndex = (uint)5
             };
-            writer2.WriteElement(cell);
+            writer.WriteElement(cell);
         }
 
         //Style
         private static void AppendNumericCells(string cellReference, string cellStringValue, uint index, ref OpenXmlWriter writer)
         {
-            OpenXmlWriter writer2 = writer;
             // With no DataType set, the value gets the default numeric type.
             Cell cell = new Cell
             {
@@ -92,20 +89,19 @@ namespace LorveLio
                 CellReference = cellReference,
                 StyleIndex = index
             };
-            writer2.WriteElement(cell);
+            writer.WriteElement(cell);
         }
 
         // Style
         private static void AppendTextCell(string cellReference, string cellStringValue, uint index, ref OpenXmlWriter writer)
         {
 
-            OpenXmlWriter writer2 = writer;
             Cell cell = new Cell();
             cell.CellValue = new CellValue(cellStringValue);
             cell.CellReference = cellReference;
             cell.DataType = CellValues.String;
             cell.StyleIndex = index;            
-            writer2.WriteElement(cell);
+            writer.WriteElement(cell);
         }
         
         // wrap text

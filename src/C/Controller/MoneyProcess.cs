@@ -793,23 +793,21 @@ namespace LorveLio.C.Controller
             {
                 if (t1 >= start && t1 < NgayBD)
                 {
-                    n1 = n1 + 0;
-                    t1 = t1.AddSeconds((NgayBD - t1).TotalSeconds + 0);
+                    t1 = t1.AddSeconds((NgayBD - t1).TotalSeconds);
                 }
                 else if (t1 >= NgayBD && t1 < NgayKT)
                 {
                     n1++;
-                    t1 = t1.AddSeconds((NgayKT - t1).TotalSeconds + 0);
+                    t1 = t1.AddSeconds((NgayKT - t1).TotalSeconds);
                 }
                 else if (t1 >= NgayKT && t1 < NgayBDTiep)
                 {
-                    n1 = n1 + 0;
-                    t1 = t1.AddSeconds((NgayBDTiep - t1).TotalSeconds + 0);
+                    t1 = t1.AddSeconds((NgayBDTiep - t1).TotalSeconds);
                 }
                 else if (t1 >= NgayBDTiep && t1 < NgayKTTiep)
                 {
                     n1++;
-                    t1 = t1.AddSeconds((NgayKTTiep - t1).TotalSeconds + 0);
+                    t1 = t1.AddSeconds((NgayKTTiep - t1).TotalSeconds);
                     // After the following day's window, all bounds shift one day so the next pass
                     // compares against fresh windows.
                     start = start.AddDays(1);
