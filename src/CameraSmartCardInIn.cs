@@ -40,7 +40,7 @@ namespace LorveLio
         /// Static, so it is shared by every instance and read by the serial, LAN and key handlers.
         /// Only the Display methods change it, and it starts as IN_IN.
         /// </summary>
-        public static int CURRENT_STAGE = 1;
+        public static int CURRENT_STAGE = IN_IN;
 
         /// <summary>
         /// Text shown in the two lane labels.
