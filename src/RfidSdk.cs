@@ -197,10 +197,10 @@ namespace LorveLio
         /*写块数据*/
         public bool WriteDataRFID(string data)
         {
+            if (data.Length > 16) return false;
             // When IsChangeKey is anything but "0", the sector trailer is rewritten to key A =
             // newKey first. This must happen before the authentication below, which uses newKey.
             // The result of WriteSector is ignored.
-            if (data.Length > 16) return false;
             if (PorttableConfig.PorttableObj.IsChangeKey != "0") WriteSector();
 
             Int16 icdev = 0;
@@ -233,8 +233,8 @@ namespace LorveLio
 
             #region writeblock
 
-            // Text is padded with spaces to at least 32 characters, e.g. "AB12" plus 28 spaces.
-            // Longer text is not cut here.
+            // Text is padded with spaces to 32 characters, e.g. "AB12" plus 28 spaces.
+            // Text longer than the block's 16 bytes was refused above.
             for (int k = data.Length; k < 32; k++)
                 data += " ";
 
