@@ -23,7 +23,10 @@ namespace LorveLio
             ticketmonth = new TicketMonth();
         }
 
-        private static string Esc(string s) => s?.Replace("'", "''");
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
 
         public static DataTable getTicketNote()
         {
@@ -57,7 +60,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, string digit, IWin32Window win, string COM)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + SqlText(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -86,8 +89,8 @@ namespace LorveLio
                 if (MyServerConfig.serverConfigObj.TicketType == "1")
             {
                 sql =
-                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                      rowid in( select stt from (\r\n                      select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and digit like '%" + Esc(digit) +
-                    "%' \r\n                      and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + Esc(digit) + "%')";
+                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                      rowid in( select stt from (\r\n                      select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and digit like '%" + SqlText(digit) +
+                    "%' \r\n                      and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + SqlText(digit) + "%')";
 
                 var dtDigit = UsingSql.GetQuery(sql);
                 if (dtDigit.Rows.Count == 0)
@@ -143,7 +146,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, string digit, IWin32Window win)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + SqlText(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -172,8 +175,8 @@ namespace LorveLio
                 if (MyServerConfig.serverConfigObj.TicketType == "1")
             {
                 sql =
-                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                        rowid in( select stt from (\r\n                        select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and \r\n                        digit like '%" + Esc(digit) +
-                    "%' and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + Esc(digit) + "%')";
+                    "select  *,(select top 1 name from part where id = idpart) as partName  from ticketmonth where \r\n                        rowid in( select stt from (\r\n                        select max(rowid) as stt,id from ticketmonth  group by id) t) and  status in (0,1) and \r\n                        digit like '%" + SqlText(digit) +
+                    "%' and id not in ( select  idticketmonth from car where timeend is null and digit like '%" + SqlText(digit) + "%')";
 
                 var dtDigit = UsingSql.GetQuery(sql);
                 if (dtDigit.Rows.Count == 0)
@@ -229,7 +232,7 @@ namespace LorveLio
         public TicketMonthProcess(string id, IWin32Window win)
         {
             ticketmonth = new TicketMonth();
-            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + Esc(id) + "'";
+            var sql = "select *,(select top 1 name from part where id = idpart) as partName  \r\n            from ticketmonth where rowid in( select stt from (\r\n            select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1) and id ='" + SqlText(id) + "'";
 
             var dt = UsingSql.GetQuery(sql);
             if (dt != null && dt.Rows.Count > 0)
@@ -299,12 +302,12 @@ namespace LorveLio
             var sql = "declare  @p" + ticketmonth.Stt +
                       "  table (rowid  int);   insert into ticketmonth OUTPUT Inserted.rowid  into @p" + ticketmonth.Stt +
                       "   \r\n                         values (" + getMaxTicketmonth() + "," + ticketmonth.Stt + ",'" +
-                      Esc(ticketmonth.Id) + "','" + ticketmonth.ProcessDate.ToString("yyyy-MM-dd HH:mm:00") + "',N'" +
-                      Esc(ticketmonth.Digit) + "',N'" + Esc(ticketmonth.TenKH) + "',N'" + Esc(ticketmonth.CMND) + "',N'" +
-                      Esc(ticketmonth.Company) + "',N'" + Esc(ticketmonth.Email) + "',N'" + Esc(ticketmonth.Address) + "',N'" +
-                      Esc(ticketmonth.CarKind) + "'," + ticketmonth.IdPart + ",'" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00") +
-                      "','" + ticketmonth.DateEnd.ToString("yyyy-MM-dd 23:59:59") + "',N'" + Esc(ticketmonth.Note) + "'," + ticketmonth.Amount + "," +
-                      ticketmonth.Amount + ",0,'" + Esc(ticketMonth.Account) + "','" + Esc(ticketMonth.Images) + "','" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00")+ "',newid());" +
+                      SqlText(ticketmonth.Id) + "','" + ticketmonth.ProcessDate.ToString("yyyy-MM-dd HH:mm:00") + "',N'" +
+                      SqlText(ticketmonth.Digit) + "',N'" + SqlText(ticketmonth.TenKH) + "',N'" + SqlText(ticketmonth.CMND) + "',N'" +
+                      SqlText(ticketmonth.Company) + "',N'" + SqlText(ticketmonth.Email) + "',N'" + SqlText(ticketmonth.Address) + "',N'" +
+                      SqlText(ticketmonth.CarKind) + "'," + ticketmonth.IdPart + ",'" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00") +
+                      "','" + ticketmonth.DateEnd.ToString("yyyy-MM-dd 23:59:59") + "',N'" + SqlText(ticketmonth.Note) + "'," + ticketmonth.Amount + "," +
+                      ticketmonth.Amount + ",0,'" + SqlText(ticketMonth.Account) + "','" + SqlText(ticketMonth.Images) + "','" + ticketmonth.DateStart.ToString("yyyy-MM-dd 00:00:00")+ "',newid());" +
                       "  select * from @p" + ticketmonth.Stt + " ";
 
             var dt = UsingSql.GetQuery(UsingSql.insertQuery("ticketmonth", sql));
@@ -441,7 +444,7 @@ namespace LorveLio
 
             if (findHH != "")
             {
-                findHH = Esc(findHH);
+                findHH = SqlText(findHH);
                 var i = -1;
                 if (int.TryParse(findHH, out i))
                     find = " and (digit like N'%" + findHH + "%' or tenkh like N'%" + findHH + "%' or address like N'%" + findHH + "%'  or company like N'%" + findHH + "%' or stt = " +
@@ -580,7 +583,7 @@ namespace LorveLio
         {
             int stt = 0;
             int.TryParse(condition, out stt);
-            condition = Esc(condition);
+            condition = SqlText(condition);
 
             string sql = " select rowid,stt,id,digit,tenkh,address,(select top 1 name from part where id = idpart) as partName,dateStart,dateEnd,\r\n                            (select top 1 dateend from car c where c.id = t.id and matthe = 1 order by timeend desc) as dateLost,note,account,status \r\n                            from ticketmonth t \r\n                            where \r\n	                            (status = 3 or  \r\n	                            rowid in( select stt from (select max(rowid) as stt,id from ticketmonth  group by id) t) and status in(0,1))\r\n	                            and (stt = " +
                          stt + " or id like '%" + condition +
