@@ -1304,7 +1304,7 @@ namespace LorveLio
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company , computer 
                         from car c where matthe <> 0 and (dateupdate between '2000-11-11 11:11:11' and '2222-11-11 11:11:11')
                         and (1=1  and idin  = '1' or idout ='1') " + where + where2;
-            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("and idout ='1'", idout);
+            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("or idout ='1'", idout);
             return UsingSql.GetQuery(query);
         }
         public static DataTable getXeMaTthe2(string timestart, string timeend, string idin, string idout, string stt, string bienso, string mavach)
@@ -1324,7 +1324,7 @@ namespace LorveLio
                         (select top 1 company  from ticketmonth t where t.id = c.id and processdate <=timestart order by rowid desc ) as Company , computer 
                         from setbackupdb c where matthe <> 0 and (dateupdate between '2000-11-11 11:11:11' and '2222-11-11 11:11:11')
                         and (1=1  and idin  = '1' or idout ='1') " + where + where2;
-            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("and idout ='1'", idout);
+            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("or idout ='1'", idout);
             return UsingSql.GetQuery(query);
         }
         #endregion
@@ -1589,7 +1589,7 @@ namespace LorveLio
 		                            (select convert(varchar,count(id)) from car c where  matthe <>'0' and matthe is not null and timeend between '2000-11-11 11:11:11' and '2222-11-11 11:11:11' and (1=1  and idin  = '1' or idout ='1') " + where + where2 + @")as xeton,
 		                            (select convert(varchar,isnull(sum(matthe),0)) from car c where  matthe <>'0' and matthe is not null and timeend between '2000-11-11 11:11:11' and '2222-11-11 11:11:11' and (1=1  and idin  = '1' or idout ='1') " + where + where2 + ")as xeton )\r\n" +
                             ") a order by name asc";
-            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("and idout ='1'", idout);
+            query = query.Replace("2000-11-11 11:11:11", timestart).Replace("2222-11-11 11:11:11", timeend).Replace("and idin  = '1'", idin).Replace("or idout ='1'", idout);
             return UsingSql.GetQuery(query);
            
         }

@@ -288,6 +288,9 @@ namespace LorveLio
                 Thread.Sleep(10);
 
                 int n = comPort.BytesToRead;
+                // At 9600 baud a 12-byte frame takes longer than the wait: a part is left in the
+                // buffer, and the rest of the frame raises this event again.
+                if (n < 12) { flag = true; return; }
                 byte[] buf = new byte[n];
 
                 comPort.Read(buf, 0, n);
@@ -296,9 +299,7 @@ namespace LorveLio
                 ticketOldCode = ticketCode;
                 string result = ByArrayToHexString(buf);
 
-                // Needs at least 12 bytes; anything past byte 12 is discarded. A shorter burst
-                // makes Substring throw, the catch sets "NO READ CODE", and comPort is left
-                // closed.
+                // The first 12 bytes are the code; anything past them is discarded.
                 result = result.Substring(0, 24);
                 comPort.Close();
                 closedHere = true;

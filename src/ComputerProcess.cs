@@ -127,8 +127,8 @@ namespace LorveLio
             if (kql != null && kql.Rows.Count > 0)
             {
                 // Any read error is swallowed after the object exists, so the caller gets it
-                // partly filled, not null. If setcard is empty, getTicketMoney is NULL and
-                // bool.Parse("") throws, leaving HourEnd and every field after it unset.
+                // partly filled, not null. A NULL getTicketMoney (no setcard row, or no flag in
+                // it) reads as false.
                 try
                 {
                     computer = new Computer();
@@ -136,7 +136,7 @@ namespace LorveLio
                     computer.Night = kql.Rows[0]["night"].ToString();
                     computer.IdPart = kql.Rows[0]["idpart"].ToString();
                     computer.HourBegin = kql.Rows[0]["hourbegin"].ToString();
-                    computer.GetTicketMoney = bool.Parse(kql.Rows[0]["getTicketMoney"].ToString());
+                    computer.GetTicketMoney = kql.Rows[0]["getTicketMoney"].ToString() == bool.TrueString;
                     computer.HourEnd = kql.Rows[0]["hourend"].ToString();
                     computer.Normal1 = kql.Rows[0]["normal1"].ToString();
                     computer.Normal2 = kql.Rows[0]["normal2"].ToString();
@@ -167,8 +167,7 @@ namespace LorveLio
             DataTable kql = UsingSql.GetQuery(sql);
             if (kql != null && kql.Rows.Count > 0)
             {
-                // A failing bool.Parse on getTicketMoney leaves HourEnd and the fields after it
-                // unset, and the partly filled object is still returned.
+                // A NULL getTicketMoney reads as false; the fields after it are still read.
                 try
                 {
                     computer = new Computer();
@@ -176,7 +175,7 @@ namespace LorveLio
                     computer.Night = kql.Rows[0]["night"].ToString();
                     computer.IdPart = kql.Rows[0]["idpart"].ToString();
                     computer.HourBegin = kql.Rows[0]["hourbegin"].ToString();
-                    computer.GetTicketMoney = bool.Parse(kql.Rows[0]["getTicketMoney"].ToString());
+                    computer.GetTicketMoney = kql.Rows[0]["getTicketMoney"].ToString() == bool.TrueString;
                     computer.HourEnd = kql.Rows[0]["hourend"].ToString();
                     computer.Normal1 = kql.Rows[0]["normal1"].ToString();
                     computer.Normal2 = kql.Rows[0]["normal2"].ToString();

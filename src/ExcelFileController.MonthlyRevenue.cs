@@ -597,17 +597,12 @@ namespace LorveLio
                     AppendTextCells('A' + rowIndex.ToString(), "TỔNG CỘNG", 9, ref writer1);
                     r_merg = "A" + rowIndex.ToString() + ":C" + rowIndex.ToString();
                     columns.Add(r_merg);
-                    writer1.WriteEndElement();
 
-                    // The count and the sum go into D and G using the same row number as the TỔNG
-                    // CỘNG label, because rowIndex is not advanced between these three writes.
-                    writer1.WriteStartElement(new Row { RowIndex = rowIndex });
+                    // The count and the sum go into D and G on the TỔNG CỘNG label's row.
                     AppendTextCells('D' + rowIndex.ToString(), "SỐ LƯỢNG:" + slxemay.ToString(), 9, ref writer1);
                     r_merg = "D" + rowIndex.ToString() + ":F" + rowIndex.ToString();
                     columns.Add(r_merg);
-                    writer1.WriteEndElement();
 
-                    writer1.WriteStartElement(new Row { RowIndex = rowIndex });
                     AppendTextCells('G' + rowIndex.ToString(), "TỔNG TIỀN:" + tongtienxemay.ToString("#,##0", CultureInfo.CurrentCulture), 9, ref writer1);
                     r_merg = "G" + rowIndex.ToString() + ":J" + rowIndex.ToString();
                     columns.Add(r_merg);
@@ -732,14 +727,10 @@ namespace LorveLio
                     AppendTextCells('A' + rowIndex.ToString(), "TỔNG CỘNG", 9, ref writer1);
                     r_merg = "A" + rowIndex.ToString() + ":C" + rowIndex.ToString();
                     columns.Add(r_merg);
-                    writer1.WriteEndElement();
-                    writer1.WriteStartElement(new Row { RowIndex = rowIndex });
                     AppendTextCells('D' + rowIndex.ToString(), "SỐ LƯỢNG:" + slxeoto.ToString(), 9, ref writer1);
                     r_merg = "D" + rowIndex.ToString() + ":F" + rowIndex.ToString();
                     columns.Add(r_merg);
-                    writer1.WriteEndElement();
 
-                    writer1.WriteStartElement(new Row { RowIndex = rowIndex });
                     AppendTextCells('G' + rowIndex.ToString(), "TỔNG TIỀN:" + tongtienxeoto.ToString("#,##0", CultureInfo.CurrentCulture), 9, ref writer1);
                     r_merg = "G" + rowIndex.ToString() + ":J" + rowIndex.ToString();
                     columns.Add(r_merg);

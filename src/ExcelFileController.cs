@@ -104,7 +104,7 @@ namespace LorveLio
             writer.WriteElement(cell);
         }
         
-        // wrap text
+        // Text cell in the style at index; a cell holds no alignment of its own, that is the style's
         private static void AppendTextCells(string cellReference, string cellStringValue, uint index, ref OpenXmlWriter writer)
         {
             try
@@ -116,8 +116,6 @@ namespace LorveLio
                     DataType = CellValues.String,
                     StyleIndex = index                    
                 };
-
-                cell.AppendChild(new Alignment { WrapText = true });
 
                 writer.WriteElement(cell);
             }

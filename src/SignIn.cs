@@ -489,12 +489,14 @@ namespace LorveLio
 
 
         /// <summary>
-        /// Both serial ports are released on every close, whichever path triggered it.
+        /// Both serial ports and the LAN watching are released on every close, whichever path
+        /// triggered it.
         /// </summary>
         private void SignIn_FormClosing(object sender, FormClosingEventArgs e)
         {
             comm1.ClosePort();
             comm2.ClosePort();
+            exitIPLAN();
         }
 
         private void btnThoat_Click(object sender, EventArgs e)

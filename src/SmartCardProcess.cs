@@ -247,7 +247,6 @@ namespace LorveLio
 
         public static Boolean importExcel(DataTable dtExcel)
         {
-            UsingSql.GetQuery("delete SmartCard");
             string sql = "";
             foreach (DataRow dr in dtExcel.Rows)
             {
@@ -259,6 +258,7 @@ namespace LorveLio
                     sql = sql + "insert into Smartcard values (" + identify + ",'" + SqlText(dr["id"]?.ToString()) + "','" + SqlText(dr["using"]?.ToString()) + "'," + type + ",getdate(),newid())  ";
                 }
             }
+            UsingSql.GetQuery("delete SmartCard");
             if ((UsingSql.Proccess(UsingSql.insertQuery("SmartCard", sql)) == dtExcel.Select("identify <> ''").Length))
                 return true;
             else return false;

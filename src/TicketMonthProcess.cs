@@ -621,7 +621,7 @@ namespace LorveLio
                         dt.Rows[0]["status"].ToString() == "3")
                         return false;
 
-                sql = "update ticketmonth set status = 1, stt=" + newSTT + " , id='" + newid + "' where  id = '" + id +
+                sql = "update ticketmonth set status = case when rowid = " + Rowid + " then 1 else status end, stt=" + newSTT + " , id='" + newid + "' where  id = '" + id +
                       "'";
                 if (UsingSql.Proccess(sql) == 0)
                     return false;

@@ -236,6 +236,36 @@ namespace LorveLio.Tests
                 new[] { 2, 8, 9, 10, 11, 12 }.Select(c => RowWith(rows, id)[c]));
             using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false)) // the state is text, not a number
                 Assert.Equal(CellValues.String, doc.WorkbookPart.WorksheetParts.SelectMany(p => p.Worksheet.Descendants<Cell>()).First(c => c.InnerText == "Còn hạn").DataType?.Value);
+            Assert.Empty(Invalid(file)); // a text cell holds its value only: Excel refuses an alignment in it
+        }
+
+        // Cells that hold more than their value (Excel reports such a workbook as damaged), and row numbers used twice
+        static IEnumerable<string> Invalid(string file)
+        {
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
+            {
+                var sheets = doc.WorkbookPart.WorksheetParts.Where(p => p.Worksheet != null).ToList();
+                return sheets.SelectMany(p => p.Worksheet.Descendants<Cell>()).Where(c => c.ChildElements.Any(e => !(e is CellValue))).Select(c => c.CellReference.Value)
+                    .Concat(sheets.SelectMany(p => p.Worksheet.Descendants<Row>()).GroupBy(r => r.RowIndex.Value).Where(g => g.Count() > 1).Select(g => "row " + g.Key)).ToList();
+            }
+        }
+
+        [Fact]
+        public void MonthlyRevenueTotalsStandOnOneRowEach()
+        {
+            Fixture.Configs();
+            // Excel_ThongKeDoanhThuThang with no cars and no passes: its motorbike and car total lines still are written
+            Func<string[], DataTable> table = names => { var t = new DataTable(); foreach (string n in names) t.Columns.Add(n); return t; };
+            string[] daily = { "id", "ngay", "xetondauky", "xevao", "xera", "xerafree", "xemt", "xeton", "tien", "tienmt" };
+            var cars = new DataSet();
+            cars.Tables.AddRange(new[] { table(daily), table(daily), table(new[] { "name", "oto", "xemay", "costxemay", "costoto", "cost" }) });
+            var passes = new DataSet();
+            passes.Tables.AddRange(new[] { table(new[] { "row", "stt", "company", "processdate", "datestart", "dateend", "chargesamount" }), table(new[] { "row", "stt", "company", "processdate", "datestart", "dateend", "chargesamount" }) });
+            string file = Temp("doanhthuthang");
+            ExcelController.Excel_ThongKeDoanhThuThang("12/2026", file, cars, passes);
+            Assert.Empty(Invalid(file));
+            List<Dictionary<int, string>> rows = Read(file);
+            Assert.Equal(2, rows.Count(r => r.ContainsValue("TỔNG CỘNG") && r.ContainsValue("SỐ LƯỢNG:0") && r.ContainsValue("TỔNG TIỀN:0")));
         }
 
         [Fact]
@@ -261,6 +291,11 @@ namespace LorveLio.Tests
                 Assert.True(SmartCardProcess.importExcel(read));
                 Assert.Equal(cards.Rows.Count, SmartCardProcess.getSmartCardExport().Rows.Count);
             }
+            // A list with a row whose number is no number is refused, and the cards stay
+            DataTable bad = ExcelController.ReadExcel(file, Path.GetFileName(file));
+            bad.Rows[0]["identify"] = "x";
+            Assert.False(SmartCardProcess.importExcel(bad));
+            Assert.Equal(cards.Rows.Count, SmartCardProcess.getSmartCardExport().Rows.Count);
             SmartCardM card = SmartCardProcess.getSmartCardbyId(id);
             Assert.Equal(identify, card.Identify);
             Assert.True(card.Using);

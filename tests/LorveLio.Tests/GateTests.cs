@@ -152,10 +152,12 @@ namespace LorveLio.Tests
             WorkAssignProcess.GetLogOff(Staff);
             OnGate(gate =>
             {
-                OnOpen<SignIn>(s => Fixture.Swipe(Staff, 1));
+                SignIn dialog = null;
+                OnOpen<SignIn>(s => { dialog = s; Fixture.Swipe(Staff, 1); });
                 Key(gate, Keys.F4);
                 Assert.Equal("nv01", Text(gate, "lblNhanVien"));
                 Assert.Equal(Staff, WorkAssignProcess.GetWorkAssign().Id);
+                Assert.Null(((wgWatchingService)Field(dialog, "watching")).WatchingController); // the closed dialog watches the controller no more
 
                 OnOpen<SignIn>(s => Fixture.Swipe(Staff, 1));
                 Key(gate, Keys.F12);
@@ -200,6 +202,33 @@ namespace LorveLio.Tests
                         s.Close();
                     }
             });
+        }
+
+        [Fact]
+        public void ReaderAt9600BaudTakesACodeThatArrivesInTwoParts()
+        {
+            Fixture.Configs();
+            // The reader's serial line as a pseudo-terminal pair: the program opens COM20, the test writes to COM20w
+            File.Delete("COM20");
+            File.Delete("COM20w");
+            var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=COM20 pty,raw,echo=0,link=COM20w") { UseShellExecute = false });
+            try
+            {
+                Assert.True(Fixture.Pump(() => File.Exists("COM20") && File.Exists("COM20w"), 5000));
+                var reader = new CommunicationManageraa("COM20");
+                reader.OndataChangeda += (r, e) => { };
+                byte[] frame = Enumerable.Range(1, 12).Select(i => (byte)i).ToArray();
+                using (var line = new FileStream("COM20w", FileMode.Open, FileAccess.Write))
+                    foreach (int[] part in new[] { new[] { 0, 8 }, new[] { 8, 4 } })
+                    {
+                        line.Write(frame, part[0], part[1]);
+                        line.Flush();
+                        System.Threading.Thread.Sleep(100);
+                        Call(reader, "comPort_DataReceived", null, null); // as SerialPort raises it for each part (Mono raises none)
+                    }
+                Assert.Equal("0102030405060708090A0B0C", reader._ticketCode);
+            }
+            finally { socat.Kill(); }
         }
 
         [Fact]

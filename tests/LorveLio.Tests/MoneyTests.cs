@@ -119,5 +119,20 @@ namespace LorveLio.Tests
             var expired = new TicketMonth { DateEnd = DateTime.Today.AddDays(-3) };
             Assert.Equal(0, Cost("2", Stay(expired.DateEnd, expired.DateEnd.AddHours(5), expired), "False"));
         }
+
+        [Fact]
+        public void StayIsPricedByTheWholeRuleWhenTheTicketMoneyFlagIsUnset()
+        {
+            string flag = SetCardProcess.getSetCard().IsGetMoneyTicket;
+            Assert.Equal(1, UsingSql.Proccess("update setcard set isgetmoneyticket = NULL"));
+            try
+            {
+                Assert.Equal(5000, MoneyProcess.GetCost(Stay(In, In.AddHours(5)))); // setcard.kind as seeded: 2, stepped
+            }
+            finally
+            {
+                UsingSql.Proccess("update setcard set isgetmoneyticket = '" + flag + "'");
+            }
+        }
     }
 }

@@ -570,8 +570,12 @@ namespace LorveLio.Tests
         [Fact]
         public void LostPassMovesToANewCard()
         {
-            DataRow pass = Pass();
-            string id = pass["id"].ToString();
+            DataRow first = Pass();
+            string id = first["id"].ToString(), history = "select status from ticketmonth where rowid = " + first["rowid"];
+            // renewed once: the first row stays as its history
+            Assert.True(TicketMonthProcess.giahanVe(new List<string> { first["rowid"].ToString() }, DateTime.Today.AddDays(30), DateTime.Today.AddDays(59), "admin"));
+            DataRow pass = Latest(id);
+            string status = UsingSql.GetQuery(history).Rows[0][0].ToString();
             Assert.True(TicketMonthProcess.setLuuMatTheThang(id, "admin"));
             SmartCardM fresh = Card();
             Fixture.Office(form =>
@@ -592,6 +596,7 @@ namespace LorveLio.Tests
                 Assert.Equal(fresh.Identify.ToString(), moved["stt"].ToString());
                 DataGridViewRow shown = grid.Rows.Cast<DataGridViewRow>().Single(r => Bound(r)["rowid"].ToString() == pass["rowid"].ToString());
                 Assert.Equal(fresh.Id, shown.Cells["IDMT"].Value.ToString());
+                Assert.Equal(status, UsingSql.GetQuery(history).Rows[0][0].ToString()); // moved with the card, not made active again
             });
         }
 

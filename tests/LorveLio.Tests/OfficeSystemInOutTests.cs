@@ -291,6 +291,13 @@ namespace LorveLio.Tests
                 Assert.Empty(Search(form, "Xe chưa ra", digit).Rows);
                 grid = Search(form, "Xe mất thẻ", digit);
                 Assert.Equal(SetCardProcess.getSetCard().LostCard, Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["mmatthe"].Value.ToString());
+                // by the staff who let the car out: the one who recorded it, not another
+                var outStaff = Fixture.Field<ComboBox>(form, "cb_nhanvienR");
+                string recorded = UsingSql.GetQuery("select idout from car where id = '" + id + "'").Rows[0][0].ToString();
+                outStaff.Text = outStaff.Items.Cast<object>().Select(o => o.ToString()).First(n => n != "Tất cả" && n != recorded);
+                Assert.Empty(Search(form, "Xe mất thẻ", digit).Rows);
+                outStaff.Text = recorded;
+                Assert.Single(Search(form, "Xe mất thẻ", digit).Rows);
             });
         }
 
