@@ -195,11 +195,7 @@ namespace LorveLio.Tests
             DataSet ds = CarProcess.getReportDetails(DateTime.Parse(From), DateTime.Parse(To), "", "", "");
             string file = Temp("chitiet");
             ExcelController.Excel_ThongKeCT("BÁO CÁO CHI TIẾT", "NGÀY", file, ds, 0);
-            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(file, false))
-            {
-                List<uint> numbers = doc.WorkbookPart.WorksheetParts.SelectMany(p => p.Worksheet.Descendants<Row>()).Select(r => r.RowIndex.Value).ToList();
-                Assert.Equal(numbers.Distinct(), numbers);
-            }
+            Assert.Empty(Invalid(file));
             List<Dictionary<int, string>> rows = Read(file);
             // car A among the walk-in cars: its plate, fee and lost-card money under BIỂN SỐ, SỐ TIỀN, MẤT THẺ
             Assert.Equal(new[] { Plate + "A", "5000", "20000" }, new[] { 3, 7, 9 }.Select(c => RowWith(rows, Plate + "A")[c]));
@@ -259,8 +255,9 @@ namespace LorveLio.Tests
             string[] daily = { "id", "ngay", "xetondauky", "xevao", "xera", "xerafree", "xemt", "xeton", "tien", "tienmt" };
             var cars = new DataSet();
             cars.Tables.AddRange(new[] { table(daily), table(daily), table(new[] { "name", "oto", "xemay", "costxemay", "costoto", "cost" }) });
+            string[] monthly = { "row", "stt", "company", "processdate", "datestart", "dateend", "chargesamount" };
             var passes = new DataSet();
-            passes.Tables.AddRange(new[] { table(new[] { "row", "stt", "company", "processdate", "datestart", "dateend", "chargesamount" }), table(new[] { "row", "stt", "company", "processdate", "datestart", "dateend", "chargesamount" }) });
+            passes.Tables.AddRange(new[] { table(monthly), table(monthly) });
             string file = Temp("doanhthuthang");
             ExcelController.Excel_ThongKeDoanhThuThang("12/2026", file, cars, passes);
             Assert.Empty(Invalid(file));
